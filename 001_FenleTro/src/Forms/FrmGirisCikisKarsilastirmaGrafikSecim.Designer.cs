@@ -1,0 +1,465 @@
+namespace FenleTro.Forms
+{
+    partial class FrmGirisCikisKarsilastirmaGrafikSecim
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmGirisCikisKarsilastirmaGrafikSecim));
+            this.lblDepo = new DevExpress.XtraEditors.LabelControl();
+            this.lblSrmMerkezi = new DevExpress.XtraEditors.LabelControl();
+            this.lblReyon = new DevExpress.XtraEditors.LabelControl();
+            this.cmbAramaCinsi = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.lblAyrintilar = new System.Windows.Forms.Label();
+            this.lblTarihAraligi = new System.Windows.Forms.Label();
+            this.lblGrupTuru = new System.Windows.Forms.Label();
+            this.cmbGrupTuru = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.dtBaslangicTarihi = new DevExpress.XtraEditors.DateEdit();
+            this.dtBitisTarihi = new DevExpress.XtraEditors.DateEdit();
+            this.txtAramaMetni = new DevExpress.XtraEditors.TextEdit();
+            this.cmbAramaSekli = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.chbDepoDetayi = new DevExpress.XtraEditors.CheckEdit();
+            this.chbStokDetayi = new DevExpress.XtraEditors.CheckEdit();
+            this.chbTumStokKartlari = new DevExpress.XtraEditors.CheckEdit();
+            this.lblTarihAra = new DevExpress.XtraEditors.LabelControl();
+            this.clbReyon = new CheckedListBoxControlExt();
+            this.clbSrmMerkezi = new CheckedListBoxControlExt();
+            this.clbDepo = new CheckedListBoxControlExt();
+            this.txtDepoFiltresi = new DevExpress.XtraEditors.TextEdit();
+            this.txtSorumlulukFiltresi = new DevExpress.XtraEditors.TextEdit();
+            this.txtGrupFiltresi = new DevExpress.XtraEditors.TextEdit();
+            this.lblKayitSayisi = new DevExpress.XtraEditors.LabelControl();
+            this.cmbKayitSayisi = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.chbDigerleri = new DevExpress.XtraEditors.CheckEdit();
+            this.btnKapat = new DevExpress.XtraEditors.SimpleButton();
+            this.btnRaporla = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbAramaCinsi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbGrupTuru.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtBaslangicTarihi.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtBaslangicTarihi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtBitisTarihi.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtBitisTarihi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAramaMetni.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbAramaSekli.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbDepoDetayi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbStokDetayi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbTumStokKartlari.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.clbReyon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.clbSrmMerkezi)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.clbDepo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDepoFiltresi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSorumlulukFiltresi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtGrupFiltresi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbKayitSayisi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbDigerleri.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblDepo
+            // 
+            this.lblDepo.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.lblDepo.Location = new System.Drawing.Point(105, 15);
+            this.lblDepo.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+            this.lblDepo.Name = "lblDepo";
+            this.lblDepo.Size = new System.Drawing.Size(100, 14);
+            this.lblDepo.TabIndex = 0;
+            this.lblDepo.Text = "Depo Numaraları";
+            // 
+            // lblSrmMerkezi
+            // 
+            this.lblSrmMerkezi.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.lblSrmMerkezi.Location = new System.Drawing.Point(105, 134);
+            this.lblSrmMerkezi.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+            this.lblSrmMerkezi.Name = "lblSrmMerkezi";
+            this.lblSrmMerkezi.Size = new System.Drawing.Size(119, 14);
+            this.lblSrmMerkezi.TabIndex = 3;
+            this.lblSrmMerkezi.Text = "Sorumluluk Merkezi";
+            // 
+            // lblReyon
+            // 
+            this.lblReyon.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.lblReyon.Location = new System.Drawing.Point(105, 281);
+            this.lblReyon.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+            this.lblReyon.Name = "lblReyon";
+            this.lblReyon.Size = new System.Drawing.Size(39, 14);
+            this.lblReyon.TabIndex = 8;
+            this.lblReyon.Text = "Reyon";
+            // 
+            // cmbAramaCinsi
+            // 
+            this.cmbAramaCinsi.Location = new System.Drawing.Point(105, 398);
+            this.cmbAramaCinsi.Name = "cmbAramaCinsi";
+            this.cmbAramaCinsi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cmbAramaCinsi.Properties.Items.AddRange(new object[] {
+            "Stok Kodu",
+            "Barkodu",
+            "Stok İsmi"});
+            this.cmbAramaCinsi.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cmbAramaCinsi.Size = new System.Drawing.Size(121, 20);
+            this.cmbAramaCinsi.TabIndex = 11;
+            // 
+            // lblAyrintilar
+            // 
+            this.lblAyrintilar.AutoSize = true;
+            this.lblAyrintilar.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.lblAyrintilar.Location = new System.Drawing.Point(102, 478);
+            this.lblAyrintilar.Name = "lblAyrintilar";
+            this.lblAyrintilar.Size = new System.Drawing.Size(63, 14);
+            this.lblAyrintilar.TabIndex = 19;
+            this.lblAyrintilar.Text = "Ayrıntılar";
+            // 
+            // lblTarihAraligi
+            // 
+            this.lblTarihAraligi.AutoSize = true;
+            this.lblTarihAraligi.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.lblTarihAraligi.Location = new System.Drawing.Point(102, 441);
+            this.lblTarihAraligi.Name = "lblTarihAraligi";
+            this.lblTarihAraligi.Size = new System.Drawing.Size(79, 14);
+            this.lblTarihAraligi.TabIndex = 15;
+            this.lblTarihAraligi.Text = "Tarih Aralığı";
+            // 
+            // lblGrupTuru
+            // 
+            this.lblGrupTuru.AutoSize = true;
+            this.lblGrupTuru.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.lblGrupTuru.Location = new System.Drawing.Point(102, 258);
+            this.lblGrupTuru.Name = "lblGrupTuru";
+            this.lblGrupTuru.Size = new System.Drawing.Size(68, 14);
+            this.lblGrupTuru.TabIndex = 6;
+            this.lblGrupTuru.Text = "Grup Türü";
+            // 
+            // cmbGrupTuru
+            // 
+            this.cmbGrupTuru.Location = new System.Drawing.Point(279, 252);
+            this.cmbGrupTuru.Name = "cmbGrupTuru";
+            this.cmbGrupTuru.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.cmbGrupTuru.Properties.Appearance.Options.UseFont = true;
+            this.cmbGrupTuru.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cmbGrupTuru.Properties.Items.AddRange(new object[] {
+            "Reyon",
+            "Sektör",
+            "Kategori",
+            "Ana Grup",
+            "Alt Grup",
+            "Ambalaj",
+            "Marka",
+            "Model",
+            "Üretici",
+            "Ana Sağlayıcı"});
+            this.cmbGrupTuru.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cmbGrupTuru.Size = new System.Drawing.Size(327, 20);
+            this.cmbGrupTuru.TabIndex = 7;
+            this.cmbGrupTuru.SelectedIndexChanged += new System.EventHandler(this.cmbGrupTuru_SelectedIndexChanged);
+            // 
+            // dtBaslangicTarihi
+            // 
+            this.dtBaslangicTarihi.EditValue = null;
+            this.dtBaslangicTarihi.Location = new System.Drawing.Point(279, 435);
+            this.dtBaslangicTarihi.Name = "dtBaslangicTarihi";
+            this.dtBaslangicTarihi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dtBaslangicTarihi.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dtBaslangicTarihi.Properties.EditFormat.FormatString = "dd.MM.yyyy";
+            this.dtBaslangicTarihi.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.dtBaslangicTarihi.Properties.Mask.EditMask = "dd.MM.yyyy";
+            this.dtBaslangicTarihi.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+            this.dtBaslangicTarihi.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.dtBaslangicTarihi.Size = new System.Drawing.Size(150, 20);
+            this.dtBaslangicTarihi.TabIndex = 16;
+            // 
+            // dtBitisTarihi
+            // 
+            this.dtBitisTarihi.EditValue = null;
+            this.dtBitisTarihi.Location = new System.Drawing.Point(456, 435);
+            this.dtBitisTarihi.Name = "dtBitisTarihi";
+            this.dtBitisTarihi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dtBitisTarihi.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.dtBitisTarihi.Properties.EditFormat.FormatString = "dd.MM.yyyy";
+            this.dtBitisTarihi.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.dtBitisTarihi.Properties.Mask.EditMask = "dd.MM.yyyy";
+            this.dtBitisTarihi.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTimeAdvancingCaret;
+            this.dtBitisTarihi.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.dtBitisTarihi.Size = new System.Drawing.Size(150, 20);
+            this.dtBitisTarihi.TabIndex = 18;
+            // 
+            // txtAramaMetni
+            // 
+            this.txtAramaMetni.Location = new System.Drawing.Point(279, 397);
+            this.txtAramaMetni.Name = "txtAramaMetni";
+            this.txtAramaMetni.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.txtAramaMetni.Properties.Appearance.Options.UseFont = true;
+            this.txtAramaMetni.Size = new System.Drawing.Size(200, 20);
+            this.txtAramaMetni.TabIndex = 12;
+            // 
+            // cmbAramaSekli
+            // 
+            this.cmbAramaSekli.Location = new System.Drawing.Point(484, 397);
+            this.cmbAramaSekli.Name = "cmbAramaSekli";
+            this.cmbAramaSekli.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.cmbAramaSekli.Properties.Appearance.Options.UseFont = true;
+            this.cmbAramaSekli.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cmbAramaSekli.Properties.Items.AddRange(new object[] {
+            "ile başlar",
+            "içerir",
+            "ile biter",
+            "değerine eşittir"});
+            this.cmbAramaSekli.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cmbAramaSekli.Size = new System.Drawing.Size(121, 20);
+            this.cmbAramaSekli.TabIndex = 13;
+            // 
+            // chbDepoDetayi
+            // 
+            this.chbDepoDetayi.Location = new System.Drawing.Point(279, 475);
+            this.chbDepoDetayi.Name = "chbDepoDetayi";
+            this.chbDepoDetayi.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.chbDepoDetayi.Properties.Appearance.Options.UseFont = true;
+            this.chbDepoDetayi.Properties.Caption = "Depo Detayı Gösterilsin";
+            this.chbDepoDetayi.Size = new System.Drawing.Size(156, 19);
+            this.chbDepoDetayi.TabIndex = 20;
+            // 
+            // chbStokDetayi
+            // 
+            this.chbStokDetayi.Location = new System.Drawing.Point(449, 475);
+            this.chbStokDetayi.Name = "chbStokDetayi";
+            this.chbStokDetayi.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.chbStokDetayi.Properties.Appearance.Options.UseFont = true;
+            this.chbStokDetayi.Properties.Caption = "Stok Detayı Gösterilsin";
+            this.chbStokDetayi.Size = new System.Drawing.Size(156, 19);
+            this.chbStokDetayi.TabIndex = 21;
+            // 
+            // chbTumStokKartlari
+            // 
+            this.chbTumStokKartlari.Location = new System.Drawing.Point(613, 399);
+            this.chbTumStokKartlari.Name = "chbTumStokKartlari";
+            this.chbTumStokKartlari.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.chbTumStokKartlari.Properties.Appearance.Options.UseFont = true;
+            this.chbTumStokKartlari.Properties.Caption = "Tüm Stok Kartları";
+            this.chbTumStokKartlari.Size = new System.Drawing.Size(177, 19);
+            this.chbTumStokKartlari.TabIndex = 14;
+            this.chbTumStokKartlari.CheckedChanged += new System.EventHandler(this.chbTumStokKartlari_CheckedChanged);
+            // 
+            // lblTarihAra
+            // 
+            this.lblTarihAra.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.lblTarihAra.Location = new System.Drawing.Point(438, 438);
+            this.lblTarihAra.Name = "lblTarihAra";
+            this.lblTarihAra.Size = new System.Drawing.Size(5, 13);
+            this.lblTarihAra.TabIndex = 17;
+            this.lblTarihAra.Text = "-";
+            // 
+            // clbReyon
+            // 
+            this.clbReyon.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.clbReyon.Appearance.Options.UseFont = true;
+            this.clbReyon.Location = new System.Drawing.Point(279, 299);
+            this.clbReyon.Name = "clbReyon";
+            this.clbReyon.Size = new System.Drawing.Size(327, 89);
+            this.clbReyon.TabIndex = 10;
+            // 
+            // clbSrmMerkezi
+            // 
+            this.clbSrmMerkezi.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.clbSrmMerkezi.Appearance.Options.UseFont = true;
+            this.clbSrmMerkezi.Location = new System.Drawing.Point(279, 152);
+            this.clbSrmMerkezi.Name = "clbSrmMerkezi";
+            this.clbSrmMerkezi.Size = new System.Drawing.Size(327, 89);
+            this.clbSrmMerkezi.TabIndex = 5;
+            // 
+            // clbDepo
+            // 
+            this.clbDepo.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.clbDepo.Appearance.Options.UseFont = true;
+            this.clbDepo.Location = new System.Drawing.Point(279, 33);
+            this.clbDepo.Name = "clbDepo";
+            this.clbDepo.Size = new System.Drawing.Size(327, 89);
+            this.clbDepo.TabIndex = 2;
+            // 
+            // txtDepoFiltresi
+            // 
+            this.txtDepoFiltresi.Location = new System.Drawing.Point(279, 13);
+            this.txtDepoFiltresi.Name = "txtDepoFiltresi";
+            this.txtDepoFiltresi.Size = new System.Drawing.Size(327, 20);
+            this.txtDepoFiltresi.TabIndex = 1;
+            this.txtDepoFiltresi.TextChanged += new System.EventHandler(this.txtDepoFiltresi_TextChanged);
+            // 
+            // txtSorumlulukFiltresi
+            // 
+            this.txtSorumlulukFiltresi.Location = new System.Drawing.Point(279, 132);
+            this.txtSorumlulukFiltresi.Name = "txtSorumlulukFiltresi";
+            this.txtSorumlulukFiltresi.Size = new System.Drawing.Size(327, 20);
+            this.txtSorumlulukFiltresi.TabIndex = 4;
+            this.txtSorumlulukFiltresi.TextChanged += new System.EventHandler(this.txtSorumlulukFiltresi_TextChanged);
+            // 
+            // txtGrupFiltresi
+            // 
+            this.txtGrupFiltresi.Location = new System.Drawing.Point(279, 279);
+            this.txtGrupFiltresi.Name = "txtGrupFiltresi";
+            this.txtGrupFiltresi.Size = new System.Drawing.Size(327, 20);
+            this.txtGrupFiltresi.TabIndex = 9;
+            this.txtGrupFiltresi.TextChanged += new System.EventHandler(this.txtGrupFiltresi_TextChanged);
+            // 
+            // lblKayitSayisi
+            // 
+            this.lblKayitSayisi.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.lblKayitSayisi.Location = new System.Drawing.Point(105, 512);
+            this.lblKayitSayisi.Name = "lblKayitSayisi";
+            this.lblKayitSayisi.Size = new System.Drawing.Size(146, 14);
+            this.lblKayitSayisi.TabIndex = 22;
+            this.lblKayitSayisi.Text = "Gösterilecek Kayıt Sayısı";
+            // 
+            // cmbKayitSayisi
+            // 
+            this.cmbKayitSayisi.Location = new System.Drawing.Point(279, 510);
+            this.cmbKayitSayisi.Name = "cmbKayitSayisi";
+            this.cmbKayitSayisi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cmbKayitSayisi.Properties.Items.AddRange(new object[] {
+            "3",
+            "5",
+            "10",
+            "20",
+            "30",
+            "40",
+            "50"});
+            this.cmbKayitSayisi.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cmbKayitSayisi.Size = new System.Drawing.Size(121, 20);
+            this.cmbKayitSayisi.TabIndex = 23;
+            // 
+            // chbDigerleri
+            // 
+            this.chbDigerleri.Location = new System.Drawing.Point(449, 509);
+            this.chbDigerleri.Name = "chbDigerleri";
+            this.chbDigerleri.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.chbDigerleri.Properties.Appearance.Options.UseFont = true;
+            this.chbDigerleri.Properties.Caption = "Diğer Kayıtlar Gösterilsin";
+            this.chbDigerleri.Size = new System.Drawing.Size(156, 19);
+            this.chbDigerleri.TabIndex = 24;
+            // 
+            // btnKapat
+            // 
+            this.btnKapat.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.btnKapat.Appearance.Options.UseFont = true;
+            this.btnKapat.Image = global::FenleTro.Properties.Resources.delete_icon;
+            this.btnKapat.Location = new System.Drawing.Point(500, 545);
+            this.btnKapat.Name = "btnKapat";
+            this.btnKapat.Size = new System.Drawing.Size(105, 29);
+            this.btnKapat.TabIndex = 27;
+            this.btnKapat.Text = "Kapat";
+            // 
+            // btnRaporla
+            // 
+            this.btnRaporla.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.btnRaporla.Appearance.Options.UseFont = true;
+            this.btnRaporla.Image = ((System.Drawing.Image)(resources.GetObject("btnRaporla.Image")));
+            this.btnRaporla.Location = new System.Drawing.Point(385, 545);
+            this.btnRaporla.Name = "btnRaporla";
+            this.btnRaporla.Size = new System.Drawing.Size(105, 29);
+            this.btnRaporla.TabIndex = 26;
+            this.btnRaporla.Text = "Raporla";
+            // 
+            // FrmGirisCikisKarsilastirmaGrafikSecim
+            // 
+            this.Appearance.Options.UseFont = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(799, 598);
+            this.Controls.Add(this.btnKapat);
+            this.Controls.Add(this.btnRaporla);
+            this.Controls.Add(this.chbDigerleri);
+            this.Controls.Add(this.cmbKayitSayisi);
+            this.Controls.Add(this.lblKayitSayisi);
+            this.Controls.Add(this.txtGrupFiltresi);
+            this.Controls.Add(this.txtSorumlulukFiltresi);
+            this.Controls.Add(this.txtDepoFiltresi);
+            this.Controls.Add(this.lblTarihAra);
+            this.Controls.Add(this.clbReyon);
+            this.Controls.Add(this.chbTumStokKartlari);
+            this.Controls.Add(this.chbStokDetayi);
+            this.Controls.Add(this.chbDepoDetayi);
+            this.Controls.Add(this.cmbAramaSekli);
+            this.Controls.Add(this.txtAramaMetni);
+            this.Controls.Add(this.dtBitisTarihi);
+            this.Controls.Add(this.cmbGrupTuru);
+            this.Controls.Add(this.clbSrmMerkezi);
+            this.Controls.Add(this.lblGrupTuru);
+            this.Controls.Add(this.clbDepo);
+            this.Controls.Add(this.lblAyrintilar);
+            this.Controls.Add(this.lblTarihAraligi);
+            this.Controls.Add(this.cmbAramaCinsi);
+            this.Controls.Add(this.lblReyon);
+            this.Controls.Add(this.lblSrmMerkezi);
+            this.Controls.Add(this.lblDepo);
+            this.Controls.Add(this.dtBaslangicTarihi);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Location = new System.Drawing.Point(201, 131);
+            this.Name = "FrmGirisCikisKarsilastirmaGrafikSecim";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Giriş Çıkış Karşılaştırma Seçimi";
+            ((System.ComponentModel.ISupportInitialize)(this.cmbAramaCinsi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbGrupTuru.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtBaslangicTarihi.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtBaslangicTarihi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtBitisTarihi.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtBitisTarihi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtAramaMetni.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbAramaSekli.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbDepoDetayi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbStokDetayi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbTumStokKartlari.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.clbReyon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.clbSrmMerkezi)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.clbDepo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDepoFiltresi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSorumlulukFiltresi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtGrupFiltresi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbKayitSayisi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbDigerleri.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private DevExpress.XtraEditors.LabelControl lblDepo;
+        private DevExpress.XtraEditors.LabelControl lblSrmMerkezi;
+        private DevExpress.XtraEditors.LabelControl lblReyon;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbAramaCinsi;
+        private System.Windows.Forms.Label lblAyrintilar;
+        private System.Windows.Forms.Label lblTarihAraligi;
+        private CheckedListBoxControlExt clbDepo;
+        private System.Windows.Forms.Label lblGrupTuru;
+        private CheckedListBoxControlExt clbSrmMerkezi;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbGrupTuru;
+        private DevExpress.XtraEditors.DateEdit dtBaslangicTarihi;
+        private DevExpress.XtraEditors.DateEdit dtBitisTarihi;
+        private DevExpress.XtraEditors.TextEdit txtAramaMetni;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbAramaSekli;
+        private DevExpress.XtraEditors.CheckEdit chbDepoDetayi;
+        private DevExpress.XtraEditors.CheckEdit chbStokDetayi;
+        private DevExpress.XtraEditors.CheckEdit chbTumStokKartlari;
+        private CheckedListBoxControlExt clbReyon;
+        private DevExpress.XtraEditors.LabelControl lblTarihAra;
+        private DevExpress.XtraEditors.TextEdit txtDepoFiltresi;
+        private DevExpress.XtraEditors.TextEdit txtSorumlulukFiltresi;
+        private DevExpress.XtraEditors.TextEdit txtGrupFiltresi;
+        private DevExpress.XtraEditors.LabelControl lblKayitSayisi;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbKayitSayisi;
+        private DevExpress.XtraEditors.CheckEdit chbDigerleri;
+        private DevExpress.XtraEditors.SimpleButton btnKapat;
+        private DevExpress.XtraEditors.SimpleButton btnRaporla;
+    }
+}

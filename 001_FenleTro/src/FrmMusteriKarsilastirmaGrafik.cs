@@ -1,0 +1,249 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using FenleTro.Classes;
+using DevExpress.XtraEditors;
+using DevExpress.DataAccess;
+using DevExpress.DataAccess.ConnectionParameters;
+using DevExpress.DashboardCommon;
+
+namespace FenleTro
+{
+    /// <summary>
+    /// Shows the per-customer sales comparison dashboard. The query and filter values from the
+    /// caller are fed in at run time through the viewer's events.
+    /// </summary>
+    public class FrmMusteriKarsilastirmaGrafik : DevExpress.XtraEditors.XtraForm
+    {
+        private System.ComponentModel.IContainer components;
+        private DevExpress.DashboardWin.DashboardViewer dashboardViewer1;
+        private DevExpress.XtraEditors.PanelControl pnlAltPanel;
+        private DevExpress.XtraEditors.PanelControl pnlSagPanel;
+        private DevExpress.XtraEditors.SimpleButton btnKapat;
+        private DevExpress.XtraEditors.SimpleButton btnPdf;
+        private DevExpress.XtraEditors.SimpleButton btnYazdir;
+        private DevExpress.XtraEditors.SimpleButton btnResim;
+
+        /// <summary>
+        /// These initial values are always replaced by the only constructor, so the caller must
+        /// supply every one of them.
+        /// </summary>
+        private readonly string sorgu = string.Empty;
+        private readonly DateTime baslangicTarihi = DateTime.MinValue;
+        private readonly DateTime bitisTarihi = DateTime.MinValue;
+        private readonly string depoNo = "1,2,3";
+        private readonly bool vergiDahil = true;
+
+        /// <summary>
+        /// The fields are assigned before InitializeComponent, so they already hold the caller's
+        /// values by the time the viewer events are hooked.
+        /// </summary>
+        public FrmMusteriKarsilastirmaGrafik(string sorgu, DateTime baslangicTarihi, DateTime bitisTarihi, string depoNo, bool vergiDahil)
+        {
+            this.sorgu = sorgu;
+            this.baslangicTarihi = baslangicTarihi;
+            this.bitisTarihi = bitisTarihi;
+            this.depoNo = depoNo;
+            this.vergiDahil = vergiDahil;
+
+            InitializeComponent();
+        }
+        private void dashboardViewer1_ConfigureDataConnection(object sender, ConfigureDataConnectionEventArgs e)
+        {
+            // The cast assumes the dashboard's data source uses MS SQL connection parameters. Any
+            // other kind throws InvalidCastException here.
+            MsSqlConnectionParameters mSSqlConnectionParameters = (MsSqlConnectionParameters)e.ConnectionParameters;
+            // Server, database and login are copied from this connection string, so it must carry
+            // a SQL user ID and password.
+            SqlConnectionStringBuilder connectionString = new SqlConnectionStringBuilder(SqlHelper.UzakMikroConn.ConnectionString);
+            mSSqlConnectionParameters.AuthorizationType = MsSqlAuthorizationType.SqlServer;
+            mSSqlConnectionParameters.ServerName = connectionString.DataSource;
+            mSSqlConnectionParameters.DatabaseName = connectionString.InitialCatalog;
+            mSSqlConnectionParameters.UserName = connectionString.UserID;
+            mSSqlConnectionParameters.Password = connectionString.Password;
+        }
+        private void dashboardViewer1_CustomParameters(object sender, CustomParametersEventArgs e)
+        {
+            // The query text is swapped before the parameter values are set. Values are matched by
+            // position and must stay in the dashboard's order: start date, end date, warehouse
+            // list, tax flag.
+            dashboardViewer1.Dashboard.DataSources[0].SqlDataProvider.SqlQuery = sorgu;
+            e.Parameters[0].Value = baslangicTarihi;
+            e.Parameters[1].Value = bitisTarihi;
+            // The warehouses go in as one comma-separated string, such as "1,2,3", not as a list.
+            e.Parameters[2].Value = depoNo;
+            e.Parameters[3].Value = vergiDahil;
+        }
+
+        private void btnPdf_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+                saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop); ;
+                saveFileDialog1.Filter = "Pdf Dosyası|*.pdf";
+                // Cancelling the dialog writes nothing.
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    dashboardViewer1.ExportToPdf(saveFileDialog1.FileName);
+                }
+            }
+            catch (Exception Hata)
+            {
+                // Export errors are shown to the user and the form stays open.
+                DevExpress.XtraEditors.XtraMessageBox.Show("Pdf olarak kaydetme sırasında hata meydana geldi. " + Hata.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        private void btnResim_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+                saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop); ;
+                saveFileDialog1.Filter = "Resim|*.jpg";
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    dashboardViewer1.ExportToImage(saveFileDialog1.FileName);
+                }
+            }
+            catch (Exception Hata)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Resim olarak kaydetme sırasında hata meydana geldi. " + Hata.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        private void btnYazdir_Click(object sender, EventArgs e)
+        {
+            dashboardViewer1.ShowPrintPreview();
+        }
+
+        private void btnKapat_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// The viewer was created with the components container, so disposing the container
+        /// disposes the viewer too.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmMagazaKarsilastirmaGrafik));
+            this.dashboardViewer1 = new DevExpress.DashboardWin.DashboardViewer(this.components);
+            this.pnlAltPanel = new DevExpress.XtraEditors.PanelControl();
+            this.pnlSagPanel = new DevExpress.XtraEditors.PanelControl();
+            this.btnKapat = new DevExpress.XtraEditors.SimpleButton();
+            this.btnPdf = new DevExpress.XtraEditors.SimpleButton();
+            this.btnYazdir = new DevExpress.XtraEditors.SimpleButton();
+            this.btnResim = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.dashboardViewer1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pnlAltPanel)).BeginInit();
+            this.pnlAltPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pnlSagPanel)).BeginInit();
+            this.pnlSagPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dashboardViewer1
+            // 
+            this.dashboardViewer1.DashboardSource = typeof(DashboardMusteriBasinaSatisKarsilastirma);
+            this.dashboardViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dashboardViewer1.Location = new System.Drawing.Point(0, 0);
+            this.dashboardViewer1.Name = "dashboardViewer1";
+            this.dashboardViewer1.PrintingOptions.FontInfo.GdiCharSet = ((byte)(0));
+            this.dashboardViewer1.PrintingOptions.FontInfo.Name = null;
+            this.dashboardViewer1.Size = new System.Drawing.Size(695, 401);
+            this.dashboardViewer1.TabIndex = 0;
+            this.dashboardViewer1.ConfigureDataConnection += new DevExpress.DataAccess.ConfigureDataConnectionEventHandler(this.dashboardViewer1_ConfigureDataConnection);
+            this.dashboardViewer1.CustomParameters += new DevExpress.DashboardCommon.CustomParametersEventHandler(this.dashboardViewer1_CustomParameters);
+            // 
+            // pnlAltPanel
+            // 
+            this.pnlAltPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.pnlAltPanel.Controls.Add(this.pnlSagPanel);
+            this.pnlAltPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlAltPanel.Location = new System.Drawing.Point(0, 401);
+            this.pnlAltPanel.Name = "pnlAltPanel";
+            this.pnlAltPanel.Size = new System.Drawing.Size(695, 65);
+            this.pnlAltPanel.TabIndex = 1;
+            // 
+            // pnlSagPanel
+            // 
+            this.pnlSagPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.pnlSagPanel.Controls.Add(this.btnKapat);
+            this.pnlSagPanel.Controls.Add(this.btnPdf);
+            this.pnlSagPanel.Controls.Add(this.btnYazdir);
+            this.pnlSagPanel.Controls.Add(this.btnResim);
+            this.pnlSagPanel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnlSagPanel.Location = new System.Drawing.Point(134, 0);
+            this.pnlSagPanel.Name = "pnlSagPanel";
+            this.pnlSagPanel.Size = new System.Drawing.Size(561, 65);
+            this.pnlSagPanel.TabIndex = 4;
+            // 
+            // btnKapat
+            // 
+            this.btnKapat.Image = ((System.Drawing.Image)(resources.GetObject("btnKapat.Image")));
+            this.btnKapat.Location = new System.Drawing.Point(419, 13);
+            this.btnKapat.Name = "btnKapat";
+            this.btnKapat.Size = new System.Drawing.Size(130, 40);
+            this.btnKapat.TabIndex = 3;
+            this.btnKapat.Text = "Kapat";
+            this.btnKapat.Click += new System.EventHandler(this.btnKapat_Click);
+            // 
+            // btnPdf
+            // 
+            this.btnPdf.Image = ((System.Drawing.Image)(resources.GetObject("btnPdf.Image")));
+            this.btnPdf.Location = new System.Drawing.Point(14, 13);
+            this.btnPdf.Name = "btnPdf";
+            this.btnPdf.Size = new System.Drawing.Size(130, 40);
+            this.btnPdf.TabIndex = 0;
+            this.btnPdf.Text = "Pdf Olarak Kaydet";
+            this.btnPdf.Click += new System.EventHandler(this.btnPdf_Click);
+            // 
+            // btnYazdir
+            // 
+            this.btnYazdir.Image = ((System.Drawing.Image)(resources.GetObject("btnYazdir.Image")));
+            this.btnYazdir.Location = new System.Drawing.Point(284, 13);
+            this.btnYazdir.Name = "btnYazdir";
+            this.btnYazdir.Size = new System.Drawing.Size(130, 40);
+            this.btnYazdir.TabIndex = 2;
+            this.btnYazdir.Text = "Yazdır";
+            this.btnYazdir.Click += new System.EventHandler(this.btnYazdir_Click);
+            // 
+            // btnResim
+            // 
+            this.btnResim.Image = ((System.Drawing.Image)(resources.GetObject("btnResim.Image")));
+            this.btnResim.Location = new System.Drawing.Point(149, 13);
+            this.btnResim.Name = "btnResim";
+            this.btnResim.Size = new System.Drawing.Size(130, 40);
+            this.btnResim.TabIndex = 1;
+            this.btnResim.Text = "Resim Olarak Kaydet";
+            this.btnResim.Click += new System.EventHandler(this.btnResim_Click);
+            // 
+            // FrmMusteriKarsilastirmaGrafik
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(695, 466);
+            this.Controls.Add(this.dashboardViewer1);
+            this.Controls.Add(this.pnlAltPanel);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "FrmSubeKarsilastirmaGrafik";
+            this.Text = "Müşteriye Göre Gösterim Grafiği";
+            ((System.ComponentModel.ISupportInitialize)(this.dashboardViewer1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pnlAltPanel)).EndInit();
+            this.pnlAltPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pnlSagPanel)).EndInit();
+            this.pnlSagPanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}
