@@ -44,7 +44,7 @@ namespace FenleTro.Forms
             Listele(dataTable);
             // Layout is saved before it is restored, with useUserPath set to true here and false
             // when the menu saves it.
-            CommonHelper.SaveLayoutToXml(gvRapor, Name.Replace("Frm", String.Empty),useUserPath:true);
+            CommonHelper.SaveLayoutToXml(gvRapor, Name.Replace("Frm", String.Empty),true);
             CommonHelper.RestoreLayoutFromXmlFile(gvRapor, Name.Replace("Frm", String.Empty),false);
         }
 
@@ -423,7 +423,7 @@ namespace FenleTro.Forms
 
         private void mnSaveLayout_Click(object sender, EventArgs e)
         {
-            CommonHelper.SaveLayoutToXml(gvRapor, Name.Replace("Frm", String.Empty), useUserPath: false);
+            CommonHelper.SaveLayoutToXml(gvRapor, Name.Replace("Frm", String.Empty), false);
         }
 
         private void mnResetLayout_Click(object sender, EventArgs e)

@@ -1,0 +1,16 @@
+CREATE FUNCTION dbo.StringListToTableInt(@Liste NVARCHAR(MAX), @Ayrac NVARCHAR(10))
+RETURNS TABLE
+AS
+RETURN
+WITH Parcalar(Deger, Kalan) AS
+(
+    SELECT CAST(NULL AS NVARCHAR(4000)), CAST(@Liste + @Ayrac AS NVARCHAR(4000))
+    UNION ALL
+    SELECT CAST(SUBSTRING(Kalan, 1, CHARINDEX(@Ayrac, Kalan) - 1) AS NVARCHAR(4000)),
+           CAST(SUBSTRING(Kalan, CHARINDEX(@Ayrac, Kalan) + LEN(@Ayrac), 4000) AS NVARCHAR(4000))
+    FROM Parcalar
+    WHERE CHARINDEX(@Ayrac, Kalan) > 0
+)
+SELECT CAST(LTRIM(RTRIM(Deger)) AS INT) Value
+FROM Parcalar
+WHERE LTRIM(RTRIM(Deger)) <> ''
