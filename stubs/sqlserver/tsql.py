@@ -54,6 +54,25 @@ class Tok:
         return self.val
 
 
+class ColRef(Tok):
+    """A column reference (a.b) after translation: it names its result column."""
+    __slots__ = ()
+
+
+def unnamed_item(item):
+    """True for a select-list item that SQL Server returns without a column name (an expression, no alias)."""
+    if not item:
+        return False
+    last = item[-1]
+    if isinstance(last, Group):
+        return True
+    if last.kind == 'op' and last.val == '*':
+        return False
+    if isinstance(last, ColRef) or last.kind == 'qid' or (last.kind == 'id' and last.up not in KEYWORDS):
+        return len(item) > 1 and not isinstance(item[-2], Group) and item[-2].kind == 'op'
+    return True
+
+
 class Group(list):
     """A parenthesised run of items."""
     kind, val, up, is_text, var = 'group', None, None, False, None
@@ -1496,7 +1515,7 @@ class Session:
                 except Exception:
                     pass
             if k == 'qname':
-                out.append(Tok('raw', self.ref_of_qname(it, ctx)))
+                out.append(ColRef('raw', self.ref_of_qname(it, ctx)))
                 i += 1
                 continue
             out.append(it)
@@ -1739,6 +1758,8 @@ class Session:
                         item = item[2:]
                     elif item[0].kind in ('id', 'qid') and not (item[0].kind == 'id' and item[0].up in KEYWORDS):
                         item = item[2:] + [Tok('id', 'AS'), Tok('qid', item[0].val)]
+                if top and unnamed_item(item):
+                    item = item + [Tok('id', 'AS'), Tok('qid', '')]
                 if new:
                     new.append(Tok('punct', ','))
                 new.extend(item)
