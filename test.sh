@@ -14,4 +14,4 @@ for i in $(seq 50); do
   kill -0 $SQL_PID 2>/dev/null || { cat "$SQL_DATA/server.log"; exit 1; }
   sleep 0.2
 done
-xvfb-run -a dotnet test FenleTro.sln --no-build
+xvfb-run -a dotnet test FenleTro.sln --no-build "$@"

@@ -26,12 +26,10 @@ namespace CrystalDecisions.Windows.Forms
         private void AlanlariUygula()
         {
             if (alanlar.Count == 0) return;
-            foreach (DataGridViewColumn k in izgara.Columns) k.Visible = false;
-            int sira = 0;
             foreach (var a in alanlar.Where(x => izgara.Columns.Contains(x[0])))
             {
                 var k = izgara.Columns[a[0]];
-                k.Visible = true; k.HeaderText = a[1]; k.DefaultCellStyle.Format = a[2]; k.DisplayIndex = sira++;
+                k.HeaderText = a[1]; k.DefaultCellStyle.Format = a[2];
             }
         }
 
@@ -50,7 +48,8 @@ namespace CrystalDecisions.Windows.Forms
                 baslik.Text = b;
                 ustBilgi.Text = string.Join("\n", ust);
                 ustBilgi.Height = ust.Count * (Font.Height + 2);
-                izgara.DataSource = tablo;
+                var kolonlar = alanlar.Select(a => a[0]).Where(tablo.Columns.Contains).ToArray();
+                izgara.DataSource = kolonlar.Length == 0 ? tablo : tablo.DefaultView.ToTable(false, kolonlar);
                 AlanlariUygula();
             }
         }

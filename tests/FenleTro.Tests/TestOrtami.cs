@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using FenleTro.Classes;
+using FenleTro.Forms;
+using Xunit;
+
+// The program keeps its connections and settings in static members: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FenleTro.Tests
+{
+    /// <summary>
+    /// What the program has done by the time a ribbon button is clicked: settings read, the databases open, the seeded
+    /// administrator logged in to the DEMO company, the main form's start-up scripts run.
+    /// </summary>
+    static class TestOrtami
+    {
+        static bool hazir;
+
+        internal static void Hazirla()
+        {
+            if (hazir) return;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FenleTro.ini"), Path.Combine(Application.StartupPath, "FenleTro.ini"), true);
+            Assert.True(Ayarlar.InitializeSettings());
+            Assert.True(SqlHelper.OpenBraneRioConn() && Ayarlar.VeritabaniAyarlariGetir() && SqlHelper.CreateRepairUniqueValues() && SqlHelper.OpenMikroSysConn());
+            Ayarlar.KullaniciId = 1;
+            Ayarlar.KullaniciAdSoyad = "Sistem Yöneticisi";
+            Ayarlar.YetkiGrupId = 1;
+            Ayarlar.AdminKullanici = true;
+            Ayarlar.VeritabaniKodu = "DEMO";
+            KullaniciYetkileri.YetkileriGetir();
+            Assert.True(Ayarlar.InitializeUzakMikroConnStr(Ayarlar.VeritabaniKodu));
+            Assert.True(SqlHelper.OpenUzakMikroConn());
+            // The main form's constructor runs these two before any button can be clicked.
+            object anaForm = FormatterServices.GetUninitializedObject(typeof(FrmAnaForm));
+            foreach (string metod in new[] { "GuncellemeleriYap", "CreateMikroObjects" })
+                typeof(FrmAnaForm).GetMethod(metod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(anaForm, null);
+            hazir = true;
+        }
+
+        /// <summary>
+        /// Runs <paramref name="is"/> on an STA thread with a message loop, as the program's UI thread would. Every
+        /// message box that opens meanwhile is answered with its default button and its text is returned, in order.
+        /// </summary>
+        internal static List<string> UIdaCalistir(Action @is)
+        {
+            var mesajlar = new List<string>();
+            Exception hata = null;
+            var t = new Thread(() =>
+            {
+                var zamanlayici = new System.Windows.Forms.Timer { Interval = 100 };
+                zamanlayici.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            // Mono's message box paints its text itself and keeps it in a field.
+                            FieldInfo metin = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            mesajlar.Add(metin != null ? (string)metin.GetValue(f) : f.Text);
+                            f.Close();
+                        }
+                };
+                zamanlayici.Start();
+                try { @is(); }
+                catch (Exception ex) { hata = ex; }
+                zamanlayici.Stop();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(120000), "arayüz işi bitmedi");
+            if (hata != null) throw new TargetInvocationException(hata);
+            return mesajlar;
+        }
+
+        /// <summary>Pumps the message loop for a while (inside <see cref="UIdaCalistir"/>), so shown forms lay out and load.</summary>
+        internal static void Bekle(int ms = 300)
+        {
+            DateTime son = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < son)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+    }
+}
