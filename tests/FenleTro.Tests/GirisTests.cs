@@ -13,6 +13,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using FenleTro.Classes;
 using FenleTro.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace FenleTro.Tests
@@ -20,46 +21,67 @@ namespace FenleTro.Tests
     // Login (FrmGiris), the refused licence check, the main form in "Yönetim Paneli" mode and the
     // start-up jobs of Program.Main, against the SQL stand-in and the licence stand-in
     // (stubs/updateservice, started here and reached as the web proxy).
-    [Collection("Giris")]
-    public class GirisTests
+    public class LisansServisi : IDisposable
     {
+        Process servis;
+
+        public int Port { get; private set; }
+
+        public LisansServisi()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            string dizin = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dizin, "stubs", "updateservice", "updateservice.py")))
+                dizin = Path.GetDirectoryName(dizin.TrimEnd('/'));
+            servis = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1}", Path.Combine(dizin, "stubs", "updateservice", "updateservice.py"), Port)) { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new Exception("lisans servisi başlamadı");
+        }
+
+        public void Dispose()
+        {
+            if (!servis.HasExited) servis.Kill();
+        }
+    }
+
+    public class GirisTests : IClassFixture<LisansServisi>
+    {
+        readonly LisansServisi lisansServisi;
+
+        public GirisTests(LisansServisi lisansServisi)
+        {
+            this.lisansServisi = lisansServisi;
+        }
+
         static readonly object kilit = new object();
         static bool hazir;
 
         static string ProgramDizini { get { return Application.StartupPath; } }
 
-        static void Hazirla()
+        // The program reads its settings from Application.StartupPath (under dotnet test, the
+        // test host's folder), so the built FenleTro.ini is put there. Error dialogs on the way
+        // are closed and fail the test instead of blocking it.
+        void Hazirla()
         {
             lock (kilit)
             {
                 if (hazir) return;
-                string ini = Path.Combine(ProgramDizini, "FenleTro.ini");
-                if (!File.Exists(ini))
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FenleTro.ini"), ini);
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + LisansServisiniBaslat());
-                Assert.True(Ayarlar.InitializeSettings());
-                Assert.True(SqlHelper.OpenBraneRioConn() && Ayarlar.VeritabaniAyarlariGetir() && SqlHelper.CreateRepairUniqueValues() && SqlHelper.OpenMikroSysConn());
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FenleTro.ini"), Path.Combine(ProgramDizini, "FenleTro.ini"), true);
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + lisansServisi.Port);
+                bool acildi = false;
+                List<string> hatalar = DiyaloglarKapatilarakCalistir(() =>
+                    acildi = Ayarlar.InitializeSettings() && SqlHelper.OpenBraneRioConn() && Ayarlar.VeritabaniAyarlariGetir() && SqlHelper.CreateRepairUniqueValues() && SqlHelper.OpenMikroSysConn());
+                Assert.Empty(hatalar);
+                Assert.True(acildi);
                 hazir = true;
             }
-        }
-
-        static int LisansServisiniBaslat()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            string dizin = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dizin, "stubs", "updateservice", "updateservice.py")))
-                dizin = Path.GetDirectoryName(dizin.TrimEnd('/'));
-            Process p = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1}", Path.Combine(dizin, "stubs", "updateservice", "updateservice.py"), port)) { UseShellExecute = false, RedirectStandardError = true });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { p.Kill(); } catch { } };
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return port; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
-            throw new Exception("lisans servisi başlamadı");
         }
 
         // Runs the action on its own thread with a timer that answers every modal dialog
@@ -142,6 +164,14 @@ namespace FenleTro.Tests
             Hazirla();
             int loglar = GirisLoguSayisi();
             string anaBaslik = null;
+            // Company data already given, so the check goes on to GetUniqueValue of the stand-in.
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(@"Software\AldaraOtomasyon"))
+            {
+                k.SetValue("Company", "DEMO TİCARET A.Ş.");
+                k.SetValue("Branch", "MERKEZ");
+                k.SetValue("TaxNumber", "1234567890");
+            }
+            File.Delete(UniqueValue.GetModuleFilePath());
             var gorunenSayfalar = new List<string>();
             bool tanimlarAdminIcin = false, tanimlarAdminDegilken = true;
             List<string> mesajlar = DiyaloglarKapatilarakCalistir(() =>
@@ -174,7 +204,10 @@ namespace FenleTro.Tests
             Assert.Equal(loglar + 1, GirisLoguSayisi());
             Assert.True(KullaniciYetkileri.StokRaporlari);
 
-            // Refused: the licence dialog was cancelled and the program runs as the admin panel.
+            // Refused: the service's answer left the module file (modules 0000), the licence dialog
+            // was cancelled and the program runs as the admin panel.
+            Assert.True(File.Exists(UniqueValue.GetModuleFilePath()));
+            Assert.DoesNotContain(mesajlar, m => m.EndsWith("|FrmSirketBilgisi"));
             Assert.Contains(mesajlar, m => m.EndsWith("|FrmLicencing"));
             Assert.Contains("Uyarı|Lisanssız olarak sadece admin paneli kullanabilirsiniz.", mesajlar);
             Assert.True(Ayarlar.SadeceAyarlariGoster);
