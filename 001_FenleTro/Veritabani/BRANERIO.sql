@@ -19,7 +19,7 @@ INSERT INTO dbo.KASALAR (KasaAdi, Fk_SubeID, Durum) VALUES (N'KASA 1', 1, 1), (N
 CREATE TABLE dbo.ODEME_TIPLERI (OdemeTipID int NOT NULL PRIMARY KEY, Aciklama nvarchar(50) NOT NULL, Fk_OdemeGrupID int NOT NULL, HasilatDekontunaYaz bit NOT NULL DEFAULT (0), KasaHesapCinsi tinyint NOT NULL DEFAULT (0), KasaHesapKodu nvarchar(25) NOT NULL DEFAULT (N''), Durum bit NOT NULL DEFAULT (1));
 INSERT INTO dbo.ODEME_TIPLERI (OdemeTipID, Aciklama, Fk_OdemeGrupID, HasilatDekontunaYaz, KasaHesapCinsi, KasaHesapKodu, Durum) VALUES (0, N'NAKİT', 1, 1, 4, N'K001', 1), (1, N'KREDİ KARTI', 2, 1, 2, N'B001', 1), (2, N'FATURALI SATIŞ', 3, 1, 0, N'120.01.002', 1), (3, N'YEMEK ÇEKİ', 4, 1, 0, N'120.01.001', 1), (4, N'DİĞER', 5, 0, 0, N'', 1);
 
-CREATE TABLE dbo.KASIYER_MUTABAKATLARI (KasiyerMutabakatID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Fk_KasaID int NOT NULL, Tarih datetime NOT NULL, RaporZX tinyint NOT NULL DEFAULT (0), LiraGirisToplami decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan2 decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan3 decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan4 decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan5 decimal(18,2) NOT NULL DEFAULT (0), HasilatDekontunaYazildi bit NOT NULL DEFAULT (0));
+CREATE TABLE dbo.KASIYER_MUTABAKATLARI (KasiyerMutabakatID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Fk_KasaID int NOT NULL, Tarih datetime NOT NULL, RaporZX tinyint NOT NULL DEFAULT (0), LiraGirisToplami decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan2 decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan3 decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan4 decimal(18,2) NOT NULL DEFAULT (0), KasadanTopluAlinan5 decimal(18,2) NOT NULL DEFAULT (0), HasilatDekontunaYazildi bit NOT NULL DEFAULT (0), KasiyerAdi nvarchar(100) NOT NULL DEFAULT (N''), SatisToplami decimal(18,2) NOT NULL DEFAULT (0), KasaGirisi decimal(18,2) NOT NULL DEFAULT (0), KasaCikisi decimal(18,2) NOT NULL DEFAULT (0));
 CREATE TABLE dbo.MUTABAKAT_ODEME_GIRISLERI (MutabakatOdemeGirisID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Fk_KasiyerMutabakatID int NOT NULL, Fk_OdemeTipID int NOT NULL, Tutar decimal(18,2) NOT NULL DEFAULT (0));
 
 -- Kullanıcılar ve yetkiler. Şifre düz metin olarak tutulur. Admin=1 olan kullanıcı yetki ekranlarını görür.
@@ -92,3 +92,29 @@ CREATE TABLE dbo.LIFO_GECICI (StokKodu nvarchar(25) NOT NULL, OrtalamaAlisFiyati
 -- Lisans tabloları; UNIQUE_VALUES_D_U tetikleyicisini SqlHelper.CreateRepairUniqueValues açılışta oluşturur.
 CREATE TABLE dbo.UNIQUE_VALUES (UniqueID nvarchar(50) NOT NULL PRIMARY KEY, UniqueValue nvarchar(max) NOT NULL);
 CREATE TABLE dbo.TEMP_CODES (TempCodeID bigint NOT NULL, Kod nvarchar(100) NOT NULL);
+
+-- <issue 10>
+-- Kasiyer mutabakatları: üç kasa, Haziran ve Temmuz 2026'dan dört gün. RaporZX 1 Z/X raporu satırı; 1-3 hasılat dekontuna aktarılmış.
+INSERT INTO dbo.KASIYER_MUTABAKATLARI (Fk_KasaID, Tarih, KasiyerAdi, RaporZX, SatisToplami, LiraGirisToplami, KasadanTopluAlinan, KasadanTopluAlinan2, KasaGirisi, KasaCikisi, HasilatDekontunaYazildi) VALUES
+(1, '2026-06-29 00:00:00', N'AYŞE YILMAZ', 0, 5000, 1500, 1000, 0, 200, 50, 1),
+(2, '2026-06-29 00:00:00', N'MEHMET KAYA', 0, 3000, 800, 500, 0, 100, 0, 1),
+(3, '2026-06-30 00:00:00', N'ALİ DEMİR', 0, 4000, 2000, 0, 0, 0, 0, 1),
+(1, '2026-07-01 00:00:00', N'AYŞE YILMAZ', 0, 6000, 1200, 1000, 500, 200, 100, 0),
+(2, '2026-07-01 00:00:00', N'MEHMET KAYA', 0, 2500, 900, 0, 0, 100, 0, 0),
+(3, '2026-07-01 00:00:00', N'ALİ DEMİR', 0, 3500, 1000, 800, 0, 0, 0, 0),
+(3, '2026-07-02 00:00:00', N'ALİ DEMİR', 1, 3700, 3700, 0, 0, 0, 0, 0),
+(1, '2026-07-02 00:00:00', N'AYŞE YILMAZ', 0, 4500, 1800, 700, 0, 0, 0, 0),
+(3, '2026-07-02 00:00:00', N'ALİ DEMİR', 0, 2800, 1300, 0, 0, 0, 0, 0);
+INSERT INTO dbo.MUTABAKAT_ODEME_GIRISLERI (Fk_KasiyerMutabakatID, Fk_OdemeTipID, Tutar) VALUES
+(1, 1, 2400), (1, 3, 250), (2, 1, 1700), (2, 3, 80), (3, 1, 1995),
+(4, 1, 3000), (4, 2, 150), (4, 3, 120), (5, 1, 1500), (5, 3, 200), (5, 4, 25), (6, 1, 1700),
+(8, 1, 1900), (8, 2, 100), (9, 1, 1400), (9, 3, 60);
+
+-- <issue 9>
+-- Şubelerin son işlemleri (LogIslemTipleri: 1 stok güncelleme, 2 terazi aktarımı, 3 raf etiketi).
+INSERT INTO dbo.ISLEM_LOGLARI (Fk_SubeID, Fk_KullaniciID, Fk_IslemID, Aciklama, IslemTarihi) VALUES (1, 1, 1, N'Stok kartları güncellendi.', '2026-12-13 09:16:00'), (1, 1, 2, N'Teraziye aktarıldı.', '2026-12-12 18:00:00'), (1, 1, 3, N'Raf etiketi basıldı.', '2026-12-13 10:00:00'), (2, 1, 1, N'Stok kartları güncellendi.', '2026-12-01 08:00:00'), (2, 1, 2, N'Teraziye aktarıldı.', '2026-11-30 08:00:00');
+-- Sipariş grupları ve stokları (Sipariş Grubu Tanımları / Sipariş Grubu Stok Tanımları).
+IF OBJECT_ID('dbo.SIPARIS_GRUPLARI') IS NULL CREATE TABLE dbo.SIPARIS_GRUPLARI (SiparisGrupID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Aciklama nvarchar(100) NOT NULL);
+IF OBJECT_ID('dbo.SIPARIS_STOKLARI') IS NULL CREATE TABLE dbo.SIPARIS_STOKLARI (SiparisStokID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Fk_SiparisGrupID int NOT NULL, StokKodu nvarchar(25) NOT NULL);
+INSERT INTO dbo.SIPARIS_GRUPLARI (Aciklama) VALUES (N'ŞARKÜTERİ'), (N'MEYVE SEBZE'), (N'BOŞ GRUP');
+INSERT INTO dbo.SIPARIS_STOKLARI (Fk_SiparisGrupID, StokKodu) VALUES (1, N'SUCUK001'), (1, N'SALAM001'), (1, N'PEYNIR001'), (2, N'ELMA001'), (2, N'DOMATES001');

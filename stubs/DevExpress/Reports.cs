@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraReports.UI (XtraReport read from a plain .repx, ReportPrintTool): the report shows the rows of its data in a preview window.
+// Stand-in for DevExpress.XtraReports.UI (XtraReport read from a plain .repx, ReportPrintTool): the report shows the rows of its data in a preview window; and for DevExpress.XtraReports.UserDesigner (XRDesignPanel: edits the title and fields of such a .repx).
 //
 // .repx format read here (XML, UTF-8):
 //   <Report Title="Report title">
@@ -61,5 +61,58 @@ namespace DevExpress.XtraReports.UI
         private readonly XtraReport report;
         public ReportPrintTool(XtraReport report) { this.report = report; }
         public void ShowPreviewDialog() { report.ShowPreviewDialog(); }
+    }
+}
+
+namespace DevExpress.XtraReports.UserDesigner
+{
+    public enum ReportState { None, Opened, Changed, Saved }
+
+    /// <summary>The designer: the report's title and its fields (name, caption, format) in editable boxes.</summary>
+    public class XRDesignPanel : UserControl
+    {
+        private readonly TextBox baslik = new TextBox { Dock = DockStyle.Top };
+        private readonly DataGridView alanlar = new DataGridView { Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private XDocument belge;
+
+        public ReportState ReportState { get; set; }
+
+        public XRDesignPanel()
+        {
+            foreach (var k in new[] { "Name", "Caption", "Format" }) alanlar.Columns.Add(k, k);
+            Controls.Add(alanlar);
+            Controls.Add(baslik);
+            Controls.Add(new Label { Text = "Title", Dock = DockStyle.Top, Height = 16 });
+            baslik.TextChanged += (s, e) => { if (belge != null) ReportState = ReportState.Changed; };
+            alanlar.CellValueChanged += (s, e) => { if (belge != null) ReportState = ReportState.Changed; };
+            alanlar.RowsRemoved += (s, e) => { if (belge != null) ReportState = ReportState.Changed; };
+        }
+
+        public void OpenReport(string fileName)
+        {
+            var yeni = XDocument.Load(fileName);
+            belge = null;
+            baslik.Text = (string)yeni.Root.Attribute("Title") ?? "";
+            alanlar.Rows.Clear();
+            foreach (var f in yeni.Root.Elements("Field"))
+                alanlar.Rows.Add((string)f.Attribute("Name"), (string)f.Attribute("Caption"), (string)f.Attribute("Format"));
+            belge = yeni;
+            ReportState = ReportState.Opened;
+        }
+
+        /// <summary>Writes the title and the fields (rows with a name) back; the rest of the file is kept.</summary>
+        public void SaveReport(string fileName)
+        {
+            alanlar.EndEdit();
+            belge.Root.SetAttributeValue("Title", baslik.Text);
+            belge.Root.Elements("Field").Remove();
+            foreach (DataGridViewRow r in alanlar.Rows)
+                if (!r.IsNewRow && !string.IsNullOrWhiteSpace(Convert.ToString(r.Cells[0].Value)))
+                    belge.Root.Add(new XElement("Field", new XAttribute("Name", r.Cells[0].Value),
+                        Convert.ToString(r.Cells[1].Value) == "" ? null : new XAttribute("Caption", r.Cells[1].Value),
+                        Convert.ToString(r.Cells[2].Value) == "" ? null : new XAttribute("Format", r.Cells[2].Value)));
+            belge.Save(fileName);
+            ReportState = ReportState.Saved;
+        }
     }
 }

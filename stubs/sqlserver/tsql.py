@@ -614,7 +614,7 @@ def init_catalog_file(db, schema='main'):
 # ------------------------------------------------------------------ session
 
 BUILTIN_TEXT = {'LEFT', 'RIGHT', 'SUBSTRING', 'LTRIM', 'RTRIM', 'UPPER', 'LOWER', 'REPLACE', 'REPLICATE', 'SPACE',
-                'NEWID', 'DATENAME', 'DB_NAME', 'CHAR', 'NCHAR', 'STR'}
+                'NEWID', 'DATENAME', 'DB_NAME', 'CHAR', 'NCHAR', 'STR', 'QUOTENAME'}
 KEYWORDS = {'SELECT', 'FROM', 'WHERE', 'AND', 'OR', 'NOT', 'AS', 'ON', 'JOIN', 'LEFT', 'RIGHT', 'INNER', 'OUTER',
             'CROSS', 'FULL', 'GROUP', 'BY', 'ORDER', 'HAVING', 'UNION', 'ALL', 'DISTINCT', 'IN', 'IS', 'NULL', 'LIKE',
             'BETWEEN', 'EXISTS', 'CASE', 'WHEN', 'THEN', 'ELSE', 'END', 'INTO', 'VALUES', 'SET', 'TOP', 'ASC', 'DESC',
@@ -1608,7 +1608,7 @@ class Session:
                   'CHARINDEX': 'tsql_charindex', 'NEWID': 'tsql_newid', 'FLOOR': 'tsql_floor', 'CEILING': 'tsql_ceiling',
                   'POWER': 'tsql_power', 'REPLICATE': 'tsql_replicate', 'SPACE': 'tsql_space', 'ISNUMERIC': 'tsql_isnumeric',
                   'COUNT_BIG': 'count', 'IIF': 'iif', 'LTRIM': 'ltrim', 'RTRIM': 'rtrim', 'UPPER': 'upper', 'LOWER': 'lower',
-                  'REPLACE': 'replace'}
+                  'REPLACE': 'replace', 'QUOTENAME': 'tsql_quotename'}
         if up in simple:
             return fn(simple[up], self.args_of(group, ctx), up in BUILTIN_TEXT)
         if up == 'SCOPE_IDENTITY':

@@ -249,5 +249,6 @@ def register(db):
     db.create_function('tsql_power', 2, lambda x, y: None if x is None or y is None else x ** y)
     db.create_function('tsql_replicate', 2, lambda s, n: None if s is None else str(s) * int(n))
     db.create_function('tsql_space', 1, lambda n: ' ' * int(n))
+    db.create_function('tsql_quotename', 1, lambda s: None if s is None else '[' + str(s).replace(']', ']]') + ']')
     db.create_function('tsql_isnumeric', 1, lambda s: 1 if s is not None and re.match(r'^\s*[+-]?(\d+\.?\d*|\.\d+)\s*$', str(s)) else 0)
     db.create_collation('TSQL', lambda a, b: (lambda x, y: (x > y) - (x < y))(a.rstrip(' ').lower(), b.rstrip(' ').lower()))

@@ -46,9 +46,10 @@ namespace FenleTro.Tests
 
         /// <summary>
         /// Runs <paramref name="is"/> on an STA thread with a message loop, as the program's UI thread would. Every
-        /// message box that opens meanwhile is answered with its default button and its text is returned, in order.
+        /// message box that opens meanwhile is closed (or answered with <paramref name="cevap"/> where it has that button)
+        /// and its text is returned, in order.
         /// </summary>
-        internal static List<string> UIdaCalistir(Action @is)
+        internal static List<string> UIdaCalistir(Action @is, DialogResult cevap = DialogResult.None)
         {
             var mesajlar = new List<string>();
             Exception hata = null;
@@ -63,7 +64,7 @@ namespace FenleTro.Tests
                             // Mono's message box paints its text itself and keeps it in a field.
                             FieldInfo metin = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                             mesajlar.Add(metin != null ? (string)metin.GetValue(f) : f.Text);
-                            f.Close();
+                            if (cevap != DialogResult.None) f.DialogResult = cevap; else f.Close();
                         }
                 };
                 zamanlayici.Start();

@@ -760,7 +760,7 @@ namespace FenleTro.Forms
                             SqlHelper.BraneRioConn.AddParameters(0, "@YazdirmaParametreID", yazdirmaParametreID);
                             SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, query);
                         }
-                        catch (FileNotFoundException)
+                        catch (Exception dosyaHatasi) when (dosyaHatasi is FileNotFoundException || dosyaHatasi is DirectoryNotFoundException)
                         {
                             // The flag only changes the final messages. The skipped row keeps its
                             // old Taslak and its branch rows are not flagged.

@@ -152,7 +152,7 @@ namespace FenleTro.Forms
 
                             SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, sqlUpdateCommand);
                         }
-                        catch (FileNotFoundException)
+                        catch (Exception dosyaHatasi) when (dosyaHatasi is FileNotFoundException || dosyaHatasi is DirectoryNotFoundException)
                         {
                             isFile = true;
                             CommonHelper.WriteLog("btnTasarimlariYukle()", string.Format("Taslak dosyası bulunamadı : {0}", TaslakDosyaYolu));

@@ -360,6 +360,7 @@ namespace FenleTro.Forms
             this.btnKapat.Size = new System.Drawing.Size(105, 29);
             this.btnKapat.TabIndex = 27;
             this.btnKapat.Text = "Kapat";
+            this.btnKapat.Click += new System.EventHandler(this.btnKapat_Click);
             // 
             // btnRaporla
             // 
@@ -371,6 +372,7 @@ namespace FenleTro.Forms
             this.btnRaporla.Size = new System.Drawing.Size(105, 29);
             this.btnRaporla.TabIndex = 26;
             this.btnRaporla.Text = "Raporla";
+            this.btnRaporla.Click += new System.EventHandler(this.btnRaporla_Click);
             // 
             // FrmGirisCikisKarsilastirmaGrafikSecim
             // 

@@ -84,7 +84,6 @@ namespace FenleTro.Forms
                 // turn. Steps 3 to 5 compare the remote date with the value in that same cell.
                 dgvSonIslemTarihleri.Rows.Add(new object[] { 
                                                                 dr["SubeAdi"].ToString(),
-                                                                sonUzakKayitTarihi,
                                                                 sonStokGuncellemeTarihi,
                                                                 sonKasaAktarimTarihi,
                                                                 sonTeraziAktarimTarihi
@@ -99,6 +98,16 @@ namespace FenleTro.Forms
                 //3.adım: kasa aktarım tarihi kolonu.
                 if (sonUzakKayitTarihi > sonStokGuncellemeTarihi)
                 {
+                    dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonStokGuncellemeTarihi"].Style.BackColor = System.Drawing.Color.OrangeRed;
+                }
+                else
+                {
+                    dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonStokGuncellemeTarihi"].Style.BackColor = System.Drawing.Color.GreenYellow;
+                }
+
+                //4.adım: terazi aktarım tarihi.
+                if (sonUzakKayitTarihi > sonKasaAktarimTarihi)
+                {
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonKasaAktarimTarihi"].Style.BackColor = System.Drawing.Color.OrangeRed;
                 }
                 else
@@ -106,24 +115,14 @@ namespace FenleTro.Forms
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonKasaAktarimTarihi"].Style.BackColor = System.Drawing.Color.GreenYellow;
                 }
 
-                //4.adım: terazi aktarım tarihi.
-                if (sonUzakKayitTarihi > sonKasaAktarimTarihi)
+                //5.adım: etiket basım tarihi.
+                if (sonUzakKayitTarihi > sonTeraziAktarimTarihi)
                 {
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonTeraziAktarimTarihi"].Style.BackColor = System.Drawing.Color.OrangeRed;
                 }
                 else
                 {
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonTeraziAktarimTarihi"].Style.BackColor = System.Drawing.Color.GreenYellow;
-                }
-
-                //5.adım: etiket basım tarihi.
-                if (sonUzakKayitTarihi > sonTeraziAktarimTarihi)
-                {
-                    dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonEtiketBasimTarihi"].Style.BackColor = System.Drawing.Color.OrangeRed;
-                }
-                else
-                {
-                    dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonEtiketBasimTarihi"].Style.BackColor = System.Drawing.Color.GreenYellow;
                 }
 
                 // DoEvents can let the next Tick run in the middle of this loop, and the

@@ -266,6 +266,7 @@ namespace FenleTro.Forms
             this.btnKapat.Size = new System.Drawing.Size(105, 29);
             this.btnKapat.TabIndex = 42;
             this.btnKapat.Text = "Kapat";
+            this.btnKapat.Click += new System.EventHandler(this.btnKapat_Click);
             // 
             // btnRaporla
             // 
@@ -277,6 +278,7 @@ namespace FenleTro.Forms
             this.btnRaporla.Size = new System.Drawing.Size(105, 29);
             this.btnRaporla.TabIndex = 41;
             this.btnRaporla.Text = "Raporla";
+            this.btnRaporla.Click += new System.EventHandler(this.btnRaporla_Click);
             // 
             // FrmSubeKarsilastirmaSecim
             // 

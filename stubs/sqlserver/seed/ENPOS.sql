@@ -1,0 +1,3 @@
+-- Stand-in for the Enpos till database: the customer table FenleTro writes.
+CREATE TABLE dbo.MUSTERI (MUSTERI_KODU nvarchar(25) NOT NULL PRIMARY KEY, UNVAN nvarchar(127) NOT NULL, GUNCELLEME_TARIHI datetime NOT NULL);
+INSERT INTO dbo.MUSTERI (MUSTERI_KODU, UNVAN, GUNCELLEME_TARIHI) VALUES (N'120.01.001', N'AHMET YILMAZ (ESKİ)', '2026-01-05 00:00:00');

@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.DashboardWin;
+using DevExpress.XtraEditors;
+using FenleTro.Classes;
+using FenleTro.Forms;
+using Xunit;
+
+namespace FenleTro.Tests
+{
+    /// <summary>Ribbon page "Analizler": fire analysis and the chart screens.</summary>
+    public class AnalizlerTests
+    {
+        static readonly DateTime Bas = new DateTime(2025, 1, 1), Bit = new DateTime(2026, 12, 13);
+
+        public AnalizlerTests() { TestOrtami.Hazirla(); }
+
+        static T Alan<T>(object o, string ad)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, ad);
+        }
+
+        static void Tikla(Form f, string dugme) { Alan<SimpleButton>(f, dugme).PerformClick(); TestOrtami.Bekle(); }
+
+        /// <summary>Opens the criteria form as the ribbon handler does (MDI child), lets <paramref name="kriter"/> set it,
+        /// clicks <paramref name="dugme"/> and hands the newly opened child of type <typeparamref name="TSonuc"/> to
+        /// <paramref name="sonuc"/>; returns the message boxes shown.</summary>
+        static List<string> Calistir<TSonuc>(Func<Form> ac, Action<Form> kriter, string dugme, Action<TSonuc> sonuc) where TSonuc : Form
+        {
+            return TestOrtami.UIdaCalistir(() =>
+            {
+                using (var ana = new Form { IsMdiContainer = true })
+                {
+                    ana.Show();
+                    Form f = ac();
+                    f.MdiParent = ana;
+                    f.WindowState = FormWindowState.Maximized;
+                    f.Show();
+                    kriter(f);
+                    Tikla(f, dugme);
+                    TSonuc acilan = ana.MdiChildren.OfType<TSonuc>().FirstOrDefault();
+                    if (sonuc != null) sonuc(acilan);
+                }
+            });
+        }
+
+        static void Tarihler(Form f)
+        {
+            Alan<DateEdit>(f, "dtBaslangicTarihi").DateTime = Bas;
+            Alan<DateEdit>(f, "dtBitisTarihi").DateTime = Bit;
+        }
+
+        static void Sec(Form f, params string[] listeler) { foreach (string l in listeler) Alan<CheckedListBoxControl>(f, l).CheckAll(); }
+
+        static DataTable Grafik(Form f)
+        {
+            Assert.NotNull(f);
+            DashboardViewer v = f.Controls.OfType<DashboardViewer>().Single();
+            var veri = (DataTable)typeof(DashboardViewer).GetField("veri", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(v);
+            Assert.True(veri != null, f.Text + ": " + v.Controls.OfType<Label>().First().Text);
+            return veri;
+        }
+
+        static DataTable Izgara(Form f) { Assert.NotNull(f); return (DataTable)Alan<DevExpress.XtraGrid.GridControl>(f, "gcRapor").DataSource; }
+
+        static double Sayi(string sql)
+        {
+            SqlHelper.UzakMikroConn.CreateParameters(0);
+            return Convert.ToDouble(SqlHelper.UzakMikroConn.ExecuteScalar(CommandType.Text, sql));
+        }
+
+        static double Deger(DataTable t, string filtre, string kolon) { return t.Select(filtre).Sum(r => Convert.ToDouble(r[kolon])); }
+
+        [Fact]
+        public void FireAnalizi_StokVeDepoBazinda_HareketleriVeKalaniVerir()
+        {
+            DataTable t = null;
+            var mesajlar = Calistir<FrmFireAnalizRaporu>(() => new FrmFireAnalizSecimi(), f =>
+            {
+                Sec(f, "clbDepo", "clbGrup");
+                Tarihler(f);
+                Alan<RadioGroup>(f, "rgAnalizTipi").SelectedIndex = 1;
+            }, "btnRaporla", r => t = Izgara(r));
+            Assert.Empty(mesajlar);
+            Assert.Equal(5, Deger(t, "StokKodu='DOMATES001' AND DepoNo=2", "Fire"));
+            Assert.Equal(3, Deger(t, "StokKodu='DOMATES001' AND DepoNo=3", "Fire"));
+            Assert.Equal(125, Deger(t, "StokKodu='DOMATES001' AND DepoNo=2", "FireTutari"));
+            // What is left at the end is the stock on hand then, transfers included.
+            foreach (DataRow r in t.Select("DepoNo IN (2,4)"))
+                Assert.Equal(Sayi(string.Format("SELECT dbo.fn_DepodakiMiktar('{0}',{1},'20261213')", r["StokKodu"], r["DepoNo"])), Convert.ToDouble(r["KalanMiktar"]), 6);
+            DataRow d = t.Select("StokKodu='DOMATES001' AND DepoNo=2")[0];
+            Assert.Equal(Convert.ToDouble(d["Fire"]) / Convert.ToDouble(d["GirisMiktari"]) * 100, Convert.ToDouble(d["FireOrani"]), 6);
+        }
+
+        [Fact]
+        public void FireAnalizi_StokBazinda_DepolariToplarVeGrupSeciminiUygular()
+        {
+            DataTable t = null;
+            Calistir<FrmFireAnalizRaporu>(() => new FrmFireAnalizSecimi(), f =>
+            {
+                Sec(f, "clbDepo");
+                var grup = Alan<CheckedListBoxControl>(f, "clbGrup");
+                for (int i = 0; i < grup.Items.Count; i++) grup.SetItemChecked(i, Equals(grup.Items[i].Value, "R001"));
+                Tarihler(f);
+            }, "btnRaporla", r => t = Izgara(r));
+            Assert.Equal(new[] { "DOMATES001", "ELMA001", "PATATES001" }, t.Rows.Cast<DataRow>().Select(r => (string)r["StokKodu"]).ToArray());
+            Assert.Equal(8, Deger(t, "StokKodu='DOMATES001'", "Fire"));
+        }
+
+        [Fact]
+        public void GirisCikisGrafigi_DetayaGoreDashboardVeSorgununSatirlari()
+        {
+            // islemTipi: depo detayı 0, stok detayı 1, ikisi 2.
+            var beklenen = new[] { typeof(DashboardCikisKarsilastirmaDepo), typeof(DashboardCikisKarsilastirmaStok), typeof(DashboardCikisKarsilastirmaDepoStok) };
+            for (int islemTipi = 0; islemTipi < 3; islemTipi++)
+            {
+                DataTable t = null;
+                object dashboard = null;
+                Calistir<FrmGirisCikisKarsilastirmaGrafik>(() => new FrmGirisCikisKarsilastirmaGrafikSecim(), f =>
+                {
+                    Sec(f, "clbDepo", "clbSrmMerkezi", "clbReyon");
+                    Tarihler(f);
+                    Alan<CheckEdit>(f, "chbDepoDetayi").Checked = islemTipi != 1;
+                    Alan<CheckEdit>(f, "chbStokDetayi").Checked = islemTipi != 0;
+                }, "btnRaporla", r => { t = Grafik(r); dashboard = r.Controls.OfType<DashboardViewer>().Single().Dashboard; });
+                Assert.IsType(beklenen[islemTipi], dashboard);
+                Assert.Equal(5, Deger(t, "StokKodu='DOMATES001' AND DepoNo=2", "Fire"));
+                Assert.Equal(Sayi("SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE sth_tip=1 AND sth_cins<>4 AND sth_cikis_depo_no=3 AND sth_stok_kod='SUCUK001' AND sth_tarih BETWEEN '20250101' AND '20261213'"),
+                    Deger(t, "StokKodu='SUCUK001' AND DepoNo=3", "CikisMiktari"), 6);
+            }
+        }
+
+        [Fact]
+        public void SatisIadeGrafigi_DepoBasinaSatisIadeVeNet()
+        {
+            DataTable t = null;
+            Calistir<FrmSatisIadeKarsilastirmaGrafik>(() => new FrmSatisIadeKarsilastirmaGrafikSecim(), f =>
+            {
+                Sec(f, "clbDepo", "clbSrmMerkezi", "clbReyon");
+                Tarihler(f);
+            }, "btnRaporla", r => t = Grafik(r));
+            Assert.Equal(4, t.Rows.Count);
+            foreach (DataRow r in t.Rows)
+                Assert.Equal(Convert.ToDouble(r["SatisTutari"]) - Convert.ToDouble(r["IadeTutari"]), Convert.ToDouble(r["NetTutar"]), 6);
+            Assert.True(Deger(t, "DepoNo=2", "SatisTutari") > 0);
+        }
+
+        [Fact]
+        public void NetSatisGrafigi_AyBasinaSatirlar()
+        {
+            DataTable t = null;
+            Calistir<FrmNetSatisMiktariveTutariKarsilastirmaGrafik>(() => new FrmNetSatisMiktariveTutariKarsilastirmaSecim(), f =>
+            {
+                Sec(f, "clbDepo", "clbSrmMerkezi", "clbReyon");
+                Tarihler(f);
+            }, "btnRaporla", r => t = Grafik(r));
+            Assert.NotEmpty(t.Rows);
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.InRange(Convert.ToInt32(r["YilAyIndex"]), 202501, 202612));
+        }
+
+        [Fact]
+        public void SubeKarsilastirma_MagazaAlaniVeMusteriBasina()
+        {
+            DataTable magaza = null, musteri = null;
+            Calistir<FrmMagazaKarsilastirmaGrafik>(() => new FrmSubeKarsilastirmaSecim(), f => { Sec(f, "clbDepo", "clbSrmMerkezi"); Tarihler(f); },
+                "btnRaporla", r => magaza = Grafik(r));
+            DataRow kadikoy = magaza.Select("DepoNo=2")[0];
+            Assert.Equal(250, Convert.ToDouble(kadikoy["MagazaAlani"]));
+            Assert.Equal(Convert.ToDouble(kadikoy["NetSatisTutari"]) / 250, Convert.ToDouble(kadikoy["m2BasinaSatis"]), 6);
+
+            Calistir<FrmMusteriKarsilastirmaGrafik>(() => new FrmSubeKarsilastirmaSecim(), f =>
+            {
+                Sec(f, "clbDepo", "clbSrmMerkezi");
+                Tarihler(f);
+                Alan<RadioGroup>(f, "rgSecim").SelectedIndex = 1;
+            }, "btnRaporla", r => musteri = Grafik(r));
+            Assert.Contains("MusteriBasinaSatis", musteri.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.True(Deger(musteri, "DepoNo=2", "NetMusteriSayisi") > 0);
+        }
+
+        [Fact]
+        public void SaticiBazliFire_FireSaticilaraGirisPayinaGoreDagilir()
+        {
+            DataTable t = null, grafik = null;
+            Action<Form> kriter = f => { Sec(f, "clbDepo"); Tarihler(f); };
+            Calistir<FrmSaticiBazliFireRaporuListe>(() => new FrmSaticiBazliFireRaporu(FireSayimFarki.Fire), kriter, "btnListele", r => t = Izgara(r));
+            Assert.NotEmpty(t.Rows);
+            foreach (var g in t.Rows.Cast<DataRow>().GroupBy(r => r["StokKodu"] + "/" + r["DepoNo"]))
+                Assert.Equal(Convert.ToDouble(g.First()["Fire"]), g.Sum(r => Convert.ToDouble(r["FireDagilimi"])), 6);
+            Assert.Equal(5, Deger(t, "StokKodu='DOMATES001' AND DepoNo=2", "FireDagilimi"));
+
+            Calistir<FrmCariBazliFireRaporuDepoGrafik>(() => new FrmSaticiBazliFireRaporu(FireSayimFarki.Fire), kriter, "btnGrafik", r => grafik = Grafik(r));
+            Assert.Equal(Deger(t, "", "FireDagilimi"), Deger(grafik, "", "FireDagilimi"), 6);
+        }
+
+        [Fact]
+        public void SaticiBazliSayimFarki_SayimFarkiGetirDegerleri()
+        {
+            DataTable t = null;
+            Calistir<FrmSaticiBazliFireRaporuListe>(() => new FrmSaticiBazliFireRaporu(FireSayimFarki.SayimFarki), f =>
+            {
+                Sec(f, "clbDepo");
+                Tarihler(f);
+                Alan<CheckEdit>(f, "chbDepoDetayi").Checked = false;
+            }, "btnListele", r => t = Izgara(r));
+            Assert.NotEmpty(t.Rows);
+            foreach (DataRow r in t.Rows)
+                Assert.Equal(Sayi(string.Format("SELECT SUM(dbo.SayimFarkiGetir(sym_Stokkodu, sym_depono, sym_tarihi)) FROM SAYIM_SONUCLARI WHERE sym_Stokkodu='{0}'", r["StokKodu"])),
+                    Convert.ToDouble(r["Fire"]), 6);
+        }
+
+        [Fact]
+        public void EksikSecimler_UyariVerirVeRaporAcilmaz()
+        {
+            Form acilan = null;
+            Assert.Equal(new[] { "En az bir depo seçilmelidir." },
+                Calistir<FrmFireAnalizRaporu>(() => new FrmFireAnalizSecimi(), f => Sec(f, "clbGrup"), "btnRaporla", r => acilan = r));
+            Assert.Equal(new[] { "Bitiş tarihi başlangıç tarihinden önce olamaz." },
+                Calistir<FrmFireAnalizRaporu>(() => new FrmFireAnalizSecimi(), f =>
+                {
+                    Sec(f, "clbDepo", "clbGrup");
+                    Alan<DateEdit>(f, "dtBaslangicTarihi").DateTime = Bit;
+                    Alan<DateEdit>(f, "dtBitisTarihi").DateTime = Bas;
+                }, "btnRaporla", r => acilan = acilan ?? r));
+            Assert.Equal(new[] { "En az bir depo seçilmelidir." },
+                Calistir<FrmCariBazliFireRaporuDepoGrafik>(() => new FrmSaticiBazliFireRaporu(FireSayimFarki.Fire), f => { }, "btnGrafik", r => acilan = acilan ?? r));
+            Assert.Equal(new[] { "Lütfen depo detayı yada stok detayı seçimi yapınız." },
+                Calistir<FrmGirisCikisKarsilastirmaGrafik>(() => new FrmGirisCikisKarsilastirmaGrafikSecim(), f => Sec(f, "clbDepo", "clbSrmMerkezi", "clbReyon"), "btnRaporla", r => acilan = acilan ?? r));
+            Assert.Null(acilan);
+        }
+
+        [Fact]
+        public void Kapat_SecimFormunuKapatir()
+        {
+            foreach (Func<Form> ac in new Func<Form>[] { () => new FrmSubeKarsilastirmaSecim(), () => new FrmSatisIadeKarsilastirmaGrafikSecim(), () => new FrmGirisCikisKarsilastirmaGrafikSecim() })
+            {
+                Form secim = null;
+                bool kapandi = false;
+                Calistir<Form>(ac, f => secim = f, "btnKapat", r => kapandi = secim.IsDisposed);
+                Assert.True(kapandi);
+            }
+        }
+    }
+}
