@@ -49,6 +49,7 @@ namespace FenleTro.Tests
         static List<string> AnaFormda(Action<FrmAnaForm> @is)
         {
             TestOrtami.Hazirla();
+            Ayarlar.KullaniciId = 1; // the administrator, whatever user an earlier test logged in
             bool sadeceAyarlar = Ayarlar.SadeceAyarlariGoster;
             Ayarlar.SadeceAyarlariGoster = true;
             try

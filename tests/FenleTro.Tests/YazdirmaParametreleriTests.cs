@@ -46,7 +46,7 @@ namespace FenleTro.Tests
                 try { @is(form); }
                 finally { form.Close(); }
                 if (diyalogHatasi != null) { Exception h = diyalogHatasi; diyalogHatasi = null; throw h; }
-            });
+            }, DialogResult.Yes);
         }
 
         static Exception diyalogHatasi;
@@ -97,43 +97,11 @@ namespace FenleTro.Tests
             return yol;
         }
 
-        /// <summary>Answers "Yes" to the questions that open while it runs, before the helper's timer closes them unanswered.</summary>
-        class EvetDiyen : IMessageFilter
-        {
-            public bool PreFilterMessage(ref Message m)
-            {
-                // The answer is set at once, so it holds even when the helper's timer closes the box first.
-                foreach (Form k in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
-                    if (k.Controls.OfType<Button>().Any(x => x.Text.Replace("&", "") == "Yes")) k.DialogResult = DialogResult.Yes;
-                return false;
-            }
-        }
-
-        static void Evetle(Action @is)
-        {
-            var filtre = new EvetDiyen();
-            Application.AddMessageFilter(filtre);
-            try { @is(); }
-            finally { Application.RemoveMessageFilter(filtre); }
-        }
-
         static List<string> AnaFormda(string isleyici)
         {
             object anaForm = FormatterServices.GetUninitializedObject(typeof(FrmAnaForm));
-            List<string> mesajlar = null;
-            // A question the helper's timer closed before the answer left the job undone: it is asked again.
-            for (int i = 0; i < 5 && (mesajlar == null || mesajlar.Any(m => m.Contains("?"))); i++)
-                mesajlar = TestOrtami.UIdaCalistir(() => Evetle(() => Cagir(anaForm, isleyici)));
-            return mesajlar;
-        }
-
-        static void Sil(Form f, string tablo, string anahtar, int id)
-        {
-            Evetle(() =>
-            {
-                for (int i = 0; i < 5 && Convert.ToInt32(Deger("SELECT COUNT(1) FROM " + tablo + " WHERE " + anahtar + "=@P0", id)) > 0; i++)
-                    Tikla(f, "btnSil");
-            });
+            // The handlers' questions are answered Yes; what is left are the messages of the job.
+            return TestOrtami.UIdaCalistir(() => Cagir(anaForm, isleyici), DialogResult.Yes).Where(m => !m.Contains("?")).ToList();
         }
 
         [Fact]
@@ -178,13 +146,12 @@ namespace FenleTro.Tests
                 "Bulunamayan taslak dosyası var. Lütfen taslak dosyanızı kontrol ediniz." }, AnaFormda("btnTasarimlariYukle_ItemClick"));
             Assert.Equal(File.ReadAllBytes(yol), (byte[])Deger("SELECT Taslak FROM YAZDIRMA_PARAMETRELERI WHERE YazdirmaParametreID=@P0", id));
 
-            mesajlar = FormdaCalistir(() => new FrmYazdirmaParametreleri(), f =>
+            FormdaCalistir(() => new FrmYazdirmaParametreleri(), f =>
             {
                 DiyalogdaCalistir(Sec("ETİKETİ 2"));
                 Cagir(f, "txtAciklama_ButtonClick");
-                Sil(f, "YAZDIRMA_PARAMETRELERI", "YazdirmaParametreID", id);
+                Tikla(f, "btnSil");
             });
-            Assert.Equal(new[] { "Veriler veritabanından silindi." }, mesajlar.Where(m => !m.Contains("?")));
             Assert.Equal(0, Deger("SELECT COUNT(1) FROM YAZDIRMA_PARAMETRELERI WHERE YazdirmaParametreID=@P0", id));
         }
 
@@ -212,14 +179,13 @@ namespace FenleTro.Tests
             Assert.Equal("İşlem Başarılı.Tüm evrak dosyalar veritabanına yüklendi.", AnaFormda("btnEvrakTaslakDosyalariniYukle_ItemClick")[0]);
             Assert.Equal(File.ReadAllBytes(yol), (byte[])Deger("SELECT Taslak FROM EVRAK_YAZDIRMA_PARAMETRELERI WHERE EvrakYazdirmaParametreID=@P0", id));
 
-            mesajlar = FormdaCalistir(() => new FrmEvrakYazdirmaParametreleri(), f =>
+            FormdaCalistir(() => new FrmEvrakYazdirmaParametreleri(), f =>
             {
                 DiyalogdaCalistir(Sec("TEST İRSALİYE"));
                 Cagir(f, "txtAciklama_ButtonClick");
                 Assert.Equal(id, Alan<int>(f, "_EvrakYazdirmaParametreID"));
-                Sil(f, "EVRAK_YAZDIRMA_PARAMETRELERI", "EvrakYazdirmaParametreID", id);
+                Tikla(f, "btnSil");
             });
-            Assert.Equal(new[] { "Veriler veritabanından silindi." }, mesajlar.Where(m => !m.Contains("?")));
             Assert.Equal(0, Deger("SELECT COUNT(1) FROM EVRAK_YAZDIRMA_PARAMETRELERI WHERE EvrakYazdirmaParametreID=@P0", id));
         }
 

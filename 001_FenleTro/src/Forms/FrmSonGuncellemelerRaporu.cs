@@ -79,9 +79,8 @@ namespace FenleTro.Forms
                     break;
                 }
 
-                // Values sit one column right of their headers: the stock column holds the remote
-                // record date, and each later column holds the log date for IslemID 1, 2 and 3 in
-                // turn. Steps 3 to 5 compare the remote date with the value in that same cell.
+                // Each log date sits under its own header; steps 3 to 5 compare the remote date with
+                // the value in that same cell.
                 dgvSonIslemTarihleri.Rows.Add(new object[] { 
                                                                 dr["SubeAdi"].ToString(),
                                                                 sonStokGuncellemeTarihi,
@@ -95,7 +94,7 @@ namespace FenleTro.Forms
                 //2.adım: stok güncelleme tarihi kolonu.
                 dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonStokGuncellemeTarihi"].Style.BackColor = System.Drawing.Color.LightSkyBlue;
                 
-                //3.adım: kasa aktarım tarihi kolonu.
+                //3.adım: stok güncelleme tarihi kolonu.
                 if (sonUzakKayitTarihi > sonStokGuncellemeTarihi)
                 {
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonStokGuncellemeTarihi"].Style.BackColor = System.Drawing.Color.OrangeRed;
@@ -105,7 +104,7 @@ namespace FenleTro.Forms
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonStokGuncellemeTarihi"].Style.BackColor = System.Drawing.Color.GreenYellow;
                 }
 
-                //4.adım: terazi aktarım tarihi.
+                //4.adım: kasa aktarım tarihi.
                 if (sonUzakKayitTarihi > sonKasaAktarimTarihi)
                 {
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonKasaAktarimTarihi"].Style.BackColor = System.Drawing.Color.OrangeRed;
@@ -115,7 +114,7 @@ namespace FenleTro.Forms
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonKasaAktarimTarihi"].Style.BackColor = System.Drawing.Color.GreenYellow;
                 }
 
-                //5.adım: etiket basım tarihi.
+                //5.adım: terazi aktarım tarihi.
                 if (sonUzakKayitTarihi > sonTeraziAktarimTarihi)
                 {
                     dgvSonIslemTarihleri.Rows[dgvSonIslemTarihleri.Rows.Count - 1].Cells["clmSonTeraziAktarimTarihi"].Style.BackColor = System.Drawing.Color.OrangeRed;
