@@ -18,7 +18,7 @@ namespace FenleTro.Tests
     public class AyarlarTanimlarTests
     {
         static readonly CultureInfo Tr = new CultureInfo("tr-TR");
-        // Answered "Yes" by EvetleTikla, mostly before the helper sees it.
+        // Answered "Yes" by TestOrtami.UIdaCalistir.
         const string Soru = "Verileri silmek istediğinize emin misiniz?";
 
         static object Alan(object o, string ad)
@@ -67,7 +67,7 @@ namespace FenleTro.Tests
                     {
                         foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                     }
-                });
+                }, DialogResult.Yes);
             }
             finally { Ayarlar.SadeceAyarlariGoster = sadeceAyarlar; }
         }
@@ -115,25 +115,6 @@ namespace FenleTro.Tests
             typeof(FrmTanimTemel).GetMethod("dgvListe_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { dgv, new DataGridViewCellEventArgs(1, satir) });
         }
 
-        // Answers "Yes" to the confirmation; clicks again until the condition holds or another message has appeared.
-        static void EvetleTikla(Form f, string dugme, Func<bool> bitti)
-        {
-            bool cevap = false;
-            var evet = new Timer { Interval = 5 };
-            evet.Tick += (s, e) =>
-            {
-                foreach (Form k in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    FieldInfo metin = k.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if ((string)metin.GetValue(k) != Soru) cevap = true;
-                    else k.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes")?.PerformClick();
-                }
-            };
-            evet.Start();
-            for (int i = 0; i < 10 && !cevap && !bitti(); i++) Tikla(f, dugme);
-            evet.Stop();
-        }
-
         [Theory]
         [InlineData("btnSube", "SUBELER", "SubeID", "SubeNo", "SubeNo=7|SubeAdi=ÜSKÜDAR ŞUBE|DepoSiraNo=4|MagazaAlani=120,5|Durum=1", "SubeAdi=ÜSKÜDAR MERKEZ|DepoSiraNo=1|Durum=0")]
         [InlineData("btnKasaTanimlari", "KASALAR", "KasaID", "KasaAdi", "KasaAdi=KASA 9|Fk_SubeID=2|Durum=1", "KasaAdi=KASA 9|Fk_SubeID=1|Durum=0")]
@@ -167,7 +148,7 @@ namespace FenleTro.Tests
                 Esit(degistir, Brane("SELECT * FROM " + tablo + " WHERE " + anahtar + "=@ID", "@ID", id).Rows[0]);
 
                 Sec(f, id);
-                EvetleTikla(f, "btnSil", () => Brane("SELECT * FROM " + tablo + " WHERE " + anahtar + "=@ID", "@ID", id).Rows.Count == 0);
+                Tikla(f, "btnSil");
             });
             Assert.Equal(new[] { "Veriler Veritabanına Eklendi", "Veriler veritabanında güncellendi", "Veriler veritabanından silindi." }, mesajlar.Where(m => m != Soru));
             Assert.Empty(Brane("SELECT * FROM " + tablo + " WHERE " + anahtar + "=@ID", "@ID", id).Rows);
@@ -187,7 +168,7 @@ namespace FenleTro.Tests
                 Doldur(sube, "SubeNo=1");
                 Tikla(sube, "btnEkle");
                 Sec(sube, 1);
-                EvetleTikla(sube, "btnSil", () => false);
+                Tikla(sube, "btnSil");
 
                 var odeme = Ac<FrmOdemeTipleri>(ana, "btnOdemeTipleri");
                 Doldur(odeme, "OdemeTipID=8|Aciklama=ÇEK|Fk_OdemeGrupID=5|KasaHesapCinsi=0|HasilatDekontunaYaz=1");
@@ -203,7 +184,7 @@ namespace FenleTro.Tests
                 {
                     FrmTanimTemel f = ac();
                     Sec(f, 1);
-                    EvetleTikla(f, "btnSil", () => false);
+                    Tikla(f, "btnSil");
                 }
             });
             Assert.Equal(new[] {
