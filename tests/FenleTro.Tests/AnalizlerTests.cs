@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using FenleTro.Classes;
 using FenleTro.Forms;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -18,18 +19,6 @@ namespace FenleTro.Tests
         static readonly DateTime Bas = new DateTime(2025, 1, 1), Bit = new DateTime(2026, 12, 13);
 
         public AnalizlerTests() { TestOrtami.Hazirla(); }
-
-        static T Alan<T>(object o, string ad)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, ad);
-        }
-
-        static void Tikla(Form f, string dugme) { Alan<SimpleButton>(f, dugme).PerformClick(); TestOrtami.Bekle(); }
 
         /// <summary>Opens the criteria form as the ribbon handler does (MDI child), lets <paramref name="kriter"/> set it,
         /// clicks <paramref name="dugme"/> and hands the newly opened child of type <typeparamref name="TSonuc"/> to

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 using FenleTro.Classes;
 using FenleTro.Forms;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -20,16 +21,6 @@ namespace FenleTro.Tests
         static readonly CultureInfo Tr = new CultureInfo("tr-TR");
         // Answered "Yes" by TestOrtami.UIdaCalistir.
         const string Soru = "Verileri silmek istediğinize emin misiniz?";
-
-        static object Alan(object o, string ad)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(ad);
-        }
 
         static DataTable Brane(string sql, params object[] adDeger)
         {
@@ -79,8 +70,6 @@ namespace FenleTro.Tests
             TestOrtami.Bekle();
             return ana.MdiChildren.OfType<T>().Single();
         }
-
-        static void Tikla(Form f, string dugme) { ((Button)Alan(f, dugme)).PerformClick(); TestOrtami.Bekle(100); }
 
         // "Kolon=değer|..." into the definition form's editors (named after their columns).
         static void Doldur(Form f, string degerler)

@@ -15,6 +15,7 @@ using FenleTro.Classes;
 using FenleTro.Forms;
 using Microsoft.Win32;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -112,11 +113,6 @@ namespace FenleTro.Tests
             Assert.True(t.Join(180000), "işlem bitmedi");
             if (hata != null) throw new Exception("işlem hatası", hata);
             return kapatilanlar;
-        }
-
-        static T Alan<T>(object o, string ad)
-        {
-            return (T)o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         static void Tikla(FrmGiris frm, string kullaniciAdi, string sifre)

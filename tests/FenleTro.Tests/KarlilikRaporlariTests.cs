@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FenleTro.Classes;
 using FenleTro.Forms;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -20,7 +21,6 @@ namespace FenleTro.Tests
     /// </summary>
     public class KarlilikRaporlariTests
     {
-        static T Alan<T>(object form, string ad) { return (T)typeof(FrmGunlukSatisKarlilikRaporu1).GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); }
 
         static void Ayar(string alan, object deger) { typeof(Ayarlar).GetField(alan, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, deger); }
 

@@ -9,6 +9,7 @@ using DevExpress.XtraGrid;
 using FenleTro.Classes;
 using FenleTro.Forms;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -19,16 +20,6 @@ namespace FenleTro.Tests
     {
         static readonly DateTime Haziran01 = new DateTime(2026, 6, 1), Haziran29 = new DateTime(2026, 6, 29), Haziran30 = new DateTime(2026, 6, 30),
             Temmuz01 = new DateTime(2026, 7, 1), Temmuz02 = new DateTime(2026, 7, 2), Temmuz31 = new DateTime(2026, 7, 31);
-
-        static object Alan(object o, string ad)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(ad);
-        }
 
         static T Ac<T>(Form ana, Func<T> yeni) where T : Form
         {
@@ -63,8 +54,6 @@ namespace FenleTro.Tests
         }
 
         static DataRow Satir(DataTable t, Func<DataRow, bool> kosul) { return t.Rows.Cast<DataRow>().Single(kosul); }
-
-        static void Yakin(double beklenen, object deger) { Assert.Equal(beklenen, Convert.ToDouble(deger), 2); }
 
         static DataTable Brane(string sql, params object[] adDeger)
         {

@@ -8,6 +8,7 @@ using DevExpress.XtraGrid;
 using FenleTro.Classes;
 using FenleTro.Forms;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -17,16 +18,6 @@ namespace FenleTro.Tests
     public class PrimDagilimlariTests
     {
         public PrimDagilimlariTests() { TestOrtami.Hazirla(); }
-
-        static T Alan<T>(object form, string ad)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new ArgumentException(ad);
-        }
 
         static object Oran(string tablo, string kodAlani, object kod)
         {
@@ -48,8 +39,6 @@ namespace FenleTro.Tests
                 finally { form.Close(); }
             });
         }
-
-        static void Tikla(Form form, string dugme) { Alan<SimpleButton>(form, dugme).PerformClick(); TestOrtami.Bekle(); }
 
         [Fact]
         public void GrupPrimTanimi_EklenirOkunurOnaysizSilinmez()

@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using FenleTro.Forms;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -16,16 +17,6 @@ namespace FenleTro.Tests
     public class SatisRaporlariTests
     {
         static readonly DateTime Aralik01 = new DateTime(2026, 12, 1), Aralik10 = new DateTime(2026, 12, 10), Aralik13 = new DateTime(2026, 12, 13);
-
-        static object Alan(object o, string ad)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(ad);
-        }
 
         static T Ac<T>(Form ana) where T : Form, new()
         {
@@ -50,8 +41,6 @@ namespace FenleTro.Tests
         }
 
         static DataRow Satir(DataTable t, string kolon, object deger) { return t.Rows.Cast<DataRow>().Single(r => Equals(r[kolon], deger)); }
-
-        static void Yakin(double beklenen, object deger) { Assert.Equal(beklenen, Convert.ToDouble(deger), 2); }
 
         static List<string> Calistir(Action<Form> @is)
         {

@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using FenleTro.Forms;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -15,15 +16,6 @@ namespace FenleTro.Tests
     // criteria set, Raporla clicked and the rows checked against the seeds (MikroDB_V16_DEMO stocks, movements, orders).
     public class StokRaporlariTests
     {
-        static object Alan(object o, string ad)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(ad);
-        }
 
         static T Ac<T>(Form ana) where T : Form, new()
         {
@@ -73,8 +65,6 @@ namespace FenleTro.Tests
         static DataRow Satir(DataTable t, string stok, int depo) { return t.Rows.Cast<DataRow>().Single(r => (string)r["StokKodu"] == stok && Convert.ToInt32(r["DepoNo"]) == depo); }
 
         static string[] Kolon(DataTable t, string ad) { return t.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[ad])).ToArray(); }
-
-        static void Yakin(double beklenen, object deger) { Assert.Equal(beklenen, Convert.ToDouble(deger), 2); }
 
         static readonly DateTime Aralik01 = new DateTime(2026, 12, 1), Aralik13 = new DateTime(2026, 12, 13), Ocak2025 = new DateTime(2025, 1, 1);
 

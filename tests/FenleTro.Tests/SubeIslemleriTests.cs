@@ -10,6 +10,7 @@ using FenleTro.Classes;
 using FenleTro.Forms;
 using FenleTro.Veritabani;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -19,16 +20,6 @@ namespace FenleTro.Tests
     public class SubeIslemleriTests
     {
         public SubeIslemleriTests() { TestOrtami.Hazirla(); }
-
-        static T Alan<T>(object form, string ad)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new ArgumentException(ad);
-        }
 
         static List<string> FormdaCalistir<T>(Func<T> yeni, Action<T> @is) where T : Form
         {
@@ -41,8 +32,6 @@ namespace FenleTro.Tests
                 finally { form.Close(); }
             });
         }
-
-        static void Tikla(Form form, string dugme) { Alan<SimpleButton>(form, dugme).PerformClick(); TestOrtami.Bekle(); }
 
         static DataTable Tablo(Form form, string grid = "gcRapor") { return (DataTable)Alan<GridControl>(form, grid).DataSource; }
 

@@ -79,6 +79,24 @@ namespace FenleTro.Tests
             return mesajlar;
         }
 
+        /// <summary>A field of a form or other object, of its own class or a base class, as the tests reach its controls.</summary>
+        internal static T Alan<T>(object o, string ad)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, ad);
+        }
+
+        internal static object Alan(object o, string ad) { return Alan<object>(o, ad); }
+
+        /// <summary>Clicks a button of the form, as the user would, and lets the form handle what follows.</summary>
+        internal static void Tikla(object form, string dugme) { Alan<Button>(form, dugme).PerformClick(); Bekle(); }
+
+        internal static void Yakin(double beklenen, object deger) { Assert.Equal(beklenen, Convert.ToDouble(deger), 2); }
+
         /// <summary>Pumps the message loop for a while (inside <see cref="UIdaCalistir"/>), so shown forms lay out and load.</summary>
         internal static void Bekle(int ms = 300)
         {

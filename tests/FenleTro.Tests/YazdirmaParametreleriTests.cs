@@ -11,6 +11,7 @@ using DevExpress.XtraEditors;
 using FenleTro.Classes;
 using FenleTro.Forms;
 using Xunit;
+using static FenleTro.Tests.TestOrtami;
 
 namespace FenleTro.Tests
 {
@@ -20,21 +21,9 @@ namespace FenleTro.Tests
     {
         public YazdirmaParametreleriTests() { TestOrtami.Hazirla(); }
 
-        static T Alan<T>(object nesne, string ad)
-        {
-            for (Type t = nesne.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(nesne);
-            }
-            throw new ArgumentException(ad);
-        }
-
         static void Ata(object nesne, string ad, object deger) { nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(nesne, deger); }
 
         static void Cagir(object nesne, string metod) { nesne.GetType().GetMethod(metod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nesne, new object[] { null, null }); TestOrtami.Bekle(); }
-
-        static void Tikla(object form, string dugme) { Alan<SimpleButton>(form, dugme).PerformClick(); TestOrtami.Bekle(); }
 
         static List<string> FormdaCalistir<T>(Func<T> yeni, Action<T> @is) where T : Form
         {
