@@ -92,10 +92,9 @@ ORDER BY P.{2}";
         {
             try
             {
-                SaveFileDialog dia = new SaveFileDialog();
-                dia.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                dia.Filter = "Excel Dosyası|*.xls";
-                if (dia.ShowDialog() == DialogResult.OK) gvRapor.ExportToXls(dia.FileName);
+                string klasor = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                string dosya = CommonHelper.DosyaKayitDialoguGoster("Excel'e Aktar", klasor, "Excel Dosyası|*.xls");
+                if (dosya != klasor) gvRapor.ExportToXls(dosya);
             }
             catch (Exception ex)
             {

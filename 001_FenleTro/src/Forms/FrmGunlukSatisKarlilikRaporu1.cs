@@ -170,8 +170,9 @@ namespace FenleTro.Forms
         {
             try
             {
-                SaveFileDialog kayit = new SaveFileDialog { InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Filter = "Excel Dosyası|*.xls" };
-                if (kayit.ShowDialog() == DialogResult.OK) gvRapor.ExportToXls(kayit.FileName);
+                string klasor = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                string dosya = CommonHelper.DosyaKayitDialoguGoster("Excel'e Aktar", klasor, "Excel Dosyası|*.xls");
+                if (dosya != klasor) gvRapor.ExportToXls(dosya);
             }
             catch (Exception ex)
             {

@@ -115,13 +115,10 @@ namespace FenleTro.Forms
 
         private void btnExceleAktar_Click(object sender, EventArgs e)
         {
-            SaveFileDialog saveFileDialog = new SaveFileDialog
-            {
-                InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop),
-                Filter = "Excel Dosyası|*.xls"
-            };
-            if (saveFileDialog.ShowDialog() == DialogResult.OK)
-                gvRapor.ExportToXls(saveFileDialog.FileName);
+            string klasor = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            string dosya = CommonHelper.DosyaKayitDialoguGoster("Excel'e Aktar", klasor, "Excel Dosyası|*.xls");
+            if (dosya != klasor)
+                gvRapor.ExportToXls(dosya);
         }
 
         private void InitializeComponent()
