@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using FenleTro.Classes;
 using FenleTro.Forms;
@@ -305,7 +306,11 @@ namespace FenleTro.Tests
             {
                 Assert.Empty(AnaFormda(ana =>
                 {
-                    var f = Ac<FrmBakim>(ana, "btnBakim");
+                    // The ribbon's "Bakım" button, as shown on the only page of the "Yönetim Paneli".
+                    IEnumerable<Control> Icindekiler(Control c) => c.Controls.Cast<Control>().SelectMany(x => Icindekiler(x).Prepend(x));
+                    Icindekiler(Alan<RibbonControl>(ana, "ribbon")).OfType<Button>().Single(b => b.Visible && b.Text == "Bakım").PerformClick();
+                    TestOrtami.Bekle();
+                    var f = ana.MdiChildren.OfType<FrmBakim>().Single();
                     Assert.False(((Button)Alan(f, "btnBakimYap")).Enabled);
                     ((CheckBox)Alan(f, "chbGirisLoglariniTemizle")).Checked = true;
                     ((CheckBox)Alan(f, "chbIslemLoglariniTemizle")).Checked = true;

@@ -86,6 +86,7 @@ namespace FenleTro.Forms
             this.btnNetSatisKarsilastirma = new DevExpress.XtraBars.BarButtonItem();
             this.btnSubeKarsilastirma = new DevExpress.XtraBars.BarButtonItem();
             this.btnGenelAyarlar = new DevExpress.XtraBars.BarButtonItem();
+            this.btnBakim = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
             this.btnYazdirmaSubelereUygula = new DevExpress.XtraBars.BarButtonItem();
             this.btnFireRaporuCariBazli = new DevExpress.XtraBars.BarButtonItem();
@@ -218,6 +219,7 @@ namespace FenleTro.Forms
             this.btnNetSatisKarsilastirma,
             this.btnSubeKarsilastirma,
             this.btnGenelAyarlar,
+            this.btnBakim,
             this.barButtonItem2,
             this.btnYazdirmaSubelereUygula,
             this.btnFireRaporuCariBazli,
@@ -234,7 +236,7 @@ namespace FenleTro.Forms
             this.barButtonItem5,
             this.barButtonItem6});
             this.ribbon.Location = new System.Drawing.Point(0, 0);
-            this.ribbon.MaxItemId = 91;
+            this.ribbon.MaxItemId = 92;
             this.ribbon.Name = "ribbon";
             this.ribbon.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.rpSubeIslemleri,
@@ -811,6 +813,15 @@ namespace FenleTro.Forms
             this.btnGenelAyarlar.Name = "btnGenelAyarlar";
             this.btnGenelAyarlar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnGenelAyarlar_ItemClick);
             // 
+            // btnBakim
+            // 
+            this.btnBakim.Caption = "Bakım";
+            this.btnBakim.Glyph = global::FenleTro.Properties.Resources.delete_icon;
+            this.btnBakim.Id = 91;
+            this.btnBakim.LargeGlyph = global::FenleTro.Properties.Resources.delete_icon;
+            this.btnBakim.Name = "btnBakim";
+            this.btnBakim.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnBakim_ItemClick);
+            // 
             // barButtonItem2
             // 
             this.barButtonItem2.Caption = "Şube Yazdır";
@@ -1115,6 +1126,7 @@ namespace FenleTro.Forms
             // rpgGenelAyarlar
             // 
             this.rpgGenelAyarlar.ItemLinks.Add(this.btnGenelAyarlar);
+            this.rpgGenelAyarlar.ItemLinks.Add(this.btnBakim);
             this.rpgGenelAyarlar.Name = "rpgGenelAyarlar";
             this.rpgGenelAyarlar.Text = "Genel Ayarlar";
             // 

@@ -120,6 +120,7 @@ namespace FenleTro.Forms
         private DevExpress.XtraBars.BarButtonItem btnNetSatisKarsilastirma;
         private DevExpress.XtraBars.BarButtonItem btnSubeKarsilastirma;
         private DevExpress.XtraBars.BarButtonItem btnGenelAyarlar;
+        private DevExpress.XtraBars.BarButtonItem btnBakim;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgGenelAyarlar;
         private DevExpress.XtraBars.BarButtonItem barButtonItem2;
         private DevExpress.XtraBars.BarButtonItem btnYazdirmaSubelereUygula;
