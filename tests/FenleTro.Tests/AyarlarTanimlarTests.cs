@@ -23,13 +23,6 @@ namespace FenleTro.Tests
         // Answered "Yes" by TestOrtami.UIdaCalistir.
         const string Soru = "Verileri silmek istediğinize emin misiniz?";
 
-        static DataTable Brane(string sql, params object[] adDeger)
-        {
-            SqlHelper.BraneRioConn.CreateParameters(adDeger.Length / 2);
-            for (int i = 0; i < adDeger.Length; i += 2) SqlHelper.BraneRioConn.AddParameters(i / 2, (string)adDeger[i], adDeger[i + 1]);
-            return SqlHelper.BraneRioConn.ExecuteDataSet(CommandType.Text, sql).Tables[0];
-        }
-
         static void Yaz(string sql, params object[] adDeger)
         {
             SqlHelper.BraneRioConn.CreateParameters(adDeger.Length / 2);

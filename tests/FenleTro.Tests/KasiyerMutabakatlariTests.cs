@@ -21,29 +21,6 @@ namespace FenleTro.Tests
         static readonly DateTime Haziran01 = new DateTime(2026, 6, 1), Haziran29 = new DateTime(2026, 6, 29), Haziran30 = new DateTime(2026, 6, 30),
             Temmuz01 = new DateTime(2026, 7, 1), Temmuz02 = new DateTime(2026, 7, 2), Temmuz31 = new DateTime(2026, 7, 31);
 
-        static T Ac<T>(Form ana, Func<T> yeni) where T : Form
-        {
-            T f = yeni();
-            f.MdiParent = ana;
-            f.Show();
-            f.WindowState = FormWindowState.Maximized;
-            TestOrtami.Bekle();
-            return f;
-        }
-
-        static List<string> Calistir(Action<Form> @is)
-        {
-            TestOrtami.Hazirla();
-            return TestOrtami.UIdaCalistir(() =>
-            {
-                using (var ana = new Form { IsMdiContainer = true })
-                {
-                    ana.Show();
-                    @is(ana);
-                }
-            });
-        }
-
         static DataTable Raporla(FrmMutabakatRaporu f, DateTime bas, DateTime bit, int subeID = -1)
         {
             ((DateEdit)Alan(f, "dtBaslangicTarihi")).DateTime = bas;
@@ -55,20 +32,13 @@ namespace FenleTro.Tests
 
         static DataRow Satir(DataTable t, Func<DataRow, bool> kosul) { return t.Rows.Cast<DataRow>().Single(kosul); }
 
-        static DataTable Brane(string sql, params object[] adDeger)
-        {
-            SqlHelper.BraneRioConn.CreateParameters(adDeger.Length / 2);
-            for (int i = 0; i < adDeger.Length; i += 2) SqlHelper.BraneRioConn.AddParameters(i / 2, (string)adDeger[i], adDeger[i + 1]);
-            return SqlHelper.BraneRioConn.ExecuteDataSet(CommandType.Text, sql).Tables[0];
-        }
-
         [Fact]
         public void KasiyerAciklari_LimitUstuFarklarKasiyereGore()
         {
             Assert.Empty(Calistir(ana =>
             {
                 // KasiyerAcikAltLimit=10 (FenleTro.ini): ALİ's -5 of 30.06 stays out, the Z/X row is never counted.
-                DataTable t = Raporla(Ac(ana, () => new FrmKasiyerAciklariRaporu(null)), Haziran01, Temmuz31);
+                DataTable t = Raporla(Ac(ana, new FrmKasiyerAciklariRaporu(null)), Haziran01, Temmuz31);
                 Assert.Equal(new[] { "ALİ DEMİR", "AYŞE YILMAZ", "MEHMET KAYA", "MEHMET KAYA" }, t.Rows.Cast<DataRow>().Select(r => (string)r["KasiyerAdi"]));
                 Yakin(-40, t.Rows[0]["Fark"]);
                 DataRow ayse = t.Rows[1];
@@ -83,14 +53,14 @@ namespace FenleTro.Tests
             Assert.Empty(Calistir(ana =>
             {
                 // Kadıköy (SubeID 1) only, 01.07.2026.
-                DataTable t = Raporla(Ac(ana, () => new FrmNakitToplamlariRaporu()), Temmuz01, Temmuz01, 1);
+                DataTable t = Raporla(Ac(ana, new FrmNakitToplamlariRaporu()), Temmuz01, Temmuz01, 1);
                 Assert.Equal(2, t.Rows.Count);
                 DataRow kasa1 = Satir(t, r => (string)r["KasaAdi"] == "KASA 1");
                 Yakin(1200, kasa1["LiraGirisToplami"]); Yakin(1500, kasa1["TopluAlinan"]); Yakin(2700, kasa1["NakitToplami"]);
                 Yakin(900, Satir(t, r => (string)r["KasaAdi"] == "KASA 2")["NakitToplami"]);
 
                 // 29-30.06: Beşiktaş's till had no money in or out, so only Kadıköy's two tills.
-                t = Raporla(Ac(ana, () => new FrmKasaGirisCikisRaporu()), Haziran29, Haziran30);
+                t = Raporla(Ac(ana, new FrmKasaGirisCikisRaporu()), Haziran29, Haziran30);
                 Assert.Equal(2, t.Rows.Count);
                 DataRow giris = Satir(t, r => (string)r["KasaAdi"] == "KASA 1");
                 Yakin(200, giris["KasaGirisi"]); Yakin(50, giris["KasaCikisi"]); Yakin(1000, giris["TopluAlinan"]); Yakin(150, giris["Net"]);
@@ -103,7 +73,7 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                DataTable t = Raporla(Ac(ana, () => new FrmAylikMutabakatRaporu()), Haziran01, Temmuz31);
+                DataTable t = Raporla(Ac(ana, new FrmAylikMutabakatRaporu()), Haziran01, Temmuz31);
                 Assert.Equal(6, t.Rows.Count);
                 // Beşiktaş in July: 1.07 and 2.07 without the Z/X row of 2.07.
                 DataRow besiktas = Satir(t, r => Convert.ToInt32(r["Ay"]) == 7 && ((string)r["SubeAdi"]).StartsWith("BEŞ"));
@@ -111,7 +81,7 @@ namespace FenleTro.Tests
                 Yakin(60, besiktas["YemekCeki"]); Yakin(6260, besiktas["Sayilan"]); Yakin(-40, besiktas["Fark"]);
                 Yakin(-5, Satir(t, r => Convert.ToInt32(r["Ay"]) == 6 && ((string)r["SubeAdi"]).StartsWith("BEŞ"))["Fark"]);
 
-                t = Raporla(Ac(ana, () => new FrmGenelSatisToplamlari(null)), Temmuz01, Temmuz02);
+                t = Raporla(Ac(ana, new FrmGenelSatisToplamlari(null)), Temmuz01, Temmuz02);
                 Assert.Equal(4, t.Rows.Count);
                 DataRow kadikoy = Satir(t, r => Convert.ToDateTime(r["Tarih"]) == Temmuz01 && ((string)r["SubeAdi"]).StartsWith("KAD"));
                 Yakin(8500, kadikoy["SatisToplami"]); Yakin(3600, kadikoy["NakitToplami"]); Yakin(4500, kadikoy["KrediKarti"]);
@@ -124,7 +94,7 @@ namespace FenleTro.Tests
         {
             List<string> mesajlar = Calistir(ana =>
             {
-                var f = Ac(ana, () => new FrmMutabakatHasilatDagilimDekontu());
+                var f = Ac(ana, new FrmMutabakatHasilatDagilimDekontu());
                 ((DateTimePicker)Alan(f, "dtpBaslangicTarihi")).Value = Temmuz01;
                 ((DateTimePicker)Alan(f, "dtpBitisTarihi")).Value = Temmuz02;
                 var dgv = (DataGridView)Alan(f, "dgvAktarilmayanOdemeler");
@@ -165,7 +135,7 @@ namespace FenleTro.Tests
             int id = 0;
             List<string> mesajlar = Calistir(ana =>
             {
-                var f = Ac(ana, () => new FrmKasiyerMutabakatlari());
+                var f = Ac(ana, new FrmKasiyerMutabakatlari());
                 ((DateEdit)Alan(f, "dtBaslangicTarihi")).DateTime = gun;
                 ((DateEdit)Alan(f, "dtBitisTarihi")).DateTime = gun;
                 ((SimpleButton)Alan(f, "btnListele")).PerformClick();
@@ -217,7 +187,7 @@ namespace FenleTro.Tests
             PropertyInfo ekleme = typeof(KullaniciYetkileri).GetProperty("KasiyerMutabakatiEkleme", BindingFlags.NonPublic | BindingFlags.Static);
             List<string> mesajlar = Calistir(ana =>
             {
-                var f = Ac(ana, () => new FrmKasiyerMutabakatlari());
+                var f = Ac(ana, new FrmKasiyerMutabakatlari());
                 var kaydet = (SimpleButton)Alan(f, "btnKaydet");
                 var kasa = (ComboBox)Alan(f, "cmbKasa");
                 var tutarlar = (Dictionary<string, TextEdit>)Alan(f, "tutarlar");
@@ -243,7 +213,7 @@ namespace FenleTro.Tests
                 kaydet.PerformClick();
                 ((SimpleButton)Alan(f, "btnSil")).PerformClick();
 
-                var rapor = Ac(ana, () => new FrmNakitToplamlariRaporu());
+                var rapor = Ac(ana, new FrmNakitToplamlariRaporu());
                 Assert.Null(Raporla(rapor, Temmuz02, Temmuz01));
             });
             Assert.Equal(new[] { "Lütfen kasa seçiniz.", "Lütfen kasiyer adını giriniz.", "Satış Toplamı alanına geçerli bir tutar giriniz.",

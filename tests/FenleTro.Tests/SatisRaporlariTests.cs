@@ -18,15 +18,6 @@ namespace FenleTro.Tests
     {
         static readonly DateTime Aralik01 = new DateTime(2026, 12, 1), Aralik10 = new DateTime(2026, 12, 10), Aralik13 = new DateTime(2026, 12, 13);
 
-        static T Ac<T>(Form ana) where T : Form, new()
-        {
-            T f = new T { MdiParent = ana };
-            f.Show();
-            f.WindowState = FormWindowState.Maximized;
-            TestOrtami.Bekle();
-            return f;
-        }
-
         // Sets the range and the depots (none = none checked) and clicks Raporla; returns the grid's rows.
         static DataTable Raporla(FrmGrupSatislariRaporu f, DateTime bas, DateTime bit, bool vergiDahil, params int[] depolar)
         {
@@ -42,32 +33,19 @@ namespace FenleTro.Tests
 
         static DataRow Satir(DataTable t, string kolon, object deger) { return t.Rows.Cast<DataRow>().Single(r => Equals(r[kolon], deger)); }
 
-        static List<string> Calistir(Action<Form> @is)
-        {
-            TestOrtami.Hazirla();
-            return TestOrtami.UIdaCalistir(() =>
-            {
-                using (var ana = new Form { IsMdiContainer = true })
-                {
-                    ana.Show();
-                    @is(ana);
-                }
-            });
-        }
-
         [Fact]
         public void GrupVeStokSatislari_DepoVeTarihAraligindakiSatisVeIadeler()
         {
             Assert.Empty(Calistir(ana =>
             {
                 // Depots 1 (invoice sales) and 2 (POS), 01-13.12.2026, without VAT.
-                DataTable t = Raporla(Ac<FrmGrupSatislariRaporu>(ana), Aralik01, Aralik13, false, 1, 2);
+                DataTable t = Raporla(Ac(ana, new FrmGrupSatislariRaporu()), Aralik01, Aralik13, false, 1, 2);
                 Assert.Equal(3, t.Rows.Count);
                 DataRow meyve = Satir(t, "GrupKodu", "AG01");
                 Yakin(19, meyve["SatisMiktari"]); Yakin(471.3, meyve["SatisTutari"]); Yakin(39, meyve["IadeTutari"]); Yakin(432.3, meyve["NetTutar"]);
                 Yakin(4828.5, Satir(t, "GrupKodu", "AG03")["SatisTutari"]);
 
-                t = Raporla(Ac<FrmStokSatislariRaporu>(ana), Aralik01, Aralik13, false, 1, 2);
+                t = Raporla(Ac(ana, new FrmStokSatislariRaporu()), Aralik01, Aralik13, false, 1, 2);
                 Assert.Equal(6, t.Rows.Count);
                 DataRow deterjan = Satir(t, "StokKodu", "DETERJAN001");
                 Assert.Equal("TEMİZLİK ÜRÜNLERİ", deterjan["GrupAdi"]);
@@ -82,12 +60,12 @@ namespace FenleTro.Tests
             Assert.Empty(Calistir(ana =>
             {
                 // The invoice sale of depot 1 (01.12) drops out.
-                DataTable t = Raporla(Ac<FrmGrupPosSatislariRaporu>(ana), Aralik01, Aralik13, false, 1, 2);
+                DataTable t = Raporla(Ac(ana, new FrmGrupPosSatislariRaporu()), Aralik01, Aralik13, false, 1, 2);
                 Yakin(9, Satir(t, "GrupKodu", "AG01")["SatisMiktari"]);
                 Yakin(1482, Satir(t, "GrupKodu", "AG03")["SatisTutari"]);
 
                 // With VAT: 1560 - 78 discount + 296.4 VAT.
-                t = Raporla(Ac<FrmStokPosSatislariRaporu>(ana), Aralik01, Aralik13, true, 1, 2);
+                t = Raporla(Ac(ana, new FrmStokPosSatislariRaporu()), Aralik01, Aralik13, true, 1, 2);
                 Assert.Equal(5, t.Rows.Count);
                 Assert.DoesNotContain(t.Rows.Cast<DataRow>(), r => (string)r["StokKodu"] == "ELMA001");
                 Yakin(1778.4, Satir(t, "StokKodu", "DETERJAN001")["SatisTutari"]);
@@ -101,7 +79,7 @@ namespace FenleTro.Tests
             Assert.Empty(Calistir(ana =>
             {
                 // Depots 2 and 3; the sales of depot 3 on 13.12 have no invoice and are left out.
-                DataTable t = Raporla(Ac<FrmGunlukPosSatisToplamlari>(ana), Aralik01, Aralik13, false, 2, 3);
+                DataTable t = Raporla(Ac(ana, new FrmGunlukPosSatisToplamlari()), Aralik01, Aralik13, false, 2, 3);
                 Assert.Equal(6, t.Rows.Count);
                 Assert.DoesNotContain(t.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["DepoNo"]) == 3 && (DateTime)r["Tarih"] == Aralik13);
                 DataRow r10 = t.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["DepoNo"]) == 2 && (DateTime)r["Tarih"] == Aralik10);
@@ -109,7 +87,7 @@ namespace FenleTro.Tests
                 Yakin(-39, t.Rows.Cast<DataRow>().Single(r => (DateTime)r["Tarih"] == new DateTime(2026, 12, 11))["NetTutar"]);
 
                 // Every depot, 10-13.12: one row per day, depot and VAT rate.
-                t = Raporla(Ac<FrmGunlukPosVergiToplamlari>(ana), Aralik10, Aralik13, false, 1, 2, 3, 4);
+                t = Raporla(Ac(ana, new FrmGunlukPosVergiToplamlari()), Aralik10, Aralik13, false, 1, 2, 3, 4);
                 Assert.Equal(10, t.Rows.Count);
                 DataRow r20 = t.Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["DepoNo"]) == 2 && (DateTime)r["Tarih"] == Aralik13 && Convert.ToInt32(r["VergiOrani"]) == 20);
                 Yakin(1482, r20["Matrah"]); Yakin(296.4, r20["Vergi"]); Yakin(1778.4, r20["Toplam"]);
@@ -121,7 +99,7 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                var f = Ac<FrmHaftalikGunlukSatislar>(ana);
+                var f = Ac(ana, new FrmHaftalikGunlukSatislar());
                 ((DateTimePicker)Alan(f, "dtpBaslangicTarihi")).Value = Aralik10;
                 ((DateTimePicker)Alan(f, "dtpBitisTarihi")).Value = Aralik13;
                 ((CheckBox)Alan(f, "chbTumDepolar")).Checked = true;
@@ -142,7 +120,7 @@ namespace FenleTro.Tests
             var satirlar = new List<string[]>();
             Assert.Empty(Calistir(ana =>
             {
-                var f = Ac<FrmGrupSatisPieRapor>(ana);
+                var f = Ac(ana, new FrmGrupSatisPieRapor());
                 ((DateTimePicker)Alan(f, "dtpBaslangicTarihi")).Value = Aralik01;
                 ((DateTimePicker)Alan(f, "dtpBitisTarihi")).Value = Aralik13;
                 ((LookUpEdit)Alan(f, "clbDepo")).EditValue = 3;
@@ -175,9 +153,9 @@ namespace FenleTro.Tests
             DataTable t1 = null, t2 = null;
             List<string> mesajlar = Calistir(ana =>
             {
-                var f = Ac<FrmGrupSatislariRaporu>(ana);
+                var f = Ac(ana, new FrmGrupSatislariRaporu());
                 t1 = Raporla(f, Aralik01, Aralik13, false);
-                t2 = Raporla(Ac<FrmGunlukPosVergiToplamlari>(ana), Aralik13, Aralik01, false, 2);
+                t2 = Raporla(Ac(ana, new FrmGunlukPosVergiToplamlari()), Aralik13, Aralik01, false, 2);
                 Assert.False(((CheckEdit)Alan(ana.MdiChildren.OfType<FrmGunlukPosVergiToplamlari>().Single(), "chbVergiDahil")).Visible);
             });
             Assert.Null(t1);

@@ -17,15 +17,6 @@ namespace FenleTro.Tests
     public class StokRaporlariTests
     {
 
-        static T Ac<T>(Form ana) where T : Form, new()
-        {
-            T f = new T { MdiParent = ana };
-            f.Show();
-            f.WindowState = FormWindowState.Maximized;
-            TestOrtami.Bekle();
-            return f;
-        }
-
         static DataTable Raporla(Form f, DateTime bas, DateTime bit, int[] depolar, int secenek = 0)
         {
             ((DateEdit)Alan(f, "dtBaslangicTarihi")).DateTime = bas;
@@ -37,19 +28,6 @@ namespace FenleTro.Tests
             if (rg.Properties.Items.Count > 0) rg.SelectedIndex = secenek;
             ((SimpleButton)Alan(f, "btnRaporla")).PerformClick();
             return ((GridControl)Alan(f, "gcRapor")).DataSource as DataTable;
-        }
-
-        static List<string> Calistir(Action<Form> @is)
-        {
-            TestOrtami.Hazirla();
-            return TestOrtami.UIdaCalistir(() =>
-            {
-                using (var ana = new Form { IsMdiContainer = true })
-                {
-                    ana.Show();
-                    @is(ana);
-                }
-            });
         }
 
         // Leaves only the groups with the given codes checked ("" = TANIMSIZ) in the group type with the given index.
@@ -73,7 +51,7 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                var f = Ac<FrmStokKartlariRaporu>(ana);
+                var f = Ac(ana, new FrmStokKartlariRaporu());
                 Gruplar(f, 0, "R002");
                 DataTable t = Raporla(f, Aralik13, Aralik13, new int[0]);
                 Assert.Equal(new[] { "SALAM001", "SUCUK001" }, Kolon(t, "StokKodu"));
@@ -93,15 +71,15 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                DataTable t = Raporla(Ac<FrmDepodakiStokMiktarlari>(ana), Aralik13, Aralik01, new[] { 1, 3 });
+                DataTable t = Raporla(Ac(ana, new FrmDepodakiStokMiktarlari()), Aralik13, Aralik01, new[] { 1, 3 });
                 Assert.Equal(16, t.Rows.Count);
                 Yakin(672, Satir(t, "ELMA001", 1)["Miktar"]);
                 Yakin(107, Satir(t, "ELMA001", 3)["Miktar"]);
                 // The quantity at the end of an earlier day, before the December exits.
-                t = Raporla(Ac<FrmDepodakiStokMiktarlari>(ana), new DateTime(2026, 11, 30), Aralik01, new[] { 3 });
+                t = Raporla(Ac(ana, new FrmDepodakiStokMiktarlari()), new DateTime(2026, 11, 30), Aralik01, new[] { 3 });
                 Yakin(117, Satir(t, "ELMA001", 3)["Miktar"]);
 
-                var g = Ac<FrmDepodakiStokMiktarlariGrup>(ana);
+                var g = Ac(ana, new FrmDepodakiStokMiktarlariGrup());
                 Gruplar(g, 3, "AG01", "AG02", "AG03");
                 t = Raporla(g, Aralik13, Aralik01, new[] { 1 });
                 Assert.Equal(new[] { "AG01", "AG02", "AG03" }, Kolon(t, "GrupKodu"));
@@ -115,7 +93,7 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                var f = Ac<FrmHareketGormeyenStoklar>(ana);
+                var f = Ac(ana, new FrmHareketGormeyenStoklar());
                 // Since 01.12.2026 only ELMA001 and DETERJAN001 moved in depot 1.
                 DataTable t = Raporla(f, Aralik01, Aralik01, new[] { 1 }, 0);
                 Assert.Equal(new[] { "DOMATES001", "PATATES001", "PEYNIR001", "SALAM001", "SUCUK001", "YUMUSATICI001" }, Kolon(t, "StokKodu"));
@@ -131,7 +109,7 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                var f = Ac<FrmStokEnflasyonRaporu>(ana);
+                var f = Ac(ana, new FrmStokEnflasyonRaporu());
                 DataTable t = Raporla(f, Ocak2025, Aralik13, new[] { 1, 2, 3, 4 }, 0);
                 DataRow sucuk = t.Rows.Cast<DataRow>().Single(r => (string)r["StokKodu"] == "SUCUK001");
                 Yakin(180, sucuk["IlkFiyat"]); Yakin(234, sucuk["SonFiyat"]); Yakin(30, sucuk["ArtisYuzdesi"]);
@@ -146,7 +124,7 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                DataTable t = Raporla(Ac<FrmGirisCikisKarsilastirma>(ana), Aralik01, Aralik13, new[] { 2 });
+                DataTable t = Raporla(Ac(ana, new FrmGirisCikisKarsilastirma()), Aralik01, Aralik13, new[] { 2 });
                 Assert.Equal(new[] { "DETERJAN001", "DOMATES001", "PATATES001", "PEYNIR001", "SALAM001" }, Kolon(t, "StokKodu"));
                 DataRow domates = Satir(t, "DOMATES001", 2);
                 Yakin(110, domates["Devir"]); Yakin(1, domates["GirisMiktari"]); Yakin(5, domates["CikisMiktari"]); Yakin(106, domates["Kalan"]);
@@ -158,7 +136,7 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                DataTable t = Raporla(Ac<FrmStokSiparisAnalizi>(ana), Ocak2025, Aralik13, new[] { 2 });
+                DataTable t = Raporla(Ac(ana, new FrmStokSiparisAnalizi()), Ocak2025, Aralik13, new[] { 2 });
                 DataRow sucuk = Satir(t, "SUCUK001", 2);
                 Yakin(25, sucuk["EldekiMiktar"]); Yakin(12, sucuk["SatisMiktari"]); Yakin(45, sucuk["AcikSiparis"]); Yakin(25, sucuk["SonSiparisMiktari"]);
                 // The seed's stocks cover their sales, so nothing is to be ordered.
@@ -171,7 +149,7 @@ namespace FenleTro.Tests
         {
             Assert.Empty(Calistir(ana =>
             {
-                var f = Ac<FrmPivotRapor>(ana);
+                var f = Ac(ana, new FrmPivotRapor());
                 Raporla(f, Aralik01, Aralik13, new[] { 1, 2, 3, 4 });
                 var g = (DataGridView)((Control)Alan(f, "pgcRapor")).Controls[0];
                 Func<int, string, string> hucre = (satir, kolon) => Convert.ToString(g.Rows[satir].Cells[kolon].Value);
@@ -208,7 +186,7 @@ namespace FenleTro.Tests
         {
             List<string> mesajlar = Calistir(ana =>
             {
-                var f = Ac<FrmGirisCikisKarsilastirma>(ana);
+                var f = Ac(ana, new FrmGirisCikisKarsilastirma());
                 Assert.Null(Raporla(f, Aralik01, Aralik13, new int[0]));
                 Gruplar(f, 3);
                 Assert.Null(Raporla(f, Aralik01, Aralik13, new[] { 1 }));

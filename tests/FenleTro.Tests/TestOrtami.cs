@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -91,6 +92,39 @@ namespace FenleTro.Tests
         }
 
         internal static object Alan(object o, string ad) { return Alan<object>(o, ad); }
+
+        /// <summary>Runs <paramref name="is"/> with a shown MDI container standing in for the main form; returns the message
+        /// boxes shown (see <see cref="UIdaCalistir"/>).</summary>
+        internal static List<string> Calistir(Action<Form> @is)
+        {
+            Hazirla();
+            return UIdaCalistir(() =>
+            {
+                using (var ana = new Form { IsMdiContainer = true })
+                {
+                    ana.Show();
+                    @is(ana);
+                }
+            });
+        }
+
+        /// <summary>Opens the form as the ribbon handlers do: an MDI child of <paramref name="ana"/>, shown and maximized.</summary>
+        internal static T Ac<T>(Form ana, T f) where T : Form
+        {
+            f.MdiParent = ana;
+            f.Show();
+            f.WindowState = FormWindowState.Maximized;
+            Bekle();
+            return f;
+        }
+
+        /// <summary>Rows of a query on BRANERIO; parameters given as name, value, name, value...</summary>
+        internal static DataTable Brane(string sql, params object[] adDeger)
+        {
+            SqlHelper.BraneRioConn.CreateParameters(adDeger.Length / 2);
+            for (int i = 0; i < adDeger.Length; i += 2) SqlHelper.BraneRioConn.AddParameters(i / 2, (string)adDeger[i], adDeger[i + 1]);
+            return SqlHelper.BraneRioConn.ExecuteDataSet(CommandType.Text, sql).Tables[0];
+        }
 
         /// <summary>Clicks a button of the form, as the user would, and lets the form handle what follows.</summary>
         internal static void Tikla(object form, string dugme) { Alan<Button>(form, dugme).PerformClick(); Bekle(); }
