@@ -164,6 +164,18 @@ def split_commas(items):
     return parts
 
 
+def call_items(name, args, text=False):
+    """A call of the SQLite function name on the translated args, joined by commas."""
+    t = Tok('raw', name)
+    t.is_text = text
+    g = Group()
+    for j, a in enumerate(args):
+        if j:
+            g.append(Tok('punct', ','))
+        g.extend(a)
+    return [t, g]
+
+
 def flatten(items):
     out = []
     for it in items:
@@ -1569,18 +1581,10 @@ class Session:
         if up in ('TOP',):
             return None
         prev = out[-1] if out else None
-        if is_id(prev, 'INTO', 'TABLE', 'EXISTS', 'IN', 'AS') or (prev is not None and not isinstance(prev, Group) and prev.kind in ('qname', 'raw') and False):
+        if is_id(prev, 'INTO', 'TABLE', 'EXISTS', 'IN', 'AS'):
             return None
 
-        def fn(name, args, text=False):
-            t = Tok('raw', name)
-            t.is_text = text
-            g = Group()
-            for j, a in enumerate(args):
-                if j:
-                    g.append(Tok('punct', ','))
-                g.extend(a)
-            return [t, g]
+        fn = call_items
 
         def lit(s):
             return [Tok('str', s)]
@@ -1643,15 +1647,7 @@ class Session:
     def call_user(self, obj, group, ctx, out):
         kind = obj['kind']
         if kind == 'FN':
-            args = self.args_of(group, ctx)
-            t = Tok('raw', 'ufn_' + obj['name'].lower())
-            t.is_text = is_text_type(obj['rettype'])
-            g = Group()
-            for j, a in enumerate(args):
-                if j:
-                    g.append(Tok('punct', ','))
-                g.extend(a)
-            return [t, g]
+            return call_items('ufn_' + obj['name'].lower(), self.args_of(group, ctx), is_text_type(obj['rettype']))
         raw_args = split_commas(group) if group else []
         if kind == 'IF':
             # inline table-valued: substitute parameters into the body
