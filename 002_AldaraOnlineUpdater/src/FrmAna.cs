@@ -187,7 +187,7 @@ namespace AldaraOnlineUpdater
                     Thread.Sleep(1000);
 
                     // Exit is reached only after a successful launch. When no application name is
-                    // given, the form stays open with its close button still hidden.
+                    // given, the form stays open and its close button is shown.
                     Application.Exit();
                 }
                 catch (System.ComponentModel.Win32Exception)
@@ -200,6 +200,10 @@ namespace AldaraOnlineUpdater
                     LogEkle("Hata: " + ex.Message, Brushes.DarkRed);
                     this.ControlBox = true;
                 }
+            }
+            else
+            {
+                this.ControlBox = true;
             }
         }
 

@@ -60,8 +60,8 @@ namespace FenleTro.Tests
             Assert.True(File.Exists(Path.Combine(uygulama, "baslatildi.txt")), "program yeniden başlatılmadı");
         }
 
-        [Fact]
-        public void OlmayanGuncellemeKlasoruHataYazarVeKapatmaDugmesiAcilir()
+        /// <summary>Shows the updater window and pumps its messages until its close button is shown (30 s at most).</summary>
+        static FrmAna Calistir(Func<FrmAna> yeni)
         {
             FrmAna form = null;
             Exception hata = null;
@@ -69,7 +69,7 @@ namespace FenleTro.Tests
             {
               try
               {
-                form = new FrmAna(Path.Combine(Path.GetTempPath(), "yok_" + Guid.NewGuid().ToString("N")), "Baslat.sh");
+                form = yeni();
                 form.Show();
                 DateTime son = DateTime.Now.AddSeconds(30);
                 while (!form.ControlBox && DateTime.Now < son)
@@ -83,11 +83,20 @@ namespace FenleTro.Tests
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             t.Join();
-
             Assert.Null(hata);
+            return form;
+        }
+
+        [Fact]
+        public void HataylaYaDaBaslatilacakProgramsizBitinceKapatmaDugmesiAcilir()
+        {
+            FrmAna form = Calistir(() => new FrmAna(Path.Combine(Path.GetTempPath(), "yok_" + Guid.NewGuid().ToString("N")), "Baslat.sh"));
             Assert.True(form.ControlBox);
             var liste = (ListBox)typeof(FrmAna).GetField("lstLoglar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             Assert.Contains(liste.Items.Cast<object>(), i => i.ToString().StartsWith("Güncelleme sırasında hata oluştu:"));
+
+            // Started with the update folder alone: nothing to start afterwards, the window can be closed.
+            Assert.True(Calistir(() => new FrmAna(YeniKlasor())).ControlBox);
         }
     }
 }
