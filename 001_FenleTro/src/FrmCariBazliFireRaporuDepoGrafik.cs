@@ -66,13 +66,15 @@ namespace FenleTro
         {
             try
             {
-                SaveFileDialog dlg = new SaveFileDialog();
-                dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                dlg.Filter = "Pdf Dosyası|*.pdf";
-                // A cancelled dialog exports nothing.
-                if (dlg.ShowDialog() == DialogResult.OK)
+                using (SaveFileDialog dlg = new SaveFileDialog())
                 {
-                    dashboardViewer1.ExportToPdf(dlg.FileName);
+                    dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                    dlg.Filter = "Pdf Dosyası|*.pdf";
+                    // A cancelled dialog exports nothing.
+                    if (dlg.ShowDialog() == DialogResult.OK)
+                    {
+                        dashboardViewer1.ExportToPdf(dlg.FileName);
+                    }
                 }
             }
             catch (Exception hata)
@@ -86,12 +88,14 @@ namespace FenleTro
         {
             try
             {
-                SaveFileDialog dlg = new SaveFileDialog();
-                dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                dlg.Filter = "Resim|*.jpg";
-                if (dlg.ShowDialog() == DialogResult.OK)
+                using (SaveFileDialog dlg = new SaveFileDialog())
                 {
-                    dashboardViewer1.ExportToImage(dlg.FileName);
+                    dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                    dlg.Filter = "Resim|*.jpg";
+                    if (dlg.ShowDialog() == DialogResult.OK)
+                    {
+                        dashboardViewer1.ExportToImage(dlg.FileName);
+                    }
                 }
             }
             catch (Exception hata)

@@ -65,6 +65,9 @@ namespace FenleTro
                 CommonHelper.WriteLog("CopyFile()", string.Format("{0} kopyalanıyor...", sadeceDosyaIsminiAl));
                 file = AldaraUpdateService.GetFile(SERI_NO, servisDosyaYolu);
                 string path = Path.Combine(UPDATE_DIR, sadeceDosyaIsminiAl);
+                // A file name from the service that leads outside the update folder is refused.
+                if (!Path.GetFullPath(path).StartsWith(Path.GetFullPath(UPDATE_DIR) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                    throw new IOException(string.Format("'{0}' güncelleme klasörünün dışında.", sadeceDosyaIsminiAl));
                 if (!string.IsNullOrEmpty(path))
                 {
                     CommonHelper.CreateParentFolder(path);

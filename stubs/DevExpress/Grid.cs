@@ -262,12 +262,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return grup != null && grup.Kolon.FieldName == fieldName ? grup.Deger : null;
         }
 
+        /// <summary>Expands every group; as a call in code, it raises no GroupRowExpanded.</summary>
         public void ExpandAllGroups()
         {
             var tum = TumGruplar(gruplar).ToList();
             foreach (var x in tum) acikGruplar.Add(x.Anahtar);
             Ciz();
-            foreach (var x in tum) GroupRowExpanded?.Invoke(this, new RowEventArgs(x.Handle));
         }
 
         public void CollapseAllGroups() { acikGruplar.Clear(); Ciz(); }

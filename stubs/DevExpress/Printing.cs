@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraPrinting
 {
-    public class PrintingSystemBase
+    public class PrintingSystemBase : System.ComponentModel.Component
     {
         internal string Baslik = "";
         internal List<string[]> Satirlar = new List<string[]>();
@@ -25,7 +25,7 @@ namespace DevExpress.XtraPrinting
     public class PrintingSystem : PrintingSystemBase { }
 
     /// <summary>Prints a GridControl (its rows as the grid shows them, or with all groups expanded when OptionsPrint.ExpandAllGroups) or a DataGridView.</summary>
-    public class PrintableComponentLink
+    public class PrintableComponentLink : System.ComponentModel.Component
     {
         public PrintableComponentLink(PrintingSystemBase ps) { PrintingSystemBase = ps ?? new PrintingSystem(); }
         public PrintingSystemBase PrintingSystemBase { get; }

@@ -284,6 +284,33 @@ namespace FenleTro.Tests
         }
 
         [Fact]
+        public void YetkiEkrani_VazgecilenGrupDegisimiDegisikligiKorurSatirBasligiHataVermez()
+        {
+            object grup = null;
+            bool yetkili = true;
+            // The question is closed, i.e. declined.
+            List<string> mesajlar = TestOrtami.Calistir(ana =>
+            {
+                var f = TestOrtami.Ac(ana, new FrmKullaniciYetkileri());
+                var cmb = (ComboBox)Alan(f, "cmbKullaniciGrubu");
+                var dgv = (DataGridView)Alan(f, "dgvKullaniciYetkileri");
+                ListItem.ChangeSelectedValue(cmb, 1);
+                TestOrtami.Bekle(100);
+                DataGridViewRow satir = dgv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["clmYetkiTanimID"].Value) == 14);
+                satir.Cells["clmYetkili"].Value = false;
+                ListItem.ChangeSelectedValue(cmb, 0);
+                TestOrtami.Bekle(100);
+                grup = ((ListItem)cmb.SelectedItem).Value;
+                yetkili = Convert.ToBoolean(satir.Cells["clmYetkili"].Value);
+                // A click on a row header comes with column index -1 (Mono's grid raises no such click; the handler is called as .NET's would).
+                typeof(FrmKullaniciYetkileri).GetMethod("dgvKullaniciYetkileri_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { dgv, new DataGridViewCellEventArgs(-1, 0) });
+            });
+            Assert.Single(mesajlar);
+            Assert.Equal("1", Convert.ToString(grup));
+            Assert.False(yetkili);
+        }
+
+        [Fact]
         public void Bakim_YediGundenEskiLoglariSiler()
         {
             TestOrtami.Hazirla();

@@ -169,7 +169,7 @@ namespace FenleTro.Tests
             }
             File.Delete(UniqueValue.GetModuleFilePath());
             var gorunenSayfalar = new List<string>();
-            bool tanimlarAdminIcin = false, tanimlarAdminDegilken = true;
+            bool tanimlarAdminIcin = false, tanimlarAdminDegilken = true, grupYenidenGorunur = false;
             List<string> mesajlar = DiyaloglarKapatilarakCalistir(() =>
             {
                 var frm = new FrmGiris();
@@ -188,6 +188,9 @@ namespace FenleTro.Tests
                 typeof(FrmAnaForm).GetMethod("YetkileriUygula", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ana, null);
                 tanimlarAdminDegilken = tanimlar.Any(b => Alan<BarItem>(ana, b).Visibility == BarItemVisibility.Always);
                 Ayarlar.AdminKullanici = true;
+                // Applied again (as the rights timer does), the group hidden above shows again.
+                typeof(FrmAnaForm).GetMethod("YetkileriUygula", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ana, null);
+                grupYenidenGorunur = Alan<RibbonPageGroup>(ana, "rpgKullaniciTanimlari").Visible;
 
                 anaBaslik = ana.Text;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -211,6 +214,7 @@ namespace FenleTro.Tests
             Assert.Equal(new[] { "Ayarlar ve Tanımlar" }, gorunenSayfalar);
             Assert.True(tanimlarAdminIcin);
             Assert.False(tanimlarAdminDegilken);
+            Assert.True(grupYenidenGorunur);
         }
 
         // A copy of the program folder, so that the program runs as its own process

@@ -21,8 +21,6 @@ namespace FenleTro.Tests
     {
         public YazdirmaParametreleriTests() { TestOrtami.Hazirla(); }
 
-        static void Ata(object nesne, string ad, object deger) { nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(nesne, deger); }
-
         static void Cagir(object nesne, string metod) { nesne.GetType().GetMethod(metod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nesne, new object[] { null, null }); TestOrtami.Bekle(); }
 
         static List<string> FormdaCalistir<T>(Func<T> yeni, Action<T> @is) where T : Form
@@ -104,8 +102,9 @@ namespace FenleTro.Tests
                 Alan<ButtonEdit>(f, "txtAciklama").Text = "TEST ETİKETİ";
                 Alan<ButtonEdit>(f, "txtDosyaYolu").Text = yol;
                 Alan<LookUpEdit>(f, "cmbBarkodTipi").EditValue = (byte)1;
-                Ata(f, "array", File.ReadAllBytes(yol));
+                // The path typed by hand: its file is what is stored.
                 Tikla(f, "btnEkle");
+                Assert.Equal(File.ReadAllBytes(yol), (byte[])Deger("SELECT Taslak FROM YAZDIRMA_PARAMETRELERI WHERE Aciklama=@P0", "TEST ETİKETİ"));
 
                 Alan<ButtonEdit>(f, "txtAciklama").Text = "TEST";
                 DiyalogdaCalistir(Sec("TEST ETİKETİ"));
@@ -135,12 +134,18 @@ namespace FenleTro.Tests
                 "Bulunamayan taslak dosyası var. Lütfen taslak dosyanızı kontrol ediniz." }, AnaFormda("btnTasarimlariYukle_ItemClick"));
             Assert.Equal(File.ReadAllBytes(yol), (byte[])Deger("SELECT Taslak FROM YAZDIRMA_PARAMETRELERI WHERE YazdirmaParametreID=@P0", id));
 
-            FormdaCalistir(() => new FrmYazdirmaParametreleri(), f =>
+            // Its template file gone, the record loads with a warning and an update fails: the stored template stays.
+            byte[] saklanan = File.ReadAllBytes(yol);
+            File.Delete(yol);
+            mesajlar = FormdaCalistir(() => new FrmYazdirmaParametreleri(), f =>
             {
                 DiyalogdaCalistir(Sec("ETİKETİ 2"));
                 Cagir(f, "txtAciklama_ButtonClick");
+                Tikla(f, "btnGuncelle");
+                Assert.Equal(saklanan, (byte[])Deger("SELECT Taslak FROM YAZDIRMA_PARAMETRELERI WHERE YazdirmaParametreID=@P0", id));
                 Tikla(f, "btnSil");
             });
+            Assert.Contains(mesajlar, m => m.StartsWith("Veriler Veritabanında Güncellenemedi"));
             Assert.Equal(0, Deger("SELECT COUNT(1) FROM YAZDIRMA_PARAMETRELERI WHERE YazdirmaParametreID=@P0", id));
         }
 
@@ -154,8 +159,8 @@ namespace FenleTro.Tests
                 Alan<ButtonEdit>(f, "txtAciklama").Text = "TEST İRSALİYE";
                 Alan<ButtonEdit>(f, "txtDosyaYolu").Text = yol;
                 Alan<LookUpEdit>(f, "cmbIslemTipi").EditValue = (byte)4;
-                Ata(f, "array", File.ReadAllBytes(yol));
                 Tikla(f, "btnEkle");
+                Assert.Equal(File.ReadAllBytes(yol), (byte[])Deger("SELECT Taslak FROM EVRAK_YAZDIRMA_PARAMETRELERI WHERE Aciklama=@P0", "TEST İRSALİYE"));
                 DiyalogdaCalistir(Sec("İRSALİYE"));
                 Cagir(f, "txtAciklama_ButtonClick");
                 id = Alan<int>(f, "_EvrakYazdirmaParametreID");
@@ -168,11 +173,20 @@ namespace FenleTro.Tests
             Assert.Equal("İşlem Başarılı.Tüm evrak dosyalar veritabanına yüklendi.", AnaFormda("btnEvrakTaslakDosyalariniYukle_ItemClick")[0]);
             Assert.Equal(File.ReadAllBytes(yol), (byte[])Deger("SELECT Taslak FROM EVRAK_YAZDIRMA_PARAMETRELERI WHERE EvrakYazdirmaParametreID=@P0", id));
 
+            byte[] saklanan = File.ReadAllBytes(yol);
+            File.Delete(yol);
             FormdaCalistir(() => new FrmEvrakYazdirmaParametreleri(), f =>
             {
                 DiyalogdaCalistir(Sec("TEST İRSALİYE"));
                 Cagir(f, "txtAciklama_ButtonClick");
                 Assert.Equal(id, Alan<int>(f, "_EvrakYazdirmaParametreID"));
+                // The selector closed without a choice leaves the loaded row.
+                DiyalogdaCalistir<FrmYazdirmaSecenekleri>(d => { });
+                Cagir(f, "txtAciklama_ButtonClick");
+                Assert.Equal(id, Alan<int>(f, "_EvrakYazdirmaParametreID"));
+                // Its template file gone, an update fails and the stored template stays.
+                Tikla(f, "btnGuncelle");
+                Assert.Equal(saklanan, (byte[])Deger("SELECT Taslak FROM EVRAK_YAZDIRMA_PARAMETRELERI WHERE EvrakYazdirmaParametreID=@P0", id));
                 Tikla(f, "btnSil");
             });
             Assert.Equal(0, Deger("SELECT COUNT(1) FROM EVRAK_YAZDIRMA_PARAMETRELERI WHERE EvrakYazdirmaParametreID=@P0", id));
@@ -202,6 +216,18 @@ namespace FenleTro.Tests
             Assert.Equal("Güncelleme işlemi başarılı.1 adet yeni şube taslağı eklendi.", AnaFormda("btnYazdirmaSubelereUygula_ItemClick").Single());
             Assert.Equal("NOT_ASSIGNED", Deger("SELECT YaziciYolu FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_Sube=2 AND Fk_YazdirmaParametresi=1 AND Fk_YerliYazdirmaParametresi=2"));
             Assert.Equal("Taslağı olmayan şube bulunamadı.", AnaFormda("btnYazdirmaSubelereUygula_ItemClick").Single());
+
+            // A third branch, while the two holding the pair differ in a label field: it receives one row, the first one's.
+            Calistir("UPDATE SUBE_YAZDIRMA_PARAMETRELERI SET CokluEtiketTipi=1 WHERE Fk_Sube=2; INSERT INTO SUBELER (SubeNo, SubeAdi, DepoSiraNo) VALUES (3, N'ÜSKÜDAR ŞUBE', 4)");
+            try
+            {
+                Assert.Equal("Güncelleme işlemi başarılı.1 adet yeni şube taslağı eklendi.", AnaFormda("btnYazdirmaSubelereUygula_ItemClick").Single());
+                Assert.Equal(0, Convert.ToInt32(Deger("SELECT CokluEtiketTipi FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_Sube=(SELECT SubeID FROM SUBELER WHERE SubeNo=3)")));
+            }
+            finally
+            {
+                Calistir("DELETE FROM SUBE_YAZDIRMA_PARAMETRELERI WHERE Fk_Sube=(SELECT SubeID FROM SUBELER WHERE SubeNo=3); DELETE FROM SUBELER WHERE SubeNo=3; UPDATE SUBE_YAZDIRMA_PARAMETRELERI SET CokluEtiketTipi=0 WHERE Fk_Sube=2");
+            }
 
             // The same pair again for a branch breaks the unique index (2601).
             mesajlar = FormdaCalistir(() => new FrmSubeYazdirmaParametreleri(), f =>

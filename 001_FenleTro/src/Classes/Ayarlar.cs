@@ -473,9 +473,10 @@ namespace FenleTro.Classes
                     else if (!SqlHelper.Genius3LokasyonKoduMevcut(AdresKodu))
                     {
                         AdresKodu = SqlHelper.Genius3LokasyonKoduGetirByAciklama(AdresKodu);
-                        // The value returned by the lookup is written even when it is empty. The
-                        // next check then throws, and the INI key is left blank.
-                        iniDosyasi.IniWriteValue("IBMCariKartAktarimi", "AdresKodu", AdresKodu);
+                        // Only a found code is written; when the lookup gives nothing, the next
+                        // check throws and the INI keeps what the user entered.
+                        if (!string.IsNullOrEmpty(AdresKodu))
+                            iniDosyasi.IniWriteValue("IBMCariKartAktarimi", "AdresKodu", AdresKodu);
                     }
                     if (string.IsNullOrEmpty(AdresKodu))
                     {

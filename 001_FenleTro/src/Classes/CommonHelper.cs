@@ -93,7 +93,7 @@ namespace FenleTro.Classes {
 
         internal static double ConvertToDouble(object obj) {
             if (obj is string) {
-                char decimalSeparator = Convert.ToChar(System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.CurrencyDecimalSeparator);
+                char decimalSeparator = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator);
                 obj = ((string)obj).Replace(',', decimalSeparator);
                 obj = ((string)obj).Replace('.', decimalSeparator);
                 if ((string)obj == "") {
@@ -907,8 +907,8 @@ namespace FenleTro.Classes {
             string[] arySurum1 = surum1.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
             string[] arySurum2 = surum2.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
             for (byte i = 0; i < 4; i++) {
-                byte surum1HaneDegeri = Convert.ToByte(arySurum1[i]);
-                byte surum2HaneDegeri = Convert.ToByte(arySurum2[i]);
+                int surum1HaneDegeri = i < arySurum1.Length ? Convert.ToInt32(arySurum1[i]) : 0;
+                int surum2HaneDegeri = i < arySurum2.Length ? Convert.ToInt32(arySurum2[i]) : 0;
                 if (surum1HaneDegeri > surum2HaneDegeri) return 1;
                 else if (surum1HaneDegeri < surum2HaneDegeri) return -1;
             }

@@ -49,12 +49,12 @@ namespace FenleTro.Classes
 
         public int IntValue 
         {
-            get { return Int32.Parse(Text); }
+            get { return (int)DecimalValue; }
         }
 
         public decimal DecimalValue
         {
-            get { return Decimal.Parse(Text); }
+            get { return Text.Trim() == String.Empty ? 0 : Decimal.Parse(Text); }
         }
 
         public bool AllowSpace

@@ -159,36 +159,32 @@ namespace FenleTro.Forms
                 {
                     short SayfadakiButonlarToplami = 0;
 
-                    // This pass only ever hides groups and pages and never sets them back to
-                    // visible. A page or group that no rule above assigns stays hidden on later
-                    // calls once it has been hidden here.
+                    // Every group is counted again on each call, so a group hidden here on an
+                    // earlier call shows again once one of its buttons is granted. A page that no
+                    // rule above assigns stays hidden on later calls once it has been hidden here.
                     foreach (RibbonPageGroup Group in RibbonPage.Groups)
                     {
-                        if (Group.Visible)
+                        short GruptakiButonlarToplami = 0;
+
+                        // Every link in a group must be a BarButtonItemLink, because the foreach
+                        // cast throws for any other link type.
+                        foreach (BarButtonItemLink ItemLink in Group.ItemLinks)
                         {
-                            short GruptakiButonlarToplami = 0;
-
-                            // Every link in a visible group must be a BarButtonItemLink, because
-                            // the foreach cast throws for any other link type.
-                            foreach (BarButtonItemLink ItemLink in Group.ItemLinks)
+                            // Only Always counts as visible. A button set to Never or
+                            // OnlyInCustomizing does not keep its group on screen.
+                            if (ItemLink.Item.Visibility == BarItemVisibility.Always)
                             {
-                                // Only Always counts as visible. A button set to Never or
-                                // OnlyInCustomizing does not keep its group on screen.
-                                if (ItemLink.Item.Visibility == BarItemVisibility.Always)
-                                {
-                                    GruptakiButonlarToplami++;
-                                }
+                                GruptakiButonlarToplami++;
                             }
-
-                            // A group with no visible button is hidden. For example, a group whose
-                            // three buttons are all Never disappears instead of showing as an
-                            // empty frame.
-                            Group.Visible = GruptakiButonlarToplami > 0;
-
-                            // Groups hidden before this pass add nothing. The page total is only
-                            // the sum of the visible buttons in visible groups.
-                            SayfadakiButonlarToplami += GruptakiButonlarToplami;
                         }
+
+                        // A group with no visible button is hidden. For example, a group whose
+                        // three buttons are all Never disappears instead of showing as an
+                        // empty frame.
+                        Group.Visible = GruptakiButonlarToplami > 0;
+
+                        // The page total is the sum of the visible buttons of its groups.
+                        SayfadakiButonlarToplami += GruptakiButonlarToplami;
                     }
 
                     // A page is hidden when none of its groups has a visible button.
@@ -271,7 +267,9 @@ namespace FenleTro.Forms
                     {
                         Company = (string)existsKey.GetValue("Company");
                         Branch = (string)existsKey.GetValue("Branch");
+                        existsKey.Close();
                     }
+                    SoftwareKey.Close();
                 }
 
                 // Format arguments are used out of order: {5} is the user's full name and appears

@@ -698,6 +698,7 @@ namespace FenleTro.Forms
             // closes. A second copy cannot open meanwhile.
             FrmSubeYazdirmaParametreleri formName = new FrmSubeYazdirmaParametreleri();
             formName.ShowDialog();
+            formName.Dispose();
         }
 
         /// <summary>

@@ -26,9 +26,8 @@ namespace FenleTro.Forms
                 {
                     // Cross join of every existing settings row with every branch, keeping pairs
                     // where the branch lacks that print-parameter/local-parameter combination.
-                    // DISTINCT collapses duplicates when several branches hold the same
-                    // combination with identical values; if they differ in printer path or label
-                    // fields, one branch can receive more than one row for the same pair.
+                    // When several branches hold the same combination, only the row with the
+                    // lowest ID is copied, so a branch receives one row for each pair.
                     string sql = @"INSERT INTO dbo.SUBE_YAZDIRMA_PARAMETRELERI
                                                 (Fk_Sube,
                                                  Fk_YazdirmaParametresi,
@@ -50,6 +49,9 @@ namespace FenleTro.Forms
                                                        FROM SUBE_YAZDIRMA_PARAMETRELERI SYP2,
                                                             SUBELER SB
                                                        WHERE SYP2.Fk_Sube <> SB.SubeID
+                                                             AND SYP2.SubeYazdirmaParametreID = (SELECT MIN(SYP4.SubeYazdirmaParametreID) FROM SUBE_YAZDIRMA_PARAMETRELERI SYP4
+                                                                                                WHERE SYP4.Fk_YazdirmaParametresi = SYP2.Fk_YazdirmaParametresi
+                                                                                                      AND SYP4.Fk_YerliYazdirmaParametresi = SYP2.Fk_YerliYazdirmaParametresi)
                                                              AND NOT EXISTS
                                                 (
                                                     SELECT 1

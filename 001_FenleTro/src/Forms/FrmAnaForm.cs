@@ -200,6 +200,7 @@ namespace FenleTro.Forms
             if (!SqlHelper.OpenUzakMikroConn())
             {
                 Application.Exit();
+                return;
             }
 
             // Schema updates run before the functions are installed, so the functions can rely on

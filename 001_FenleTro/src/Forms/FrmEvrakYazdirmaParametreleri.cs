@@ -18,9 +18,8 @@ namespace FenleTro.Forms
     {
             /// <summary>
             /// Template file contents written to the Taslak column on insert and update. They are
-            /// re-read whenever a file is picked, a row is loaded or the designer closes, so the
-            /// stored bytes follow the file on disk at that moment. Temizle does not reset this
-            /// field.
+            /// read from the path in the box when Ekle or Güncelle is pressed, so the stored bytes
+            /// are the file on disk at that moment. Temizle does not reset this field.
             /// </summary>
             byte[] array;
             /// <summary>
@@ -111,8 +110,8 @@ namespace FenleTro.Forms
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     txtDosyaYolu.Text = dialog.FileName;
-                    // The bytes are read at selection time, so Ekle and Güncelle store this file's
-                    // contents without reading it again.
+                    // The bytes are read at selection time; Ekle and Güncelle read the file again
+                    // before storing it.
                     array = File.ReadAllBytes(txtDosyaYolu.Text);
 
                 }
@@ -131,9 +130,11 @@ namespace FenleTro.Forms
             frmEvrakYazdirmaAciklamaSecimi.ShowDialog();
             // The selection dialog hands back the chosen ID. A value of 0 or below means nothing
             // was picked, and the form is left as it is.
-            _EvrakYazdirmaParametreID = frmEvrakYazdirmaAciklamaSecimi.EvrakYazdirmaParametreID;
-            if (_EvrakYazdirmaParametreID > 0)
+            int secilenID = frmEvrakYazdirmaAciklamaSecimi.EvrakYazdirmaParametreID;
+            frmEvrakYazdirmaAciklamaSecimi.Dispose();
+            if (secilenID > 0)
             {
+                _EvrakYazdirmaParametreID = secilenID;
                 EvrakYazdirmaParametreGetir();
             }
         }
@@ -227,6 +228,7 @@ namespace FenleTro.Forms
                             SqlHelper.BraneRioConn.AddParameters(0, "@Aciklama", txtAciklama.Text);
                             SqlHelper.BraneRioConn.AddParameters(1, "@IslemTipi", cmbIslemTipi.EditValue);
                             SqlHelper.BraneRioConn.AddParameters(2, "@TaslakDosyaYolu", txtDosyaYolu.Text);
+                            array = File.ReadAllBytes(txtDosyaYolu.Text);
                             SqlHelper.BraneRioConn.AddParameters(3, "@Taslak", array);
                             SqlHelper.BraneRioConn.AddParameters(4, "@Durum", chbDurum.Checked);
                             SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, sqlstr);
@@ -334,6 +336,9 @@ namespace FenleTro.Forms
                         SqlHelper.BraneRioConn.AddParameters(1, "@Aciklama", txtAciklama.Text);
                         SqlHelper.BraneRioConn.AddParameters(2, "@BarkodTipi", cmbIslemTipi.EditValue);
                         SqlHelper.BraneRioConn.AddParameters(3, "@TaslakDosyaYolu", txtDosyaYolu.Text);
+                        // A missing template file fails the update, so no other file's bytes are
+                        // stored in this row.
+                        array = File.ReadAllBytes(txtDosyaYolu.Text);
                         SqlHelper.BraneRioConn.AddParameters(4, "@Taslak", array);
                         SqlHelper.BraneRioConn.AddParameters(5, "@Durum", chbDurum.Checked);
                         SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, sqlstr);

@@ -385,7 +385,7 @@ namespace FenleTro.Forms
             this.clmOrtalamaNetKarYuzdesi.FieldName = "OrtalamaNetKarYuzdesi";
             this.clmOrtalamaNetKarYuzdesi.Name = "clmOrtalamaNetKarYuzdesi";
             this.clmOrtalamaNetKarYuzdesi.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "OrtalamaNetKarYuzdesi", "{0:#,##0.00}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Custom, "OrtalamaNetKarYuzdesi", "{0:#,##0.00}")});
             this.clmOrtalamaNetKarYuzdesi.Visible = true;
             this.clmOrtalamaNetKarYuzdesi.VisibleIndex = 21;
             this.clmOrtalamaNetKarYuzdesi.Width = 130;

@@ -140,8 +140,9 @@ namespace FenleTro.Forms
                 }
             }
 
-            // Gruplarda formülsel oranlar gösteriliyor..
-            if (e.IsGroupSummary)
+            // Gruplarda formülsel oranlar gösteriliyor.. The footer's net margin uses the same
+            // formula over all rows.
+            if (e.IsGroupSummary || ((GridSummaryItem)e.Item).FieldName == "OrtalamaNetKarYuzdesi")
             {
                 // The working fields are shared between summary items. This only holds because the
                 // grid runs Start, Calculate and Finalize for one item before starting the next;
@@ -248,12 +249,12 @@ namespace FenleTro.Forms
                     {
                         double grupAlisFiyat = _GrupAlisMiktari == 0 ? 0 : _GrupAlisTutari / _GrupAlisMiktari;
                         double grupSatisFiyat = _GrupSatisMiktari == 0 ? 0 : _GrupSatisTutari / _GrupSatisMiktari;
-                        // Average waste cost per unit of waste, e.g. 30 TL over 6 units gives
-                        // 5.00; zero waste gives 0.
-                        double grupFireFiyat = _GrupFire == 0 ? 0 : _GrupFireTutari / _GrupFire;
+                        // Waste cost per unit sold, e.g. 30 TL of waste over 60 units sold gives
+                        // 0.50; nothing sold gives 0.
+                        double grupFireFiyat = _GrupSatisMiktari == 0 ? 0 : _GrupFireTutari / _GrupSatisMiktari;
 
-                        // Net margin also subtracts the unit waste cost: buy 5, sell 6, waste 0.50
-                        // give (6 - 5 - 0.5) / 5 * 100 = 10.
+                        // Net margin also subtracts the waste cost per unit sold: buy 5, sell 6,
+                        // waste 0.50 give (6 - 5 - 0.5) / 5 * 100 = 10.
                         e.TotalValue = grupAlisFiyat == 0 ? 0 : ((grupSatisFiyat - grupAlisFiyat - grupFireFiyat) / grupAlisFiyat) * 100;
                         e.TotalValueReady = true;
                         return;
@@ -372,6 +373,8 @@ namespace FenleTro.Forms
                     // pages to write.
                     printableComponentLink.CreateDocument();
                     printableComponentLink.PrintingSystemBase.ExportToPdf(saveFileDialog.FileName);
+                    printableComponentLink.PrintingSystemBase.Dispose();
+                    printableComponentLink.Dispose();
                 }
             }
             catch (Exception exp)
@@ -396,12 +399,12 @@ namespace FenleTro.Forms
         }
 
         /// <summary>
-        /// allCollapsed is not reset here; expanding groups raises GroupRowExpanded, which clears
-        /// it.
+        /// ExpandAllGroups raises no GroupRowExpanded, so allCollapsed is cleared here.
         /// </summary>
         private void btnTümünüAc_Click(object sender, EventArgs e)
         {
             gvRapor.ExpandAllGroups();
+            allCollapsed = false;
         }
 
         private void btnTumunuKapat_Click(object sender, EventArgs e)
@@ -413,8 +416,7 @@ namespace FenleTro.Forms
         }
 
         /// <summary>
-        /// Any expanded group, by the user or through expand-all, means the grid is no longer fully
-        /// collapsed.
+        /// Any group expanded by the user means the grid is no longer fully collapsed.
         /// </summary>
         private void gvRapor_GroupRowExpanded(object sender, RowEventArgs e)
         {

@@ -28,7 +28,7 @@ namespace FenleTro.Forms
        (Devir+GirisMiktari-CikisMiktari-Fire)*Maliyet KalanMaliyeti,
        CASE WHEN CikisMiktari=0 THEN 0 ELSE (Devir+GirisMiktari-CikisMiktari-Fire)*CikisTutari/CikisMiktari END KalanSatisFiyati,
        CikisTutari-GirisTutari-FireTutari NetKarTutari,
-       CASE WHEN GirisTutari=0 THEN 0 ELSE ((CASE WHEN CikisMiktari=0 THEN 0 ELSE CikisTutari/CikisMiktari END)-GirisTutari/GirisMiktari-(CASE WHEN Fire=0 THEN 0 ELSE FireTutari/Fire END))*GirisMiktari/GirisTutari*100 END OrtalamaNetKarYuzdesi
+       CASE WHEN GirisTutari=0 THEN 0 ELSE ((CASE WHEN CikisMiktari=0 THEN 0 ELSE CikisTutari/CikisMiktari END)-GirisTutari/GirisMiktari-(CASE WHEN CikisMiktari=0 THEN 0 ELSE FireTutari/CikisMiktari END))*GirisMiktari/GirisTutari*100 END OrtalamaNetKarYuzdesi
 FROM (SELECT StokKodu, StokIsmi, #DEPO_ANAHTARI#, SUM(Devir) Devir, SUM(GirisMiktari) GirisMiktari, SUM(GirisTutari) GirisTutari, SUM(CikisMiktari) CikisMiktari,
              SUM(CikisTutari) CikisTutari, SUM(Fire) Fire, SUM(FireTutari) FireTutari, MAX(Maliyet) Maliyet
       FROM (SELECT sto_kod StokKodu, sto_isim StokIsmi, dep_no DepoNo, dep_adi DepoAdi,

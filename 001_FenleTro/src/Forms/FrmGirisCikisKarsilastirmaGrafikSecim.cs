@@ -228,12 +228,12 @@ namespace FenleTro.Forms
                                     sto_isim StokIsmi,
                                     dep_no DepoNo,
                                     dep_adi DepoAdi,
-                                    (SELECT dbo.fn_DepodakiMiktar(sto_kod,dep_no,'20180711')) Devir,
+                                    (SELECT dbo.fn_DepodakiMiktar(sto_kod,dep_no,DATEADD(MILLISECOND, -3, @BaslangicTarihi))) Devir,
                                     ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_giris_depo_no=dep_no AND #SRM_KRITER# AND sth_tip = 0 AND sth_cins <> 4),0) GirisMiktari,
                                     ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_cikis_depo_no=dep_no AND #SRM_KRITER# AND sth_tip = 1 AND sth_cins <> 4),0) CikisMiktari,
                                     ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_cikis_depo_no=dep_no AND #SRM_KRITER# AND sth_tip = 1 AND sth_cins=4),0) Fire 
                             FROM STOKLAR LEFT JOIN DEPOLAR ON 1=1 
-                                         LEFT JOIN BARKOD_TANIMLARI ON bar_stokkodu=sto_kod 
+                                         LEFT JOIN BARKOD_TANIMLARI ON bar_stokkodu=sto_kod AND bar_kodu=(SELECT MIN(B.bar_kodu) FROM BARKOD_TANIMLARI B WHERE B.bar_stokkodu=sto_kod AND B.bar_kodu LIKE @StokAramaMetni)
                             WHERE #ANA_KRITERLER#
                             ) AS HAREKET_TOPLAM_TABLOSU";
 
@@ -318,8 +318,8 @@ namespace FenleTro.Forms
                 // Stok arama kriteri
                 string anaKolon = string.Empty;
                 // Index order follows cmbAramaCinsi: Stok Kodu, Barkodu, Stok İsmi. bar_kodu comes
-                // from the BARKOD_TANIMLARI left join, so a stock with several barcodes yields one
-                // row per barcode.
+                // from the BARKOD_TANIMLARI left join, which keeps only the lowest barcode that
+                // matches the search, so a stock with several barcodes still yields one row.
                 switch (cmbAramaCinsi.SelectedIndex)
                 {
                     case 0:
@@ -339,8 +339,9 @@ namespace FenleTro.Forms
 
                 // Wildcards follow cmbAramaSekli, e.g. ABC becomes ABC% for "starts with", %ABC%
                 // for "contains" and %ABC for "ends with". With "Tüm Stok Kartları" checked the
-                // text is empty, so "starts with" gives %, which matches every non-null value.
-                switch (cmbAramaSekli.SelectedIndex)
+                // text is empty and "starts with" is used whatever the mode shows, so the pattern
+                // is %, which matches every non-null value.
+                switch (chbTumStokKartlari.Checked ? 0 : cmbAramaSekli.SelectedIndex)
                 {
                     case 0:
                         araMetni = araMetni + "%";

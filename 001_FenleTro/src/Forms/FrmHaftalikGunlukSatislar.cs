@@ -32,19 +32,18 @@ namespace FenleTro.Forms
             // When "all" is ticked every item is checked, so this only stops an empty selection.
             if (clbDepo.CheckedItems.Count == 0) { System.Windows.Forms.MessageBox.Show("En az bir depo seçilmelidir.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); return; }
 
-            // This runs before the try, so a failure here is not caught below and the wait cursor
-            // is not yet set.
-            string alterSPOrderby = CommonHelper.StoredProcedureEvrakTipiAyarla(Resources.HaftalikGunlukSatisToplamlari);
-            // Sized for exactly one parameter, filled at index 0.
-            SqlHelper.BraneRioConn.CreateParameters(1);
-            SqlHelper.BraneRioConn.AddParameters(0, "@AlterSPQuery", alterSPOrderby);
-            SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, "EXEC(@AlterSPQuery)");
-
-            // DoEvents lets the wait cursor show before the slow report build.
-            Cursor.Current = Cursors.WaitCursor;
-            Application.DoEvents();
+            // A failure here is caught below; the wait cursor is not yet set.
             try
             {
+                string alterSPOrderby = CommonHelper.StoredProcedureEvrakTipiAyarla(Resources.HaftalikGunlukSatisToplamlari);
+                // Sized for exactly one parameter, filled at index 0.
+                SqlHelper.BraneRioConn.CreateParameters(1);
+                SqlHelper.BraneRioConn.AddParameters(0, "@AlterSPQuery", alterSPOrderby);
+                SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, "EXEC(@AlterSPQuery)");
+
+                // DoEvents lets the wait cursor show before the slow report build.
+                Cursor.Current = Cursors.WaitCursor;
+                Application.DoEvents();
                 ReportClass rapor = new HaftalikGunlukSatisRaporu();
                 SqlConnectionStringBuilder conStr = new SqlConnectionStringBuilder(Ayarlar.BraneRioConnStr);
                 CommonHelper.CRApplyLogOnInfo(rapor, conStr);
@@ -79,8 +78,8 @@ namespace FenleTro.Forms
                 ParameterDiscreteValue depNoPD = new ParameterDiscreteValue(); depNoPD.Value = depoNumaralari;
                 ((ReportDocument)rapor).ParameterFields["@DepoNumaralari"].CurrentValues.Add(depNoPD);
 
-                if (chbVergiDahilRaporlama.Checked) kriterler += " SATIŞ VE İADELER)";
-                else kriterler += " SATIŞ VE İADELER)";
+                if (chbVergiDahilRaporlama.Checked) kriterler += " KDV DAHİL SATIŞ VE İADELER)";
+                else kriterler += " KDV HARİÇ SATIŞ VE İADELER)";
 
                 ((ReportDocument)rapor).ParameterFields["@VergiDahil"].CurrentValues.Clear();
                 ParameterDiscreteValue vergiDahilPD = new ParameterDiscreteValue(); vergiDahilPD.Value = chbVergiDahilRaporlama.Checked;

@@ -184,11 +184,17 @@ namespace FenleTro.Forms
 
         private void cmbKullaniciGrubu_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Reselecting the previous group after a declined switch keeps the unsaved edits.
+            if (kullaniciYetkiDegisimi)
+                return;
+
             if (!KayitYapildi())
             {
                 if (MessageBox.Show("Değişiklikleri kaydetmediniz. Kullanıcı değişimine devam ederseniz değişiklikler kaydedilmeyecek. Devam edilsin mi?", "Kayıt Yapılsın mı", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
+                    kullaniciYetkiDegisimi = true;
                     ListItem.ChangeSelectedValue(cmbKullaniciGrubu, seciliYetkiGrupID);
+                    kullaniciYetkiDegisimi = false;
                     return;
                 }
             }
@@ -237,7 +243,7 @@ namespace FenleTro.Forms
             int row = e.RowIndex;
             int col = e.ColumnIndex;
 
-            if (row >= 0)
+            if (row >= 0 && col >= 0)
                 if (dgvKullaniciYetkileri.Columns[col].Name == "clmYetkili")
                 {
                     // Moving the current cell away and back ends the checkbox edit at once. That

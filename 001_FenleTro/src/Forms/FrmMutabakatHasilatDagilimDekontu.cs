@@ -48,7 +48,13 @@ namespace FenleTro.Forms
             GonderilmeyenOdemeleriListele(null, null);
 
             // The list is reloaded just before this, so vouchers are built from the current
-            // database state rather than from what the grid showed earlier.
+            // database state rather than from what the grid showed earlier. A failed reload
+            // leaves no list, and nothing is transferred.
+            if (dtGonderilmeyenOdemeler == null)
+            {
+                Cursor.Current = Cursors.Default;
+                return;
+            }
             try
             {
                 // Both connections take part in one try block. Any failure before the commits
@@ -259,6 +265,7 @@ namespace FenleTro.Forms
             }
             catch (Exception ex)
             {
+                dtGonderilmeyenOdemeler = null;
                 CommonHelper.WriteLog("GonderilmeyenOdemeleriListele()", string.Format("HATA: {0}", ex.Message));
                 MessageBox.Show("Aktarılmayan ödemeler listelenirken bir hata meydana geldi.\r\nHata:" + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

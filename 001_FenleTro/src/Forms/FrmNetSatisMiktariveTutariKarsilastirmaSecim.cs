@@ -222,18 +222,18 @@ CONVERT(NVARCHAR(4),Yil)+' '+
 		                            dep_adi DepoAdi,
 									Yil,
 									AyIndex,
-		                            (SELECT dbo.fn_DepodakiMiktar(sto_kod,dep_no,'20180711')) Devir,
+		                            (SELECT dbo.fn_DepodakiMiktar(sto_kod,dep_no,DATEADD(MILLISECOND, -3, @BaslangicTarihi))) Devir,
 								
 		                            ISNULL((SELECT (CASE WHEN @VergiDahil=1 THEN ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6+sth_vergi),0) 
 ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6),0) END) FROM STOK_HAREKETLERI WHERE  DATEPART(year,sth_tarih)=Yil AND  DATEPART(month,sth_tarih)=AyIndex AND #TARIH_KRITERI# AND #IADE_KRITERI# AND sth_stok_kod = sto_kod AND sth_giris_depo_no=dep_no AND  #SRM_KRITER#  AND sth_cins <> 4),0) IadeTutari,
                                
 		                            ISNULL((SELECT (CASE WHEN @VergiDahil=1 THEN ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6+sth_vergi),0) 
 ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6),0) END) FROM STOK_HAREKETLERI WHERE  DATEPART(year,sth_tarih)=Yil AND  DATEPART(month,sth_tarih)=AyIndex  AND #TARIH_KRITERI# AND #SATIS_KRITERI# AND  sth_stok_kod = sto_kod AND sth_cikis_depo_no=dep_no AND  #SRM_KRITER#   AND sth_cins <> 4),0) SatisTutari,
-  ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE DATEPART(year,sth_tarih)=Yil AND  DATEPART(month,sth_tarih)=AyIndex AND #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_giris_depo_no=dep_no AND  #SRM_KRITER#  AND sth_tip = 0 AND sth_cins <> 4),0) GirisMiktari,
-		                            ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE DATEPART(year,sth_tarih)=Yil AND  DATEPART(month,sth_tarih)=AyIndex AND  #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_cikis_depo_no=dep_no AND  #SRM_KRITER# AND sth_tip = 1 AND sth_cins <> 4),0) CikisMiktari,
+  ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE DATEPART(year,sth_tarih)=Yil AND  DATEPART(month,sth_tarih)=AyIndex AND #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_giris_depo_no=dep_no AND  #SRM_KRITER#  AND #IADE_KRITERI# AND sth_cins <> 4),0) GirisMiktari,
+		                            ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE DATEPART(year,sth_tarih)=Yil AND  DATEPART(month,sth_tarih)=AyIndex AND  #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_cikis_depo_no=dep_no AND  #SRM_KRITER# AND #SATIS_KRITERI# AND sth_cins <> 4),0) CikisMiktari,
 		                            ISNULL((SELECT SUM(sth_miktar) FROM STOK_HAREKETLERI WHERE DATEPART(year,sth_tarih)=Yil AND  DATEPART(month,sth_tarih)=AyIndex AND #TARIH_KRITERI# AND sth_stok_kod = sto_kod AND sth_cikis_depo_no=dep_no AND  #SRM_KRITER#  AND sth_tip = 1 AND sth_cins=4),0) Fire 
                             FROM STOKLAR LEFT JOIN DEPOLAR ON 1=1 
-                                         LEFT JOIN BARKOD_TANIMLARI ON bar_stokkodu=sto_kod 
+                                         LEFT JOIN BARKOD_TANIMLARI ON bar_stokkodu=sto_kod AND bar_kodu=(SELECT MIN(B.bar_kodu) FROM BARKOD_TANIMLARI B WHERE B.bar_stokkodu=sto_kod AND B.bar_kodu LIKE @StokAramaMetni)
 										 INNER JOIN AYLAR ON 1=1 
                             WHERE #ANA_KRITERLER#
                             ) AS HAREKET_TOPLAM_TABLOSU
@@ -305,7 +305,8 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
                 }
                 anaKriterler += string.Format(" AND {0} LIKE @StokAramaMetni", aramaCinsi);
                 string aramaMetni = txtAramaMetni.Text.Trim();
-                switch (cmbAramaSekli.SelectedIndex)
+                // "Tüm Stok Kartları" empties the text; "starts with" then gives %, whatever the mode shows.
+                switch (chbTumStokKartlari.Checked ? 0 : cmbAramaSekli.SelectedIndex)
                 {
                     case 0:
                         aramaMetni = aramaMetni + "%";

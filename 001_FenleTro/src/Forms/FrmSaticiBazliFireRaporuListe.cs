@@ -154,6 +154,8 @@ namespace FenleTro.Forms
                     // write. ShowPreview builds it by itself.
                     printableComponentLink.CreateDocument();
                     printableComponentLink.PrintingSystemBase.ExportToPdf(saveFileDialog.FileName);
+                    printableComponentLink.PrintingSystemBase.Dispose();
+                    printableComponentLink.Dispose();
                 }
             }
             catch (Exception exception)
@@ -174,11 +176,12 @@ namespace FenleTro.Forms
         private void btnTümünüAc_Click(object sender, EventArgs e)
         {
             gvRapor.ExpandAllGroups();
+            allCollapsed = false;
         }
 
         /// <summary>
-        /// Only "Tümünü Kapat" sets this flag, and any group row being expanded clears it.
-        /// Collapsing groups one at a time leaves it false.
+        /// Only "Tümünü Kapat" sets this flag; "Tümünü Aç" and any group row the user expands clear
+        /// it. Collapsing groups one at a time leaves it false.
         /// </summary>
         private bool allCollapsed = false;
         private void btnTumunuKapat_Click(object sender, EventArgs e)

@@ -213,8 +213,8 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
 		                            ISNULL((SELECT (CASE WHEN @VergiDahil=1 THEN ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6+sth_vergi),0) 
 ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6),0) END) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI# AND #SATIS_KRITERI# AND  sth_stok_kod = sto_kod AND sth_cikis_depo_no=dep_no AND #SRM_KRITER#  AND sth_cins <> 4),0) SatisTutari
                             FROM STOKLAR LEFT JOIN DEPOLAR ON 1=1 
-                                         LEFT JOIN BARKOD_TANIMLARI ON bar_stokkodu=sto_kod 
-                            WHERE  dep_no IN (SELECT Value FROM dbo.StringListToTableInt(@DepoNumaralari,','))  AND sto_reyon_kodu IN ('','R001','R002','R003')  AND sto_kod LIKE @StokAramaMetni
+                                         LEFT JOIN BARKOD_TANIMLARI ON bar_stokkodu=sto_kod AND bar_kodu=(SELECT MIN(B.bar_kodu) FROM BARKOD_TANIMLARI B WHERE B.bar_stokkodu=sto_kod AND B.bar_kodu LIKE @StokAramaMetni)
+                            WHERE #ANA_KRITERLER#
                             ) AS HAREKET_TOPLAM_TABLOSU
                             GROUP BY DepoNo,DepoAdi";
 
@@ -307,13 +307,13 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
 
                 aramaKriteri += string.Format(" AND {0} LIKE @StokAramaMetni", aramaCinsi);
 
-                // Text emptied by "Tüm Stok Kartları" yields "%" in the first three modes, which
-                // matches every stock.
+                // Text emptied by "Tüm Stok Kartları" yields "%", which matches every stock:
+                // "starts with" is used then, whatever the mode shows.
                 string aramaMetni = txtAramaMetni.Text.Trim();
                 // Builds the LIKE pattern from the chosen match mode. For "ABC": starts-with gives
                 // "ABC%", contains "%ABC%", ends-with "%ABC". The fourth mode ("değerine eşittir")
                 // leaves the text as typed, so LIKE compares it as a whole value.
-                switch (cmbAramaSekli.SelectedIndex)
+                switch (chbTumStokKartlari.Checked ? 0 : cmbAramaSekli.SelectedIndex)
                 {
                     case 0://ile başlar
                         aramaMetni += "%";

@@ -81,9 +81,9 @@ namespace FenleTro.Forms
                             SELECT dep_no DepoNo,
 		                            dep_adi DepoAdi,
 		                            ISNULL((SELECT (CASE WHEN @VergiDahil=1 THEN ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6+sth_vergi),0) 
-ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6),0) END) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI#  AND  #IADE_KRITERI# AND sth_giris_depo_no=dep_no AND  sth_stok_srm_merkezi IN ('')  AND sth_cins <> 4),0) IadeTutari,
+ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6),0) END) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI#  AND  #IADE_KRITERI# AND sth_giris_depo_no=dep_no AND  #SRM_KRITER#  AND sth_cins <> 4),0) IadeTutari,
 		                            ISNULL((SELECT (CASE WHEN @VergiDahil=1 THEN ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6+sth_vergi),0) 
-ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6),0) END) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI#  AND #SATIS_KRITERI# AND  sth_cikis_depo_no=dep_no AND  sth_stok_srm_merkezi IN ('')   AND sth_cins <> 4),0) SatisTutari #MUSTERI_SAYISI_KRITERI#
+ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-sth_iskonto5-sth_iskonto6),0) END) FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI#  AND #SATIS_KRITERI# AND  sth_cikis_depo_no=dep_no AND  #SRM_KRITER#   AND sth_cins <> 4),0) SatisTutari #MUSTERI_SAYISI_KRITERI#
                             FROM DEPOLAR 
                             WHERE  dep_no IN (SELECT Value FROM dbo.StringListToTableInt(@DepoNumaralari,','))
                             ) AS HAREKET_TOPLAM_TABLOSU LEFT JOIN #ALDARA_DB_NAME#.dbo.SUBELER ON DepoNo=DepoSiraNo
@@ -119,8 +119,8 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
                     sorgu = sorgu.Replace("#MUSTERI_KRITERI#", @"SUM(SatisMusteriSayisi-IadeMusteriSayisi) NetMusteriSayisi,
 		CASE WHEN SUM(SatisMusteriSayisi-IadeMusteriSayisi) = 0 THEN 0 ELSE (SUM(SatisTutari-IadeTutari)/SUM(SatisMusteriSayisi-IadeMusteriSayisi)) END MusteriBasinaSatis");
                     sorgu = sorgu.Replace("#MUSTERI_SAYISI_KRITERI#", @",
-		                            (SELECT COUNT(*) FROM (SELECT DISTINCT sth_evraktip,sth_evrakno_seri,sth_evrakno_sira,sth_belge_no FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI#  AND #IADE_KRITERI# AND sth_giris_depo_no=dep_no AND  sth_stok_srm_merkezi IN ('')  AND sth_cins <> 4) AS IMS) IadeMusteriSayisi,
-									(SELECT COUNT(*) FROM (SELECT DISTINCT sth_evraktip,sth_evrakno_seri,sth_evrakno_sira,sth_belge_no FROM STOK_HAREKETLERI WHERE  #TARIH_KRITERI# AND #SATIS_KRITERI# AND  sth_cikis_depo_no=dep_no AND  sth_stok_srm_merkezi IN ('')   AND sth_cins <> 4) AS SMS) SatisMusteriSayisi ");
+		                            (SELECT COUNT(*) FROM (SELECT DISTINCT sth_evraktip,sth_evrakno_seri,sth_evrakno_sira,sth_belge_no FROM STOK_HAREKETLERI WHERE #TARIH_KRITERI#  AND #IADE_KRITERI# AND sth_giris_depo_no=dep_no AND  sth_stok_srm_merkezi IN (" + sorumlulukKriteri + @")  AND sth_cins <> 4) AS IMS) IadeMusteriSayisi,
+									(SELECT COUNT(*) FROM (SELECT DISTINCT sth_evraktip,sth_evrakno_seri,sth_evrakno_sira,sth_belge_no FROM STOK_HAREKETLERI WHERE  #TARIH_KRITERI# AND #SATIS_KRITERI# AND  sth_cikis_depo_no=dep_no AND  sth_stok_srm_merkezi IN (" + sorumlulukKriteri + @")   AND sth_cins <> 4) AS SMS) SatisMusteriSayisi ");
                     sorgu = sorgu.Replace("#MAGAZA_KRITERI#", "");
                 }
 

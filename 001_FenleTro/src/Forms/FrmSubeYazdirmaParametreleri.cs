@@ -439,10 +439,11 @@ namespace FenleTro.Forms
             frmSubeYazdirmaSecenekleri.ShowDialog();
             // The selection form returns the chosen ID; a value of 0 or less loads nothing and the
             // form keeps its current contents.
-            _SubeYazdirmaParametreID = frmSubeYazdirmaSecenekleri.SubeYazdirmaParametreID;
+            int secilenID = frmSubeYazdirmaSecenekleri.SubeYazdirmaParametreID;
 
-            if (_SubeYazdirmaParametreID > 0)
+            if (secilenID > 0)
             {
+                _SubeYazdirmaParametreID = secilenID;
                 DetaylariGetir();
             }
         }

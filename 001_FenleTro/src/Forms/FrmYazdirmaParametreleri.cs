@@ -10,10 +10,8 @@ namespace FenleTro.Forms
     public partial class FrmYazdirmaParametreleri : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Bytes of the template file that insert and update write to the Taslak column. They are
-        /// refreshed when a file is picked, when a record is loaded and after the designer closes,
-        /// so the stored bytes are whatever was last read, not necessarily the file at the path
-        /// shown.
+        /// Bytes of the template file that insert and update write to the Taslak column. Insert
+        /// and update read them again from the path shown, so the stored bytes are that file.
         /// </summary>
         private byte[] array;
         /// <summary>
@@ -75,6 +73,7 @@ namespace FenleTro.Forms
                     // path.
                     this.array = File.ReadAllBytes(this.txtDosyaYolu.Text);
                 }
+                dia.Dispose();
             }
             catch (Exception ex)
             {
@@ -89,10 +88,12 @@ namespace FenleTro.Forms
 
             // The options dialog hands back the chosen ID. Zero or less leaves the form in its
             // current mode without loading anything.
-            _YazdirmaParametreID = frm.YazdirmaParametreID;
+            int secilenID = frm.YazdirmaParametreID;
+            frm.Dispose();
 
-            if (_YazdirmaParametreID > 0)
+            if (secilenID > 0)
             {
+                _YazdirmaParametreID = secilenID;
                 YazdirmaParametreGetir();
             }
         }
@@ -118,8 +119,8 @@ namespace FenleTro.Forms
                     txtAciklama.Text = reader["Aciklama"].ToString();
                     txtDosyaYolu.Text = reader["TaslakDosyaYolu"].ToString();
                     chbDurum.Checked = Convert.ToBoolean(reader["Durum"]);
-                    // If the template file cannot be read, the record still loads. In that case
-                    // array keeps whatever it held before.
+                    // If the template file cannot be read, the record still loads; an update then
+                    // fails until the path names a readable file.
                     try
                     {
                         this.array = File.ReadAllBytes(this.txtDosyaYolu.Text);
@@ -162,8 +163,8 @@ namespace FenleTro.Forms
 
             if (vpYazdirmaSorgulama.Validate())
             {
-                // The file is read again at save time only through array, so the path must still
-                // exist when Add is pressed.
+                // The file at the path is read again at save time, so it must still exist when
+                // Add is pressed.
                 if (!System.IO.File.Exists(txtDosyaYolu.Text))
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Dosya Bulunamadı", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -185,8 +186,8 @@ namespace FenleTro.Forms
                     SqlHelper.BraneRioConn.AddParameters(0, "@Aciklama", txtAciklama.Text);
                     SqlHelper.BraneRioConn.AddParameters(1, "@BarkodTipi", cmbBarkodTipi.EditValue);
                     SqlHelper.BraneRioConn.AddParameters(2, "@TaslakDosyaYolu", txtDosyaYolu.Text);
-                    // This stores array as it was last filled, which is the selected file's
-                    // content at the moment it was read.
+                    // This stores the file at the path as it is now.
+                    array = File.ReadAllBytes(txtDosyaYolu.Text);
                     SqlHelper.BraneRioConn.AddParameters(3, "@Taslak", array);
                     SqlHelper.BraneRioConn.AddParameters(4, "@Durum", chbDurum.Checked);
                     SqlHelper.BraneRioConn.ExecuteNonQuery(System.Data.CommandType.Text, sqlCommand);
@@ -286,6 +287,9 @@ namespace FenleTro.Forms
                     SqlHelper.BraneRioConn.AddParameters(1, "@Aciklama", txtAciklama.Text);
                     SqlHelper.BraneRioConn.AddParameters(2, "@BarkodTipi", cmbBarkodTipi.EditValue);
                     SqlHelper.BraneRioConn.AddParameters(3, "@TaslakDosyaYolu", txtDosyaYolu.Text);
+                    // A missing template file fails the update, so no other file's bytes are
+                    // stored in this record.
+                    array = File.ReadAllBytes(txtDosyaYolu.Text);
                     SqlHelper.BraneRioConn.AddParameters(4, "@Taslak", array);
                     SqlHelper.BraneRioConn.AddParameters(5, "@Durum", chbDurum.Checked);
                     SqlHelper.BraneRioConn.ExecuteNonQuery(System.Data.CommandType.Text, sqlCommand);
@@ -349,6 +353,7 @@ namespace FenleTro.Forms
 
             FrmXtraReportDesigner frm = new FrmXtraReportDesigner(txtDosyaYolu.Text.Trim());
             frm.ShowDialog();
+            frm.Dispose();
 
             //Dosya designer ekranındayken boyutu değiştiği için tekrar Arraye aktarıyoruz.
             this.array = System.IO.File.ReadAllBytes(this.txtDosyaYolu.Text);

@@ -8,8 +8,8 @@ using FenleTro.Classes;
 namespace FenleTro.Forms
 {
     /// <summary>
-    /// Lists the label print parameters and hands back the chosen one's ID. Closing it without a choice leaves the ID
-    /// it was opened with. The branch and document dialogs derive from it with their own query and columns.
+    /// Lists the label print parameters and hands back the chosen one's ID. Closing it without a choice hands back 0; the
+    /// ID it was opened with only selects its row. The branch and document dialogs derive from it with their own query and columns.
     /// </summary>
     public class FrmYazdirmaSecenekleri : XtraForm
     {
@@ -25,7 +25,7 @@ namespace FenleTro.Forms
         public FrmYazdirmaSecenekleri(int yazdirmaParametreID, string aciklama)
         {
             InitializeComponent();
-            _IlkID = YazdirmaParametreID = yazdirmaParametreID;
+            _IlkID = yazdirmaParametreID;
             Text = Baslik;
             for (int i = 0; i < Kolonlar.GetLength(0); i++)
             {
