@@ -99,7 +99,7 @@ namespace AldaraOnlineUpdater
                     // give 0 until the last file. With 4 files, the third sets the bar to 3 / 4 *
                     // 60 = 45. Files take the bar up to 60, subfolders to 80, extraction to 90 and
                     // launch to 100.
-                    this.pbDurum.Value = (int)((double)(++sayi / (double)dosyaSayisi) * 60);
+                    this.pbDurum.Value = (int)(++sayi / (double)dosyaSayisi * 60);
                     Application.DoEvents();
                 }
 
