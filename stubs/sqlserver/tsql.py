@@ -583,7 +583,7 @@ class Catalogs:
 
     def seed_of(self, name):
         if name.upper() == 'BRANERIO':
-            p = os.path.join(self.repo, '001_FenleTro', 'Veritabani', 'BRANERIO.sql')
+            p = os.path.join(self.repo, 'FenleTro', 'Veritabani', 'BRANERIO.sql')
             return p if os.path.exists(p) else None
         d = os.path.join(self.repo, 'stubs', 'sqlserver', 'seed')
         if os.path.isdir(d):
