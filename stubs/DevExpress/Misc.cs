@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraWaitForm, DevExpress.LookAndFeel and DevExpress.Skins (FrmAnaForm.2.cs imports them and uses nothing from them).
+// Stand-in for DevExpress.XtraWaitForm, DevExpress.LookAndFeel and DevExpress.Skins (FrmAnaForm.YetkiVeSubeStokDugmeleri.cs imports them and uses nothing from them).
 namespace DevExpress.XtraWaitForm
 {
     /// <summary>A plain wait form; nothing in FenleTro shows one.</summary>
