@@ -273,15 +273,3 @@ namespace DevExpress.DashboardWin
         public void ShowPrintPreview() { DevExpress.XtraPrinting.BelgeYazici.Onizleme(Baslik(), Satirlar(), true); }
     }
 }
-
-namespace DevExpress.Dashboard.Win
-{
-    /// <summary>Placeholder: FrmAnaForm imports this namespace but uses no type from it.</summary>
-    public class DashboardWinPlaceholder { }
-}
-
-namespace DevExpress.Dashboard.Common
-{
-    /// <summary>Placeholder: FrmAnaForm imports this namespace but uses no type from it.</summary>
-    public class DashboardCommonPlaceholder { }
-}

@@ -32,8 +32,8 @@ using FenleTro.Islemler;
 using System.Drawing.Imaging;
 using System.Xml.Schema;
 using DevExpress.XtraWaitForm;
-using DevExpress.Dashboard.Win;
-using DevExpress.Dashboard.Common;
+using DevExpress.DashboardWin;
+using DevExpress.DashboardCommon;
 using DevExpress.DataAccess.Sql;
 namespace FenleTro.Forms
 {
