@@ -187,7 +187,7 @@ namespace FenleTro.Forms
 
 
         
-        private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnStokSiparisAnalizi_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Only one instance of this report window is kept: an existing child is brought
             // forward instead of opening another.
@@ -217,7 +217,7 @@ namespace FenleTro.Forms
 
         }
 
-        private void barButtonItem5_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnPivotRapor_ItemClick(object sender, ItemClickEventArgs e)
         {
             foreach (Form childForm in MdiChildren)
             {
@@ -242,7 +242,7 @@ namespace FenleTro.Forms
 
         }
 
-        private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnGrupSatisPieRapor_ItemClick(object sender, ItemClickEventArgs e)
         {
             foreach (Form childForm in MdiChildren)
             {

@@ -96,9 +96,9 @@ namespace FenleTro.Forms
             this.btnEnposCariIslemleri = new DevExpress.XtraBars.BarButtonItem();
             this.btnEvrakYazdirmaParametreleri = new DevExpress.XtraBars.BarButtonItem();
             this.btnEvrakTaslakDosyalariniYukle = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
+            this.btnStokSiparisAnalizi = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPivotRapor = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGrupSatisPieRapor = new DevExpress.XtraBars.BarButtonItem();
             this.rpSubeIslemleri = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.rpgSubeTakipRaporlari = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.rpgSubeIslemleri = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -232,9 +232,9 @@ namespace FenleTro.Forms
             this.btnEnposCariIslemleri,
             this.btnEvrakYazdirmaParametreleri,
             this.btnEvrakTaslakDosyalariniYukle,
-            this.barButtonItem4,
-            this.barButtonItem5,
-            this.barButtonItem6});
+            this.btnStokSiparisAnalizi,
+            this.btnPivotRapor,
+            this.btnGrupSatisPieRapor});
             this.ribbon.Location = new System.Drawing.Point(0, 0);
             this.ribbon.MaxItemId = 92;
             this.ribbon.Name = "ribbon";
@@ -897,32 +897,32 @@ namespace FenleTro.Forms
             this.btnEvrakTaslakDosyalariniYukle.Name = "btnEvrakTaslakDosyalariniYukle";
             this.btnEvrakTaslakDosyalariniYukle.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnEvrakTaslakDosyalariniYukle_ItemClick);
             // 
-            // barButtonItem4
+            // btnStokSiparisAnalizi
             // 
-            this.barButtonItem4.Caption = "Stok Sipariş Tespit Raporu";
-            this.barButtonItem4.Glyph = ((System.Drawing.Image)(resources.GetObject("barButtonItem4.Glyph")));
-            this.barButtonItem4.Id = 88;
-            this.barButtonItem4.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barButtonItem4.LargeGlyph")));
-            this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.btnStokSiparisAnalizi.Caption = "Stok Sipariş Tespit Raporu";
+            this.btnStokSiparisAnalizi.Glyph = ((System.Drawing.Image)(resources.GetObject("btnStokSiparisAnalizi.Glyph")));
+            this.btnStokSiparisAnalizi.Id = 88;
+            this.btnStokSiparisAnalizi.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnStokSiparisAnalizi.LargeGlyph")));
+            this.btnStokSiparisAnalizi.Name = "btnStokSiparisAnalizi";
+            this.btnStokSiparisAnalizi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnStokSiparisAnalizi_ItemClick);
             // 
-            // barButtonItem5
+            // btnPivotRapor
             // 
-            this.barButtonItem5.Caption = "Pivot Rapor";
-            this.barButtonItem5.Glyph = ((System.Drawing.Image)(resources.GetObject("barButtonItem5.Glyph")));
-            this.barButtonItem5.Id = 89;
-            this.barButtonItem5.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barButtonItem5.LargeGlyph")));
-            this.barButtonItem5.Name = "barButtonItem5";
-            this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
+            this.btnPivotRapor.Caption = "Pivot Rapor";
+            this.btnPivotRapor.Glyph = ((System.Drawing.Image)(resources.GetObject("btnPivotRapor.Glyph")));
+            this.btnPivotRapor.Id = 89;
+            this.btnPivotRapor.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnPivotRapor.LargeGlyph")));
+            this.btnPivotRapor.Name = "btnPivotRapor";
+            this.btnPivotRapor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnPivotRapor_ItemClick);
             // 
-            // barButtonItem6
+            // btnGrupSatisPieRapor
             // 
-            this.barButtonItem6.Caption = "Grup Satış Raporu";
-            this.barButtonItem6.Glyph = ((System.Drawing.Image)(resources.GetObject("barButtonItem6.Glyph")));
-            this.barButtonItem6.Id = 90;
-            this.barButtonItem6.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barButtonItem6.LargeGlyph")));
-            this.barButtonItem6.Name = "barButtonItem6";
-            this.barButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick);
+            this.btnGrupSatisPieRapor.Caption = "Grup Satış Raporu";
+            this.btnGrupSatisPieRapor.Glyph = ((System.Drawing.Image)(resources.GetObject("btnGrupSatisPieRapor.Glyph")));
+            this.btnGrupSatisPieRapor.Id = 90;
+            this.btnGrupSatisPieRapor.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnGrupSatisPieRapor.LargeGlyph")));
+            this.btnGrupSatisPieRapor.Name = "btnGrupSatisPieRapor";
+            this.btnGrupSatisPieRapor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnGrupSatisPieRapor_ItemClick);
             // 
             // rpSubeIslemleri
             // 
@@ -1026,8 +1026,8 @@ namespace FenleTro.Forms
             this.rpgMiktarsalRaporlar.ItemLinks.Add(this.btnHareketGormeyenStoklar);
             this.rpgMiktarsalRaporlar.ItemLinks.Add(this.btnStokEnflasyonRaporu);
             this.rpgMiktarsalRaporlar.ItemLinks.Add(this.btnGirisCikisKarsilastirma);
-            this.rpgMiktarsalRaporlar.ItemLinks.Add(this.barButtonItem4);
-            this.rpgMiktarsalRaporlar.ItemLinks.Add(this.barButtonItem5);
+            this.rpgMiktarsalRaporlar.ItemLinks.Add(this.btnStokSiparisAnalizi);
+            this.rpgMiktarsalRaporlar.ItemLinks.Add(this.btnPivotRapor);
             this.rpgMiktarsalRaporlar.Name = "rpgMiktarsalRaporlar";
             this.rpgMiktarsalRaporlar.Text = "Miktarsal Raporlar";
             // 
@@ -1053,7 +1053,7 @@ namespace FenleTro.Forms
             this.rpgPosSatisRaporlari.ItemLinks.Add(this.btnStokPosSatisRaporu);
             this.rpgPosSatisRaporlari.ItemLinks.Add(this.btnGunlukPosSatisToplamlari);
             this.rpgPosSatisRaporlari.ItemLinks.Add(this.btnGunlukPosVergiToplamlari);
-            this.rpgPosSatisRaporlari.ItemLinks.Add(this.barButtonItem6);
+            this.rpgPosSatisRaporlari.ItemLinks.Add(this.btnGrupSatisPieRapor);
             this.rpgPosSatisRaporlari.Name = "rpgPosSatisRaporlari";
             this.rpgPosSatisRaporlari.Text = "Pos Satış Raporları";
             // 

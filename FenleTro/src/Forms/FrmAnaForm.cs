@@ -137,9 +137,9 @@ namespace FenleTro.Forms
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgEvrakYazdirmaParametreleri;
         private DevExpress.XtraBars.BarButtonItem barButtonItem3;
         private DevExpress.XtraBars.BarButtonItem btnEvrakTaslakDosyalariniYukle;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem4;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem5;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem6;
+        private DevExpress.XtraBars.BarButtonItem btnStokSiparisAnalizi;
+        private DevExpress.XtraBars.BarButtonItem btnPivotRapor;
+        private DevExpress.XtraBars.BarButtonItem btnGrupSatisPieRapor;
         #endregion
 
         #region Constructors
