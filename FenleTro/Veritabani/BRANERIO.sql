@@ -93,7 +93,6 @@ CREATE TABLE dbo.LIFO_GECICI (StokKodu nvarchar(25) NOT NULL, OrtalamaAlisFiyati
 CREATE TABLE dbo.UNIQUE_VALUES (UniqueID nvarchar(50) NOT NULL PRIMARY KEY, UniqueValue nvarchar(max) NOT NULL);
 CREATE TABLE dbo.TEMP_CODES (TempCodeID bigint NOT NULL, Kod nvarchar(100) NOT NULL);
 
--- <issue 10>
 -- Kasiyer mutabakatları: üç kasa, Haziran ve Temmuz 2026'dan dört gün. RaporZX 1 Z/X raporu satırı; 1-3 hasılat dekontuna aktarılmış.
 INSERT INTO dbo.KASIYER_MUTABAKATLARI (Fk_KasaID, Tarih, KasiyerAdi, RaporZX, SatisToplami, LiraGirisToplami, KasadanTopluAlinan, KasadanTopluAlinan2, KasaGirisi, KasaCikisi, HasilatDekontunaYazildi) VALUES
 (1, '2026-06-29 00:00:00', N'AYŞE YILMAZ', 0, 5000, 1500, 1000, 0, 200, 50, 1),
@@ -110,7 +109,6 @@ INSERT INTO dbo.MUTABAKAT_ODEME_GIRISLERI (Fk_KasiyerMutabakatID, Fk_OdemeTipID,
 (4, 1, 3000), (4, 2, 150), (4, 3, 120), (5, 1, 1500), (5, 3, 200), (5, 4, 25), (6, 1, 1700),
 (8, 1, 1900), (8, 2, 100), (9, 1, 1400), (9, 3, 60);
 
--- <issue 9>
 -- Şubelerin son işlemleri (LogIslemTipleri: 1 stok güncelleme, 2 terazi aktarımı, 3 raf etiketi).
 INSERT INTO dbo.ISLEM_LOGLARI (Fk_SubeID, Fk_KullaniciID, Fk_IslemID, Aciklama, IslemTarihi) VALUES (1, 1, 1, N'Stok kartları güncellendi.', '2026-12-13 09:16:00'), (1, 1, 2, N'Teraziye aktarıldı.', '2026-12-12 18:00:00'), (1, 1, 3, N'Raf etiketi basıldı.', '2026-12-13 10:00:00'), (2, 1, 1, N'Stok kartları güncellendi.', '2026-12-01 08:00:00'), (2, 1, 2, N'Teraziye aktarıldı.', '2026-11-30 08:00:00');
 -- Sipariş grupları ve stokları (Sipariş Grubu Tanımları / Sipariş Grubu Stok Tanımları).

@@ -14,7 +14,7 @@ using static FenleTro.Tests.TestOrtami;
 namespace FenleTro.Tests
 {
     // Ribbon page "Kasiyer Mutabakatları": each button's form opened as its handler does (an MDI child, maximized), the
-    // criteria set, its button clicked and the rows checked against the BRANERIO seeds (-- <issue 10>): reconciliations
+    // criteria set, its button clicked and the rows checked against the BRANERIO seeds: reconciliations
     // of three tills on 29-30.06.2026 (posted) and 1-2.07.2026 (not posted, one Z/X report row).
     public class KasiyerMutabakatlariTests
     {
