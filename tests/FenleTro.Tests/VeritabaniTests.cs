@@ -80,7 +80,7 @@ namespace FenleTro.Tests
                       VALUES (@Guid, 34, 0, @Tarih, 4, N'K_GERIAL', 2, 100)");
                 Assert.Equal(1, eklenen);
                 Assert.Equal(once + 1, Convert.ToInt32(db.ExecuteScalar(CommandType.Text, sayim)));
-                db.RoolBackTransaction();
+                db.RollBackTransaction();
 
                 Assert.Equal(once, Convert.ToInt32(db.ExecuteScalar(CommandType.Text, sayim)));
             }

@@ -119,7 +119,7 @@ namespace FenleTro.Tests
                     Tikla(d, "btnKaydet");
                 });
                 Tikla(f, "btnTasarim");
-                tasarlanan = Alan<byte[]>(f, "array");
+                tasarlanan = Alan<byte[]>(f, "taslak");
                 Alan<ButtonEdit>(f, "txtAciklama").Text = "TEST ETİKETİ 2";
                 Tikla(f, "btnGuncelle");
             });

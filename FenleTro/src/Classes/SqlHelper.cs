@@ -240,7 +240,7 @@ END";
             return (deger == null || deger == DBNull.Value) ? (byte)0 : Convert.ToByte(deger);
         }
 
-        public static DataTable YetkiGrublariniAl()
+        public static DataTable YetkiGruplariniAl()
         {
             BraneRioConn.CreateParameters(0);
             return BraneRioConn.ExecuteDataSet(CommandType.Text, "SELECT YetkiGrupID, Aciklama FROM KULLANICI_YETKI_GRUPLARI ORDER BY Aciklama").Tables[0];

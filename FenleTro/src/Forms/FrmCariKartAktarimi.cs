@@ -84,7 +84,7 @@ namespace FenleTro.Forms
             }
             catch (Exception ex)
             {
-                pos.RoolBackTransaction();
+                pos.RollBackTransaction();
                 MessageBox.Show("Cari kartlar aktarılırken bir hata meydana geldi, aktarım yapılmadı.\nHata: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 CommonHelper.WriteLog(Name + ".Aktar()", string.Format("HATA: {0}", ex.Message));
                 return;

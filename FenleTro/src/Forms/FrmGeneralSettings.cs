@@ -88,7 +88,7 @@ namespace FenleTro.Forms
                 }
                 catch
                 {
-                    SqlHelper.BraneRioConn.RoolBackTransaction();
+                    SqlHelper.BraneRioConn.RollBackTransaction();
                     throw;
                 }
                 CommonHelper.WriteLog("Genel Ayarlar", "Ayarlar kaydedildi.");

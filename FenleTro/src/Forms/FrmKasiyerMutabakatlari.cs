@@ -294,7 +294,7 @@ namespace FenleTro.Forms
             catch (Exception ex)
             {
                 if (islemAcik)
-                    SqlHelper.BraneRioConn.RoolBackTransaction();
+                    SqlHelper.BraneRioConn.RollBackTransaction();
                 if (yeni)
                     kasiyerMutabakatID = 0;
                 CommonHelper.WriteLog("FrmKasiyerMutabakatlari.btnKaydet_Click()", string.Format("HATA: {0}", ex.Message));
@@ -347,7 +347,7 @@ namespace FenleTro.Forms
                 }
                 catch
                 {
-                    SqlHelper.BraneRioConn.RoolBackTransaction();
+                    SqlHelper.BraneRioConn.RollBackTransaction();
                     throw;
                 }
                 Listele();

@@ -90,7 +90,7 @@ namespace FenleTro.Forms
             // grid through SelectedIndexChanged.
             cmbKullaniciGrubu.Items.Add(new Classes.ListItem("Şifresiz Şube Girişi", Convert.ToInt32(0)));
 
-            var kullaniciGruplari = SqlHelper.YetkiGrublariniAl();
+            var kullaniciGruplari = SqlHelper.YetkiGruplariniAl();
             foreach (DataRow dr in kullaniciGruplari.Rows)
             {
                 cmbKullaniciGrubu.Items.Add(new Classes.ListItem(dr["Aciklama"].ToString(), dr["YetkiGrupID"]));
@@ -147,7 +147,7 @@ namespace FenleTro.Forms
             }
             catch (Exception ex)
             {
-                SqlHelper.BraneRioConn.RoolBackTransaction();
+                SqlHelper.BraneRioConn.RollBackTransaction();
                 MessageBox.Show("Yetkiler kaydedilirken hata meydana geldi.\nHata: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

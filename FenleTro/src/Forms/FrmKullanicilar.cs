@@ -32,7 +32,7 @@ namespace FenleTro.Forms
             Ekle("KullaniciAdi", "Kullanıcı Adı", AlanTuru.Metin);
             ((TextEdit)Ekle("Sifre", "Şifre", AlanTuru.Metin).Editor).PasswordChar = '*';
             Ekle("AdSoyad", "Ad Soyad", AlanTuru.Metin);
-            Ekle("Fk_YetkiGrupID", "Yetki Grubu", AlanTuru.Secim, SqlHelper.YetkiGrublariniAl());
+            Ekle("Fk_YetkiGrupID", "Yetki Grubu", AlanTuru.Secim, SqlHelper.YetkiGruplariniAl());
             Ekle("Admin", "Yönetici", AlanTuru.EvetHayir).Varsayilan = false;
             Ekle("Durum", "Aktif", AlanTuru.EvetHayir);
         }

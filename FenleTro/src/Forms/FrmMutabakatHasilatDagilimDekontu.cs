@@ -176,8 +176,8 @@ namespace FenleTro.Forms
             {
                 // Both transactions are rolled back and the error is logged. The list is not
                 // reloaded, so the grid still shows the earlier state.
-                SqlHelper.BraneRioConn.RoolBackTransaction();
-                SqlHelper.UzakMikroConn.RoolBackTransaction();
+                SqlHelper.BraneRioConn.RollBackTransaction();
+                SqlHelper.UzakMikroConn.RollBackTransaction();
 
                 CommonHelper.WriteLog("btnAktar_Click()", string.Format("HATA: {0}", ex.Message));
                 MessageBox.Show("Kasa giriş-çıkışları listelenirken bir hata meydana geldi.\r\nHata:" + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -371,7 +371,7 @@ namespace FenleTro.Forms
             this.Name = "FrmSaticiBazliFireRaporuListe";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Satıcı Bazlı Analiz Raporu";
-            this.Shown += new System.EventHandler(this.FrmFireAnalizRaporu_Shown);
+            this.Shown += new System.EventHandler(this.FrmSaticiBazliFireRaporuListe_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.gcRapor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvRapor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnlAltPanel)).EndInit();

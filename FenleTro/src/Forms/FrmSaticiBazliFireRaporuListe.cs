@@ -166,7 +166,7 @@ namespace FenleTro.Forms
             }
         }
 
-        private void FrmFireAnalizRaporu_Shown(object sender, EventArgs e)
+        private void FrmSaticiBazliFireRaporuListe_Shown(object sender, EventArgs e)
         {
             // Groups start expanded. With GroupCount 1, the view is grouped by the stock
             // description column, the first entry in the designer sort.

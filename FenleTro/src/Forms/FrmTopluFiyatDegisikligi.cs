@@ -151,7 +151,7 @@ namespace FenleTro.Forms
             }
             catch (Exception ex)
             {
-                SqlHelper.UzakMikroConn.RoolBackTransaction();
+                SqlHelper.UzakMikroConn.RollBackTransaction();
                 MessageBox.Show("Fiyatlar değiştirilirken bir hata meydana geldi, değişiklik yapılmadı.\nHata: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 CommonHelper.WriteLog(Name + ".btnUygula_Click()", string.Format("HATA: {0}", ex.Message));
                 return;

@@ -13,7 +13,7 @@ namespace FenleTro.Forms
         /// Bytes of the template file that insert and update write to the Taslak column. Insert
         /// and update read them again from the path shown, so the stored bytes are that file.
         /// </summary>
-        private byte[] array;
+        private byte[] taslak;
         /// <summary>
         /// Zero means no record is loaded and the form is in add mode. The duplicate-path check in
         /// txtDosyaYolu_Leave uses it to exclude the current record, and update and delete target
@@ -69,9 +69,9 @@ namespace FenleTro.Forms
                 if (dia.ShowDialog() == DialogResult.OK)
                 {
                     txtDosyaYolu.Text = dia.FileName;
-                    // The file is read as soon as it is chosen, so array matches the newly picked
+                    // The file is read as soon as it is chosen, so taslak matches the newly picked
                     // path.
-                    this.array = File.ReadAllBytes(this.txtDosyaYolu.Text);
+                    this.taslak = File.ReadAllBytes(this.txtDosyaYolu.Text);
                 }
                 dia.Dispose();
             }
@@ -123,7 +123,7 @@ namespace FenleTro.Forms
                     // fails until the path names a readable file.
                     try
                     {
-                        this.array = File.ReadAllBytes(this.txtDosyaYolu.Text);
+                        this.taslak = File.ReadAllBytes(this.txtDosyaYolu.Text);
                     }
                     catch (Exception ex)
                     {
@@ -187,8 +187,8 @@ namespace FenleTro.Forms
                     SqlHelper.BraneRioConn.AddParameters(1, "@BarkodTipi", cmbBarkodTipi.EditValue);
                     SqlHelper.BraneRioConn.AddParameters(2, "@TaslakDosyaYolu", txtDosyaYolu.Text);
                     // This stores the file at the path as it is now.
-                    array = File.ReadAllBytes(txtDosyaYolu.Text);
-                    SqlHelper.BraneRioConn.AddParameters(3, "@Taslak", array);
+                    taslak = File.ReadAllBytes(txtDosyaYolu.Text);
+                    SqlHelper.BraneRioConn.AddParameters(3, "@Taslak", taslak);
                     SqlHelper.BraneRioConn.AddParameters(4, "@Durum", chbDurum.Checked);
                     SqlHelper.BraneRioConn.ExecuteNonQuery(System.Data.CommandType.Text, sqlCommand);
 
@@ -289,8 +289,8 @@ namespace FenleTro.Forms
                     SqlHelper.BraneRioConn.AddParameters(3, "@TaslakDosyaYolu", txtDosyaYolu.Text);
                     // A missing template file fails the update, so no other file's bytes are
                     // stored in this record.
-                    array = File.ReadAllBytes(txtDosyaYolu.Text);
-                    SqlHelper.BraneRioConn.AddParameters(4, "@Taslak", array);
+                    taslak = File.ReadAllBytes(txtDosyaYolu.Text);
+                    SqlHelper.BraneRioConn.AddParameters(4, "@Taslak", taslak);
                     SqlHelper.BraneRioConn.AddParameters(5, "@Durum", chbDurum.Checked);
                     SqlHelper.BraneRioConn.ExecuteNonQuery(System.Data.CommandType.Text, sqlCommand);
 
@@ -334,7 +334,7 @@ namespace FenleTro.Forms
         }
 
         /// <summary>
-        /// The designer edits the .repx file on disk, not array. That is why the bytes are read
+        /// The designer edits the .repx file on disk, not taslak. That is why the bytes are read
         /// back from the path after the designer closes.
         /// </summary>
         private void btnTasarim_Click(object sender, EventArgs e)
@@ -356,7 +356,7 @@ namespace FenleTro.Forms
             frm.Dispose();
 
             //Dosya designer ekranındayken boyutu değiştiği için tekrar Arraye aktarıyoruz.
-            this.array = System.IO.File.ReadAllBytes(this.txtDosyaYolu.Text);
+            this.taslak = System.IO.File.ReadAllBytes(this.txtDosyaYolu.Text);
         }
         /// <summary>
         /// This runs whenever the path box loses focus. It toggles the designer button and warns

@@ -74,7 +74,7 @@ namespace FenleTro.Veritabani
             transaction = null;
         }
 
-        public void RoolBackTransaction()
+        public void RollBackTransaction()
         {
             transaction.Rollback();
             transaction = null;
