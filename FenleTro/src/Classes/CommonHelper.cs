@@ -104,9 +104,8 @@ namespace FenleTro.Classes {
         }
 
         internal static string ConvertToMoneyString(object obj) {
-            decimal metin = ConvertToDecimal(obj);
             // Rounds to two places with the current culture separator, e.g. 12.346 gives "12.35".
-            return string.Format("{0:0.00}", metin);
+            return string.Format("{0:0.00}", ConvertToDecimal(obj));
         }
 
         internal static void ClearControls(Control container) {
@@ -162,7 +161,6 @@ namespace FenleTro.Classes {
         /// gives false.
         /// </summary>
         internal static bool CreateParentFolder(string fileName) {
-            bool retval = false;
             try {
                 FileInfo fi = new FileInfo(fileName);
                 if (!Directory.Exists(fi.DirectoryName)) {
@@ -172,7 +170,7 @@ namespace FenleTro.Classes {
             }
             catch {
             }
-            return retval;
+            return false;
         }
 
         /// <summary>
@@ -412,29 +410,29 @@ namespace FenleTro.Classes {
                                 byte normalIade = Convert.ToByte(drA["sth_normal_iade"]);
                                 byte cins = Convert.ToByte(drA["sth_cins"]);
                                 byte evrakTip = Convert.ToByte(drA["sth_evraktip"]);
-                                double _miktar = Convert.ToDouble(drA["toplam_miktar"]);
+                                double grupMiktari = Convert.ToDouble(drA["toplam_miktar"]);
                                 double faturaTutari = Convert.ToDouble(drA["fatura_tutari"]);
                                 double digerMiktar = 0;
                                 // Earlier quantity is used up by every row in order, including
                                 // rows that the filter below then ignores.
                                 if (satisMiktar > 0) {
-                                    if (satisMiktar >= _miktar) {
+                                    if (satisMiktar >= grupMiktari) {
                                         digerMiktar = 0;
-                                        satisMiktar -= _miktar;
+                                        satisMiktar -= grupMiktari;
                                     }
                                     else {
-                                        digerMiktar = _miktar - satisMiktar;
+                                        digerMiktar = grupMiktari - satisMiktar;
                                         satisMiktar = 0;
                                     }
                                 }
-                                else digerMiktar = _miktar;
+                                else digerMiktar = grupMiktari;
                                 if (digerMiktar > 0 && normalIade == 0) {
                                     if (((evrakTip == 3 || evrakTip == 13) && (cins == 0 || cins == 1 || cins == 13 || cins == 16)) || (evrakTip == 12 && cins == 11 && faturaTutari > 0)) {
-                                        double alisFiyat = faturaTutari / _miktar;
-                                        double neredenYarali = 0;
-                                        if (digerMiktar >= kalanUrunAdedi) neredenYarali = kalanUrunAdedi; else neredenYarali = digerMiktar;
-                                        kalanUrunAdedi -= neredenYarali;
-                                        ortalamaAlisFiyati += alisFiyat * neredenYarali;
+                                        double alisFiyat = faturaTutari / grupMiktari;
+                                        double kullanilanMiktar = 0;
+                                        if (digerMiktar >= kalanUrunAdedi) kullanilanMiktar = kalanUrunAdedi; else kullanilanMiktar = digerMiktar;
+                                        kalanUrunAdedi -= kullanilanMiktar;
+                                        ortalamaAlisFiyati += alisFiyat * kullanilanMiktar;
                                     }
                                 }
                                 // Stops reading groups once the needed quantity is filled. Rows
@@ -673,12 +671,12 @@ namespace FenleTro.Classes {
                     SqlHelper.UzakMikroConn.AddParameters(1, "@StokKodu", dr["StokKodu"].ToString());
                     SqlHelper.UzakMikroConn.AddParameters(2, "@VergiDahil", VergiDahil);
                     SqlHelper.UzakMikroConn.AddParameters(3, "@BitisTarihi", sonSatisTarihi);
-                    double ortFiyat = Convert.ToDouble(SqlHelper.UzakMikroConn.ExecuteScalar(CommandType.Text, "SELECT ISNULL(dbo.AldaraAlisToplami(@Miktar,@StokKodu,@VergiDahil,@BitisTarihi),0)"));
+                    double alisToplami = Convert.ToDouble(SqlHelper.UzakMikroConn.ExecuteScalar(CommandType.Text, "SELECT ISNULL(dbo.AldaraAlisToplami(@Miktar,@StokKodu,@VergiDahil,@BitisTarihi),0)"));
                     SqlHelper.BraneRioConn.CreateParameters(2);
                     SqlHelper.BraneRioConn.AddParameters(0, "@StokKodu", dr["StokKodu"]);
                     // A zero quantity stores 0, and a row is written even when the price is zero.
                     // The FIFO method behaves differently in both cases.
-                    SqlHelper.BraneRioConn.AddParameters(1, "@OrtalamaAlisFiyati", (miktar == 0) ? 0 : ortFiyat / miktar);
+                    SqlHelper.BraneRioConn.AddParameters(1, "@OrtalamaAlisFiyati", (miktar == 0) ? 0 : alisToplami / miktar);
                     SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, @"INSERT INTO LIFO_GECICI(StokKodu,OrtalamaAlisFiyati) 
                                                                                        VALUES(@StokKodu,@OrtalamaAlisFiyati)");
                 }
