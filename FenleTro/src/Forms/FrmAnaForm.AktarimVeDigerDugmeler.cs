@@ -110,8 +110,7 @@ namespace FenleTro.Forms
 
         private void btnEvrakTaslakDosyalariniYukle_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DialogResult result = DialogResult.None;
-            result = MessageBox.Show("Tüm evrak taslak dosyaları tekrar veritabanına yüklenecektir, devam edilsin mi?",
+            DialogResult result = MessageBox.Show("Tüm evrak taslak dosyaları tekrar veritabanına yüklenecektir, devam edilsin mi?",
                                      "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
             if (result == DialogResult.Yes)
@@ -124,7 +123,7 @@ namespace FenleTro.Forms
                     // Only active (Durum = 1) templates are reloaded; inactive rows keep their
                     // stored template.
                     DataTable dt = SqlHelper.BraneRioConn.ExecuteDataSet(CommandType.Text, sql).Tables[0];
-                    bool isFile = false;
+                    bool dosyaBulunamadi = false;
 
                     foreach (DataRow row in dt.Rows)
                     {
@@ -156,7 +155,7 @@ namespace FenleTro.Forms
                         }
                         catch (Exception dosyaHatasi) when (dosyaHatasi is FileNotFoundException || dosyaHatasi is DirectoryNotFoundException)
                         {
-                            isFile = true;
+                            dosyaBulunamadi = true;
                             CommonHelper.WriteLog("btnTasarimlariYukle()", string.Format("Taslak dosyası bulunamadı : {0}", TaslakDosyaYolu));
                         }
                     }
@@ -165,7 +164,7 @@ namespace FenleTro.Forms
                     // that case.
                     MessageBox.Show("İşlem Başarılı.Tüm evrak dosyalar veritabanına yüklendi.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    if (isFile)
+                    if (dosyaBulunamadi)
                     {
                         MessageBox.Show("Bulunamayan evrak taslak dosyası var. Lütfen evrak taslak dosyanızı kontrol ediniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

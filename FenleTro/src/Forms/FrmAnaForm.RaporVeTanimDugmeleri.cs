@@ -708,8 +708,7 @@ namespace FenleTro.Forms
         /// </summary>
         private void btnTasarimlariYukle_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DialogResult result = DialogResult.None;
-            result = MessageBox.Show(" Tüm taslak dosyaları tekrar veritabanına yüklenecektir, devam edilsin mi?",
+            DialogResult result = MessageBox.Show(" Tüm taslak dosyaları tekrar veritabanına yüklenecektir, devam edilsin mi?",
                              "Uyarı", MessageBoxButtons.YesNo,
                              MessageBoxIcon.Warning);
 

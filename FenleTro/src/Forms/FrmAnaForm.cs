@@ -362,7 +362,7 @@ namespace FenleTro.Forms
                 // statement does not reference it.
                 SqlHelper.UzakMikroConn.ExecuteNonQuery(CommandType.Text, @"IF OBJECT_ID('dbo.AldaraSonGirisMaliyeti') IS NOT NULL DROP FUNCTION [dbo].[AldaraSonGirisMaliyeti]");
 
-                // The list is reset here and filled at line 335, after the query text has been
+                // The list is reset here and filled further down, after the query text has been
                 // chosen and edited.
                 SqlHelper.UzakMikroConn.CreateParameters(1);
 
@@ -404,11 +404,9 @@ namespace FenleTro.Forms
         {
             try
             {
-                string query = string.Empty;
-
                 // The whole update script is sent in one call, so it must be safe to run on every
                 // start.
-                query = FenleTro.Properties.Resources.Updates.ToString();
+                string query = FenleTro.Properties.Resources.Updates.ToString();
 
                 SqlHelper.BraneRioConn.CreateParameters(1);
                 SqlHelper.BraneRioConn.AddParameters(0, "@Updates", query);
