@@ -21,7 +21,7 @@ namespace FenleTro.Forms
             /// read from the path in the box when Ekle or Güncelle is pressed, so the stored bytes
             /// are the file on disk at that moment. Temizle does not reset this field.
             /// </summary>
-            byte[] array;
+            byte[] taslak;
             /// <summary>
             /// Key of the loaded row. It is 0 while adding, and the duplicate-path check in
             /// txtDosyaYolu_Leave uses it to skip the row itself.
@@ -36,7 +36,7 @@ namespace FenleTro.Forms
         private DevExpress.XtraEditors.ButtonEdit txtDosyaYolu;
         private DevExpress.XtraEditors.CheckEdit chbDurum;
         private DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider vpEvrakYazdirmaSorgulama;
-        private DevExpress.XtraEditors.LabelControl lblBarkodTipi;
+        private DevExpress.XtraEditors.LabelControl lblIslemTipi;
         private DevExpress.XtraEditors.LookUpEdit cmbIslemTipi;
         private DevExpress.XtraEditors.SimpleButton btnTasarim;
         private DevExpress.XtraEditors.SimpleButton btnEkle;
@@ -112,7 +112,7 @@ namespace FenleTro.Forms
                     txtDosyaYolu.Text = dialog.FileName;
                     // The bytes are read at selection time; Ekle and Güncelle read the file again
                     // before storing it.
-                    array = File.ReadAllBytes(txtDosyaYolu.Text);
+                    taslak = File.ReadAllBytes(txtDosyaYolu.Text);
 
                 }
             }
@@ -168,7 +168,7 @@ namespace FenleTro.Forms
                     // filled with the database values so the path can still be corrected.
                     try
                     {
-                        array = File.ReadAllBytes(txtDosyaYolu.Text);
+                        taslak = File.ReadAllBytes(txtDosyaYolu.Text);
                     }
                     catch (Exception hata)
                     {
@@ -228,8 +228,8 @@ namespace FenleTro.Forms
                             SqlHelper.BraneRioConn.AddParameters(0, "@Aciklama", txtAciklama.Text);
                             SqlHelper.BraneRioConn.AddParameters(1, "@IslemTipi", cmbIslemTipi.EditValue);
                             SqlHelper.BraneRioConn.AddParameters(2, "@TaslakDosyaYolu", txtDosyaYolu.Text);
-                            array = File.ReadAllBytes(txtDosyaYolu.Text);
-                            SqlHelper.BraneRioConn.AddParameters(3, "@Taslak", array);
+                            taslak = File.ReadAllBytes(txtDosyaYolu.Text);
+                            SqlHelper.BraneRioConn.AddParameters(3, "@Taslak", taslak);
                             SqlHelper.BraneRioConn.AddParameters(4, "@Durum", chbDurum.Checked);
                             SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, sqlstr);
                             MessageBox.Show("Veriler Veritabanına Eklendi", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -276,8 +276,7 @@ namespace FenleTro.Forms
 
         private void btnSil_Click(object sender, EventArgs e)
         {
-            DialogResult bSil = DialogResult.None;
-            bSil = XtraMessageBox.Show("Verileri silmek istediğinize emin misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult bSil = XtraMessageBox.Show("Verileri silmek istediğinize emin misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             // Any answer other than Yes, including closing the box, ends here without deleting.
             if (bSil == DialogResult.No) return;
             if (bSil == DialogResult.Yes)
@@ -338,8 +337,8 @@ namespace FenleTro.Forms
                         SqlHelper.BraneRioConn.AddParameters(3, "@TaslakDosyaYolu", txtDosyaYolu.Text);
                         // A missing template file fails the update, so no other file's bytes are
                         // stored in this row.
-                        array = File.ReadAllBytes(txtDosyaYolu.Text);
-                        SqlHelper.BraneRioConn.AddParameters(4, "@Taslak", array);
+                        taslak = File.ReadAllBytes(txtDosyaYolu.Text);
+                        SqlHelper.BraneRioConn.AddParameters(4, "@Taslak", taslak);
                         SqlHelper.BraneRioConn.AddParameters(5, "@Durum", chbDurum.Checked);
                         SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, sqlstr);
                         XtraMessageBox.Show("Veriler veritabanında güncellendi", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -400,7 +399,7 @@ namespace FenleTro.Forms
                         frmReportDesigner.ShowDialog();
                         // The file is read again after the designer closes, so changes saved in
                         // the designer reach the Taslak column on the next insert or update.
-                        array = File.ReadAllBytes(txtDosyaYolu.Text);
+                        taslak = File.ReadAllBytes(txtDosyaYolu.Text);
                     }
                 }
             
@@ -462,7 +461,7 @@ namespace FenleTro.Forms
             this.chbDurum = new DevExpress.XtraEditors.CheckEdit();
             this.vpEvrakYazdirmaSorgulama = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider(this.components);
             this.cmbIslemTipi = new DevExpress.XtraEditors.LookUpEdit();
-            this.lblBarkodTipi = new DevExpress.XtraEditors.LabelControl();
+            this.lblIslemTipi = new DevExpress.XtraEditors.LabelControl();
             this.btnTasarim = new DevExpress.XtraEditors.SimpleButton();
             this.btnEkle = new DevExpress.XtraEditors.SimpleButton();
             this.btnSil = new DevExpress.XtraEditors.SimpleButton();
@@ -556,14 +555,14 @@ namespace FenleTro.Forms
             conditionValidationRule3.ErrorText = "Seçim Yapınız.";
             this.vpEvrakYazdirmaSorgulama.SetValidationRule(this.cmbIslemTipi, conditionValidationRule3);
             // 
-            // lblBarkodTipi
+            // lblIslemTipi
             // 
-            this.lblBarkodTipi.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lblBarkodTipi.Location = new System.Drawing.Point(12, 82);
-            this.lblBarkodTipi.Name = "lblBarkodTipi";
-            this.lblBarkodTipi.Size = new System.Drawing.Size(55, 13);
-            this.lblBarkodTipi.TabIndex = 5;
-            this.lblBarkodTipi.Text = "İşlem Tipi";
+            this.lblIslemTipi.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblIslemTipi.Location = new System.Drawing.Point(12, 82);
+            this.lblIslemTipi.Name = "lblIslemTipi";
+            this.lblIslemTipi.Size = new System.Drawing.Size(55, 13);
+            this.lblIslemTipi.TabIndex = 5;
+            this.lblIslemTipi.Text = "İşlem Tipi";
             // 
             // btnTasarim
             // 
@@ -631,7 +630,7 @@ namespace FenleTro.Forms
             this.ClientSize = new System.Drawing.Size(403, 233);
             this.Controls.Add(this.btnTasarim);
             this.Controls.Add(this.cmbIslemTipi);
-            this.Controls.Add(this.lblBarkodTipi);
+            this.Controls.Add(this.lblIslemTipi);
             this.Controls.Add(this.btnGuncelle);
             this.Controls.Add(this.btnFormuTemizle);
             this.Controls.Add(this.btnSil);

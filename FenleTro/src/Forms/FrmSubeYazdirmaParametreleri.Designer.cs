@@ -42,7 +42,7 @@ namespace FenleTro.Forms
             this.lblTartiliUrunEtiketi = new DevExpress.XtraEditors.LabelControl();
             this.lblAvantajUrunEtiketi = new DevExpress.XtraEditors.LabelControl();
             this.chbAvantajUrunEtiketi = new DevExpress.XtraEditors.CheckEdit();
-            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.lblCokluEtiketTipi = new DevExpress.XtraEditors.LabelControl();
             this.lblId = new DevExpress.XtraEditors.LabelControl();
             this.txtId = new DevExpress.XtraEditors.ButtonEdit();
             this.lblSube = new DevExpress.XtraEditors.LabelControl();
@@ -259,14 +259,14 @@ namespace FenleTro.Forms
             this.chbAvantajUrunEtiketi.Size = new System.Drawing.Size(100, 19);
             this.chbAvantajUrunEtiketi.TabIndex = 15;
             // 
-            // labelControl1
+            // lblCokluEtiketTipi
             // 
-            this.labelControl1.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.labelControl1.Location = new System.Drawing.Point(13, 235);
-            this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new System.Drawing.Size(93, 13);
-            this.labelControl1.TabIndex = 16;
-            this.labelControl1.Text = "Çoklu Etiket Tipi ";
+            this.lblCokluEtiketTipi.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblCokluEtiketTipi.Location = new System.Drawing.Point(13, 235);
+            this.lblCokluEtiketTipi.Name = "lblCokluEtiketTipi";
+            this.lblCokluEtiketTipi.Size = new System.Drawing.Size(93, 13);
+            this.lblCokluEtiketTipi.TabIndex = 16;
+            this.lblCokluEtiketTipi.Text = "Çoklu Etiket Tipi ";
             // 
             // lblId
             // 
@@ -339,7 +339,7 @@ namespace FenleTro.Forms
             this.Controls.Add(this.lblSube);
             this.Controls.Add(this.lblId);
             this.Controls.Add(this.txtId);
-            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.lblCokluEtiketTipi);
             this.Controls.Add(this.chbAvantajUrunEtiketi);
             this.Controls.Add(this.lblAvantajUrunEtiketi);
             this.Controls.Add(this.lblTartiliUrunEtiketi);
@@ -395,7 +395,7 @@ namespace FenleTro.Forms
         private DevExpress.XtraEditors.LabelControl lblTartiliUrunEtiketi;
         private DevExpress.XtraEditors.LabelControl lblAvantajUrunEtiketi;
         private DevExpress.XtraEditors.CheckEdit chbAvantajUrunEtiketi;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.LabelControl lblCokluEtiketTipi;
         private DevExpress.XtraEditors.LabelControl lblId;
         private DevExpress.XtraEditors.ButtonEdit txtId;
         private DevExpress.XtraEditors.LabelControl lblSube;

@@ -258,10 +258,10 @@ namespace FenleTro.Forms
         {
            // Both templates must share one barcode type; saving stops here with a message when
            // they differ.
-           byte yerliYazdirmaParametre = SqlHelper.BarkodTipiAl(Convert.ToInt32(cmbYazdirmaParametreleriYerli.EditValue));
-            byte digerYazdirmaParametre = SqlHelper.BarkodTipiAl(Convert.ToInt32(cmbYazdirmaParametreleri.EditValue));
+           byte yerliBarkodTipi = SqlHelper.BarkodTipiAl(Convert.ToInt32(cmbYazdirmaParametreleriYerli.EditValue));
+            byte digerBarkodTipi = SqlHelper.BarkodTipiAl(Convert.ToInt32(cmbYazdirmaParametreleri.EditValue));
 
-            if (yerliYazdirmaParametre != digerYazdirmaParametre)
+            if (yerliBarkodTipi != digerBarkodTipi)
             {
                 MessageBox.Show("Farklı barkod tipleri girdiniz. Lütfen barkod tiplerini kontrol ediniz.","Uyarı",MessageBoxButtons.OK,MessageBoxIcon.Information);
                 return false;
@@ -300,8 +300,7 @@ namespace FenleTro.Forms
 
         private void btnSil_Click(object sender, EventArgs e)
         {
-            DialogResult result = DialogResult.None;
-            result = XtraMessageBox.Show("Verileri silmek istediğinize emin misiniz?", "Uyarı", MessageBoxButtons.YesNo,
+            DialogResult result = XtraMessageBox.Show("Verileri silmek istediğinize emin misiniz?", "Uyarı", MessageBoxButtons.YesNo,
                                          MessageBoxIcon.Question);
 
             if (result == DialogResult.No)

@@ -159,7 +159,7 @@ namespace FenleTro.Forms
         }
         private void btnEkle_Click(object sender, EventArgs e)
         {
-            string fileExtention = Path.GetExtension(txtDosyaYolu.Text);
+            string fileExtension = Path.GetExtension(txtDosyaYolu.Text);
 
             if (vpYazdirmaSorgulama.Validate())
             {
@@ -172,7 +172,7 @@ namespace FenleTro.Forms
                 }
                 // The extension is compared in upper case, so ".Repx" and ".REPX" are both
                 // accepted. The list matches the file dialog filter.
-                if (!(fileExtention.ToUpper() == ".REPX" || fileExtention.ToUpper() == ".RPT" || fileExtention.ToUpper() == ".PRN"))
+                if (!(fileExtension.ToUpper() == ".REPX" || fileExtension.ToUpper() == ".RPT" || fileExtension.ToUpper() == ".PRN"))
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Lütfen geçerli bir uzanti tipi seçiniz", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -233,8 +233,7 @@ namespace FenleTro.Forms
 
         private void btnSil_Click(object sender, EventArgs e)
         {
-            DialogResult dr = DialogResult.None;
-            dr = DevExpress.XtraEditors.XtraMessageBox.Show("Verileri silmek istediğinize emin misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = DevExpress.XtraEditors.XtraMessageBox.Show("Verileri silmek istediğinize emin misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             // Only an explicit Yes continues; any other answer falls through without deleting.
             if (dr == DialogResult.No)
