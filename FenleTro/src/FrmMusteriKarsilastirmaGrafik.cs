@@ -52,15 +52,15 @@ namespace FenleTro
         {
             // The cast assumes the dashboard's data source uses MS SQL connection parameters. Any
             // other kind throws InvalidCastException here.
-            MsSqlConnectionParameters mSSqlConnectionParameters = (MsSqlConnectionParameters)e.ConnectionParameters;
+            MsSqlConnectionParameters msSqlConnectionParameters = (MsSqlConnectionParameters)e.ConnectionParameters;
             // Server, database and login are copied from this connection string, so it must carry
             // a SQL user ID and password.
             SqlConnectionStringBuilder connectionString = new SqlConnectionStringBuilder(SqlHelper.UzakMikroConn.ConnectionString);
-            mSSqlConnectionParameters.AuthorizationType = MsSqlAuthorizationType.SqlServer;
-            mSSqlConnectionParameters.ServerName = connectionString.DataSource;
-            mSSqlConnectionParameters.DatabaseName = connectionString.InitialCatalog;
-            mSSqlConnectionParameters.UserName = connectionString.UserID;
-            mSSqlConnectionParameters.Password = connectionString.Password;
+            msSqlConnectionParameters.AuthorizationType = MsSqlAuthorizationType.SqlServer;
+            msSqlConnectionParameters.ServerName = connectionString.DataSource;
+            msSqlConnectionParameters.DatabaseName = connectionString.InitialCatalog;
+            msSqlConnectionParameters.UserName = connectionString.UserID;
+            msSqlConnectionParameters.Password = connectionString.Password;
         }
         private void dashboardViewer1_CustomParameters(object sender, CustomParametersEventArgs e)
         {

@@ -56,15 +56,15 @@ namespace FenleTro
         {
             // The cast assumes the data source uses MS SQL connection parameters. Any other kind
             // throws InvalidCastException.
-            MsSqlConnectionParameters mSSqlConnectionParameters = (MsSqlConnectionParameters)e.ConnectionParameters;
+            MsSqlConnectionParameters msSqlConnectionParameters = (MsSqlConnectionParameters)e.ConnectionParameters;
             // Server, database and SQL login all come from this connection string, which must hold
             // a user ID and password.
             SqlConnectionStringBuilder connectionString = new SqlConnectionStringBuilder(SqlHelper.UzakMikroConn.ConnectionString);
-            mSSqlConnectionParameters.AuthorizationType = MsSqlAuthorizationType.SqlServer;
-            mSSqlConnectionParameters.ServerName = connectionString.DataSource;
-            mSSqlConnectionParameters.DatabaseName = connectionString.InitialCatalog;
-            mSSqlConnectionParameters.UserName = connectionString.UserID;
-            mSSqlConnectionParameters.Password = connectionString.Password;
+            msSqlConnectionParameters.AuthorizationType = MsSqlAuthorizationType.SqlServer;
+            msSqlConnectionParameters.ServerName = connectionString.DataSource;
+            msSqlConnectionParameters.DatabaseName = connectionString.InitialCatalog;
+            msSqlConnectionParameters.UserName = connectionString.UserID;
+            msSqlConnectionParameters.Password = connectionString.Password;
         }
 
         private void dashboardViewer1_CustomParameters(object sender, CustomParametersEventArgs e)

@@ -52,8 +52,7 @@ namespace FenleTro.Forms
         void ReyonlariYukle()
         {
             DataTable dt = null;
-            int secimIndex = cmbGrupTuru.SelectedIndex;
-            switch (secimIndex)
+            switch (cmbGrupTuru.SelectedIndex)
             {
                 case 0:
                     dt = SqlHelper.ReyonlariAl();
@@ -238,7 +237,7 @@ namespace FenleTro.Forms
                             ) AS HAREKET_TOPLAM_TABLOSU";
 
                 // Sorumluluk merkezi
-                string srmmers = string.Empty;
+                string sorumlulukMerkezleri = string.Empty;
                 foreach (DevExpress.XtraEditors.Controls.ListBoxItem selectedItem in clbSrmMerkezi.CheckedItems)
                 {
                     // The select-all entry's value is the text "Tümünü Seç". It is skipped so it
@@ -247,16 +246,16 @@ namespace FenleTro.Forms
                     {
                         // Doubling apostrophes keeps a code inside its SQL literal, e.g. O'K
                         // becomes 'O''K'.
-                        srmmers += "'" + selectedItem.Value.ToString().Replace("'", "''") + "',";
+                        sorumlulukMerkezleri += "'" + selectedItem.Value.ToString().Replace("'", "''") + "',";
                     }
                 }
-                if (srmmers.Length > 0)
+                if (sorumlulukMerkezleri.Length > 0)
                 {
                     // Drops the trailing comma, e.g. 'A','B', becomes 'A','B'. If nothing was
                     // collected, the string stays empty.
-                    srmmers = srmmers.Remove(srmmers.Length - 1);
+                    sorumlulukMerkezleri = sorumlulukMerkezleri.Remove(sorumlulukMerkezleri.Length - 1);
                 }
-                query = query.Replace("#SRM_KRITER#", string.Format(" sth_stok_srm_merkezi IN ({0}) ", srmmers));
+                query = query.Replace("#SRM_KRITER#", string.Format(" sth_stok_srm_merkezi IN ({0}) ", sorumlulukMerkezleri));
 
                 // Ana kriterler
                 string anaKriterler = " dep_no IN (SELECT Value FROM dbo.StringListToTableInt(@DepoNumaralari,',')) "; // Depolar
@@ -335,7 +334,7 @@ namespace FenleTro.Forms
                 // The search text is passed as a parameter rather than inlined. Only the column
                 // name is put into the SQL.
                 anaKriterler += string.Format(" AND {0} LIKE @StokAramaMetni", anaKolon);
-                string araMetni = txtAramaMetni.Text.Trim();
+                string aramaMetni = txtAramaMetni.Text.Trim();
 
                 // Wildcards follow cmbAramaSekli, e.g. ABC becomes ABC% for "starts with", %ABC%
                 // for "contains" and %ABC for "ends with". With "Tüm Stok Kartları" checked the
@@ -344,13 +343,13 @@ namespace FenleTro.Forms
                 switch (chbTumStokKartlari.Checked ? 0 : cmbAramaSekli.SelectedIndex)
                 {
                     case 0:
-                        araMetni = araMetni + "%";
+                        aramaMetni = aramaMetni + "%";
                         break;
                     case 1:
-                        araMetni = "%" + araMetni + "%";
+                        aramaMetni = "%" + aramaMetni + "%";
                         break;
                     case 2:
-                        araMetni = "%" + araMetni;
+                        aramaMetni = "%" + aramaMetni;
                         break;
                 }
 
@@ -369,7 +368,7 @@ namespace FenleTro.Forms
                 // Only the date parts are passed, so any time of day is dropped from both ends of
                 // the range. Depot numbers go as an unquoted comma list with a trailing comma,
                 // e.g. 1,3,.
-                FrmGirisCikisKarsilastirmaGrafik frm = new FrmGirisCikisKarsilastirmaGrafik(islemTipi, query, dtBaslangicTarihi.DateTime.Date, dtBitisTarihi.DateTime.Date, CheckedListBoxCommaSeperatedValues(clbDepo), araMetni);
+                FrmGirisCikisKarsilastirmaGrafik frm = new FrmGirisCikisKarsilastirmaGrafik(islemTipi, query, dtBaslangicTarihi.DateTime.Date, dtBitisTarihi.DateTime.Date, CheckedListBoxCommaSeperatedValues(clbDepo), aramaMetni);
                 frm.MdiParent = MdiParent;
                 frm.WindowState = FormWindowState.Maximized;
                 frm.Show();

@@ -56,8 +56,7 @@ namespace FenleTro.Forms
                 sql = sql.Replace("#DEPO#", String.Format("AND sth_cikis_depo_no={0}", Convert.ToInt32(clbDepo.EditValue)));
             }
 
-            DataSet dsCustomQuery;
-            dsCustomQuery = SqlHelper.UzakMikroConn.ExecuteDataSet(CommandType.Text, sql);
+            DataSet dsCustomQuery = SqlHelper.UzakMikroConn.ExecuteDataSet(CommandType.Text, sql);
             // The report's DataMember uses this table name, and so may the layout in
             // GrupSatisPie.repx.
             dsCustomQuery.Tables[0].TableName = "CustomSqlQuery";

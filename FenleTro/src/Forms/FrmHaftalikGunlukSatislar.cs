@@ -35,10 +35,10 @@ namespace FenleTro.Forms
             // A failure here is caught below; the wait cursor is not yet set.
             try
             {
-                string alterSPOrderby = CommonHelper.StoredProcedureEvrakTipiAyarla(Resources.HaftalikGunlukSatisToplamlari);
+                string alterSPSorgusu = CommonHelper.StoredProcedureEvrakTipiAyarla(Resources.HaftalikGunlukSatisToplamlari);
                 // Sized for exactly one parameter, filled at index 0.
                 SqlHelper.BraneRioConn.CreateParameters(1);
-                SqlHelper.BraneRioConn.AddParameters(0, "@AlterSPQuery", alterSPOrderby);
+                SqlHelper.BraneRioConn.AddParameters(0, "@AlterSPQuery", alterSPSorgusu);
                 SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, "EXEC(@AlterSPQuery)");
 
                 // DoEvents lets the wait cursor show before the slow report build.
@@ -47,12 +47,12 @@ namespace FenleTro.Forms
                 ReportClass rapor = new HaftalikGunlukSatisRaporu();
                 SqlConnectionStringBuilder conStr = new SqlConnectionStringBuilder(Ayarlar.BraneRioConnStr);
                 CommonHelper.CRApplyLogOnInfo(rapor, conStr);
-                ((ReportDocument)rapor).ParameterFields["@SysVeritabaniAdi"].CurrentValues.Clear();
+                rapor.ParameterFields["@SysVeritabaniAdi"].CurrentValues.Clear();
                 ParameterDiscreteValue sysParamDeger = new ParameterDiscreteValue(); sysParamDeger.Value = Ayarlar.MikroSysVeritabaniAdi;
-                ((ReportDocument)rapor).ParameterFields["@SysVeritabaniAdi"].CurrentValues.Add(sysParamDeger);
-                ((ReportDocument)rapor).ParameterFields["@VeritabaniKodu"].CurrentValues.Clear();
-                ParameterDiscreteValue nParamDeger = new ParameterDiscreteValue(); nParamDeger.Value = Ayarlar.VeritabaniKodu;
-                ((ReportDocument)rapor).ParameterFields["@VeritabaniKodu"].CurrentValues.Add(nParamDeger);
+                rapor.ParameterFields["@SysVeritabaniAdi"].CurrentValues.Add(sysParamDeger);
+                rapor.ParameterFields["@VeritabaniKodu"].CurrentValues.Clear();
+                ParameterDiscreteValue veritabaniKoduParamDeger = new ParameterDiscreteValue(); veritabaniKoduParamDeger.Value = Ayarlar.VeritabaniKodu;
+                rapor.ParameterFields["@VeritabaniKodu"].CurrentValues.Add(veritabaniKoduParamDeger);
                 string kriterler = "(";
                 // The same day prints once with "TARİHİNDE"; a range prints both ends.
                 if (!chbTumTarihler.Checked) kriterler += dtpBaslangicTarihi.Value.Date == dtpBitisTarihi.Value.Date ? dtpBaslangicTarihi.Value.ToString("dd.MM.yyyy") + " TARİHİNDE " : dtpBaslangicTarihi.Value.ToString("dd.MM.yyyy") + " - " + dtpBitisTarihi.Value.ToString("dd.MM.yyyy") + " TARİHLERİ ARASINDA ";
@@ -71,38 +71,38 @@ namespace FenleTro.Forms
                     depoNumaralari = depoNumaralari.Substring(1);
                 }
                 kriterler += " " + depoSatiri;
-                ((ReportDocument)rapor).ParameterFields["@DepoKriteri"].CurrentValues.Clear();
+                rapor.ParameterFields["@DepoKriteri"].CurrentValues.Clear();
                 ParameterDiscreteValue depoPD = new ParameterDiscreteValue(); depoPD.Value = !chbTumDepolar.Checked;
-                ((ReportDocument)rapor).ParameterFields["@DepoKriteri"].CurrentValues.Add(depoPD);
-                ((ReportDocument)rapor).ParameterFields["@DepoNumaralari"].CurrentValues.Clear();
+                rapor.ParameterFields["@DepoKriteri"].CurrentValues.Add(depoPD);
+                rapor.ParameterFields["@DepoNumaralari"].CurrentValues.Clear();
                 ParameterDiscreteValue depNoPD = new ParameterDiscreteValue(); depNoPD.Value = depoNumaralari;
-                ((ReportDocument)rapor).ParameterFields["@DepoNumaralari"].CurrentValues.Add(depNoPD);
+                rapor.ParameterFields["@DepoNumaralari"].CurrentValues.Add(depNoPD);
 
                 if (chbVergiDahilRaporlama.Checked) kriterler += " KDV DAHİL SATIŞ VE İADELER)";
                 else kriterler += " KDV HARİÇ SATIŞ VE İADELER)";
 
-                ((ReportDocument)rapor).ParameterFields["@VergiDahil"].CurrentValues.Clear();
+                rapor.ParameterFields["@VergiDahil"].CurrentValues.Clear();
                 ParameterDiscreteValue vergiDahilPD = new ParameterDiscreteValue(); vergiDahilPD.Value = chbVergiDahilRaporlama.Checked;
-                ((ReportDocument)rapor).ParameterFields["@VergiDahil"].CurrentValues.Add(vergiDahilPD);
+                rapor.ParameterFields["@VergiDahil"].CurrentValues.Add(vergiDahilPD);
 
-                ((ReportDocument)rapor).ParameterFields["@TarihKriteri"].CurrentValues.Clear();
+                rapor.ParameterFields["@TarihKriteri"].CurrentValues.Clear();
                 ParameterDiscreteValue tarihKriteriPD = new ParameterDiscreteValue(); tarihKriteriPD.Value = !chbTumTarihler.Checked;
-                ((ReportDocument)rapor).ParameterFields["@TarihKriteri"].CurrentValues.Add(tarihKriteriPD);
-                ((ReportDocument)rapor).ParameterFields["@BaslangicTarihi"].CurrentValues.Clear();
+                rapor.ParameterFields["@TarihKriteri"].CurrentValues.Add(tarihKriteriPD);
+                rapor.ParameterFields["@BaslangicTarihi"].CurrentValues.Clear();
                 // Start at 00:00:00 and end at 23:59:59 so both end days count in full: 01.03 to
                 // 07.03 covers 01.03 00:00:00 to 07.03 23:59:59.
                 ParameterDiscreteValue baslangicPD = new ParameterDiscreteValue(); baslangicPD.Value = new DateTime(dtpBaslangicTarihi.Value.Year, dtpBaslangicTarihi.Value.Month, dtpBaslangicTarihi.Value.Day, 0, 0, 0);
-                ((ReportDocument)rapor).ParameterFields["@BaslangicTarihi"].CurrentValues.Add(baslangicPD);
-                ((ReportDocument)rapor).ParameterFields["@BitisTarihi"].CurrentValues.Clear();
+                rapor.ParameterFields["@BaslangicTarihi"].CurrentValues.Add(baslangicPD);
+                rapor.ParameterFields["@BitisTarihi"].CurrentValues.Clear();
                 ParameterDiscreteValue bitisPD = new ParameterDiscreteValue(); bitisPD.Value = new DateTime(dtpBitisTarihi.Value.Year, dtpBitisTarihi.Value.Month, dtpBitisTarihi.Value.Day, 23, 59, 59);
-                ((ReportDocument)rapor).ParameterFields["@BitisTarihi"].CurrentValues.Add(bitisPD);
-                ((ReportDocument)rapor).ParameterFields["SirketIsmi"].CurrentValues.Clear();
+                rapor.ParameterFields["@BitisTarihi"].CurrentValues.Add(bitisPD);
+                rapor.ParameterFields["SirketIsmi"].CurrentValues.Clear();
                 ParameterDiscreteValue sirketIsmiPD = new ParameterDiscreteValue(); sirketIsmiPD.Value = Ayarlar.SirketIsmi;
-                ((ReportDocument)rapor).ParameterFields["SirketIsmi"].CurrentValues.Add(sirketIsmiPD);
+                rapor.ParameterFields["SirketIsmi"].CurrentValues.Add(sirketIsmiPD);
 
-                ((ReportDocument)rapor).ParameterFields["Kriterler"].CurrentValues.Clear();
+                rapor.ParameterFields["Kriterler"].CurrentValues.Clear();
                 ParameterDiscreteValue kriterlerPD = new ParameterDiscreteValue(); kriterlerPD.Value = kriterler;
-                ((ReportDocument)rapor).ParameterFields["Kriterler"].CurrentValues.Add(kriterlerPD);
+                rapor.ParameterFields["Kriterler"].CurrentValues.Add(kriterlerPD);
 
                 // The viewer is shown as a child of this form's MDI parent and is not modal.
                 FrmRaporGoruntuleyici rpr = new FrmRaporGoruntuleyici("HAFTALIK / GÜNLÜK SATIŞ TOPLAMLARI RAPORU", true); rpr.MdiParent = MdiParent; rpr.crystalReportViewer1.ReportSource = rapor; Application.DoEvents(); rpr.Show();

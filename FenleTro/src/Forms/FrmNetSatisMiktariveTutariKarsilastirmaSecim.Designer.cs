@@ -37,7 +37,7 @@ namespace FenleTro.Forms
             this.btnKapat = new DevExpress.XtraEditors.SimpleButton();
             this.chbTumStokKartlari = new DevExpress.XtraEditors.CheckEdit();
             this.chbPos = new DevExpress.XtraEditors.CheckEdit();
-            this.chbToplamSifirOlanGizlensinSifirOlanGizlensin = new DevExpress.XtraEditors.CheckEdit();
+            this.chbToplamSifirOlanGizlensin = new DevExpress.XtraEditors.CheckEdit();
             this.clbSrmMerkezi = new CheckedListBoxControlExt();
             this.clbDepo = new CheckedListBoxControlExt();
             this.clbReyon = new CheckedListBoxControlExt();
@@ -56,7 +56,7 @@ namespace FenleTro.Forms
             ((System.ComponentModel.ISupportInitialize)(this.chbVergiDahilRaporlama.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chbTumStokKartlari.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chbPos.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbToplamSifirOlanGizlensin.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.clbSrmMerkezi)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.clbDepo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.clbReyon)).BeginInit();
@@ -273,15 +273,15 @@ namespace FenleTro.Forms
             this.chbPos.Size = new System.Drawing.Size(200, 19);
             this.chbPos.TabIndex = 21;
             // 
-            // chbToplamSifirOlanGizlensinSifirOlanGizlensin
+            // chbToplamSifirOlanGizlensin
             // 
-            this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.Location = new System.Drawing.Point(278, 521);
-            this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.Name = "chbToplamSifirOlanGizlensinSifirOlanGizlensin";
-            this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.Properties.Appearance.Options.UseFont = true;
-            this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.Properties.Caption = "Toplamı 0 olanlar gösterilmesin";
-            this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.Size = new System.Drawing.Size(200, 19);
-            this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.TabIndex = 22;
+            this.chbToplamSifirOlanGizlensin.Location = new System.Drawing.Point(278, 521);
+            this.chbToplamSifirOlanGizlensin.Name = "chbToplamSifirOlanGizlensin";
+            this.chbToplamSifirOlanGizlensin.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F);
+            this.chbToplamSifirOlanGizlensin.Properties.Appearance.Options.UseFont = true;
+            this.chbToplamSifirOlanGizlensin.Properties.Caption = "Toplamı 0 olanlar gösterilmesin";
+            this.chbToplamSifirOlanGizlensin.Size = new System.Drawing.Size(200, 19);
+            this.chbToplamSifirOlanGizlensin.TabIndex = 22;
             // 
             // clbSrmMerkezi
             // 
@@ -354,7 +354,7 @@ namespace FenleTro.Forms
             this.Controls.Add(this.txtDepoFiltresi);
             this.Controls.Add(this.lblTarihAra);
             this.Controls.Add(this.clbReyon);
-            this.Controls.Add(this.chbToplamSifirOlanGizlensinSifirOlanGizlensin);
+            this.Controls.Add(this.chbToplamSifirOlanGizlensin);
             this.Controls.Add(this.chbPos);
             this.Controls.Add(this.chbTumStokKartlari);
             this.Controls.Add(this.btnKapat);
@@ -392,7 +392,7 @@ namespace FenleTro.Forms
             ((System.ComponentModel.ISupportInitialize)(this.chbVergiDahilRaporlama.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chbTumStokKartlari.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chbPos.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chbToplamSifirOlanGizlensinSifirOlanGizlensin.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chbToplamSifirOlanGizlensin.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.clbSrmMerkezi)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.clbDepo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.clbReyon)).EndInit();
@@ -424,7 +424,7 @@ namespace FenleTro.Forms
         private DevExpress.XtraEditors.SimpleButton btnKapat;
         private DevExpress.XtraEditors.CheckEdit chbTumStokKartlari;
         private DevExpress.XtraEditors.CheckEdit chbPos;
-        private DevExpress.XtraEditors.CheckEdit chbToplamSifirOlanGizlensinSifirOlanGizlensin;
+        private DevExpress.XtraEditors.CheckEdit chbToplamSifirOlanGizlensin;
         private CheckedListBoxControlExt clbReyon;
         private DevExpress.XtraEditors.LabelControl lblTarihAra;
         private DevExpress.XtraEditors.TextEdit txtDepoFiltresi;

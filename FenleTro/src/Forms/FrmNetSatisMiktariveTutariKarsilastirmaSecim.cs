@@ -40,8 +40,7 @@ namespace FenleTro.Forms
         private void ReyonlariYukle()
         {
             DataTable dt = null;
-            int index = cmbGrupTuru.SelectedIndex;
-            switch (index)
+            switch (cmbGrupTuru.SelectedIndex)
             {
                 case 0:
                     dt = SqlHelper.ReyonlariAl();
@@ -356,7 +355,7 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
                 }
 
                 // TOPLAMLARI SIFIR OLANLARI GİZLE
-                if (chbToplamSifirOlanGizlensinSifirOlanGizlensin.Checked)
+                if (chbToplamSifirOlanGizlensin.Checked)
                 {
                     query = query.Replace("#TOPLAM_KRITERI#", " HAVING SUM(CikisMiktari - GirisMiktari)<>0 OR SUM(SatisTutari-IadeTutari)<>0");
                 }

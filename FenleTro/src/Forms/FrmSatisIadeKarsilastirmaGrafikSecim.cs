@@ -150,11 +150,11 @@ namespace FenleTro.Forms
         /// </summary>
         private void SrmMerkezleriniYukle()
         {
-            DataTable dtReyonlar = SqlHelper.SrmMerkezleriniAl();
+            DataTable dtSrmMerkezleri = SqlHelper.SrmMerkezleriniAl();
             
             // An empty value lets rows without a responsibility centre be chosen.
             clbSrmMerkezi.Items.Add(string.Empty, "TANIMSIZ ()");
-            foreach (DataRow dr in dtReyonlar.Rows)
+            foreach (DataRow dr in dtSrmMerkezleri.Rows)
             {
                 clbSrmMerkezi.Items.Add(dr["SrmMerKodu"], dr["Aciklama"].ToString());
             }
@@ -194,7 +194,7 @@ namespace FenleTro.Forms
 
             try
             {
-                string srgl = @"SELECT DepoNo,
+                string sorgu = @"SELECT DepoNo,
 		DepoAdi,
 		SUM(SatisTutari) SatisTutari,
 		SUM(IadeTutari) IadeTutari,
@@ -218,22 +218,22 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
                             ) AS HAREKET_TOPLAM_TABLOSU
                             GROUP BY DepoNo,DepoAdi";
 
-                string srml = string.Empty;
+                string sorumlulukMerkezleri = string.Empty;
 
                 foreach (DevExpress.XtraEditors.Controls.ListBoxItem item in clbSrmMerkezi.CheckedItems)
                 {
                     // Values are wrapped as SQL string literals with embedded quotes doubled, so a
                     // code such as O'NE becomes 'O''NE'. The "Tümünü Seç" entry is skipped so it
                     // never reaches the IN list.
-                    if (item.Value != null && item.Value.ToString() != "Tümünü Seç") srml += "'" + item.Value.ToString().Replace("'", "''") + "',";
+                    if (item.Value != null && item.Value.ToString() != "Tümünü Seç") sorumlulukMerkezleri += "'" + item.Value.ToString().Replace("'", "''") + "',";
                 }
 
                 // Drops the final comma left by the loop above.
-                if (srml.Length > 0) srml = srml.Remove(srml.Length - 1);
+                if (sorumlulukMerkezleri.Length > 0) sorumlulukMerkezleri = sorumlulukMerkezleri.Remove(sorumlulukMerkezleri.Length - 1);
                 // String.Replace swaps every occurrence, so both the sales and the returns
                 // subqueries get the same responsibility-centre filter. The empty-valued "TANIMSIZ
                 // ()" item becomes '' here, which matches rows with a blank centre code.
-                srgl = srgl.Replace("#SRM_KRITER#", string.Format(" sth_stok_srm_merkezi IN ({0}) ", srml));
+                sorgu = sorgu.Replace("#SRM_KRITER#", string.Format(" sth_stok_srm_merkezi IN ({0}) ", sorumlulukMerkezleri));
 
                 string aramaKriteri = " dep_no IN (SELECT Value FROM dbo.StringListToTableInt(@DepoNumaralari,',')) ";
                 string grupCinsi = string.Empty;
@@ -328,22 +328,22 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
                         break;
                 }
 
-                srgl = srgl.Replace("#ANA_KRITERLER#", aramaKriteri);
+                sorgu = sorgu.Replace("#ANA_KRITERLER#", aramaKriteri);
                 // Both dates are bound as parameters by the chart form.
-                srgl = srgl.Replace("#TARIH_KRITERI#", " (sth_tarih BETWEEN @BaslangicTarihi AND @BitisTarihi) ");
+                sorgu = sorgu.Replace("#TARIH_KRITERI#", " (sth_tarih BETWEEN @BaslangicTarihi AND @BitisTarihi) ");
 
                 if (chbPos.Checked)
                 {
                     // The inserted text still holds #SATIS_EVRAK_TIPI# and #IADE_EVRAK_TIPI#. The
                     // document-type replacements below must therefore run after this block, or
                     // those placeholders would remain in the SQL.
-                    srgl = srgl.Replace("#SATIS_KRITERI#", "(sth_pos_satis=1) AND (sth_tip=1) AND (#SATIS_EVRAK_TIPI#)");
-                    srgl = srgl.Replace("#IADE_KRITERI#", "(sth_pos_satis=1) AND (sth_tip=0) AND (#IADE_EVRAK_TIPI#)");
+                    sorgu = sorgu.Replace("#SATIS_KRITERI#", "(sth_pos_satis=1) AND (sth_tip=1) AND (#SATIS_EVRAK_TIPI#)");
+                    sorgu = sorgu.Replace("#IADE_KRITERI#", "(sth_pos_satis=1) AND (sth_tip=0) AND (#IADE_EVRAK_TIPI#)");
                 }
                 else
                 {
-                    srgl = srgl.Replace("#SATIS_KRITERI#", "(sth_tip=1) AND (sth_cins IN (0,1)) AND (sth_normal_iade=0) AND (#SATIS_EVRAK_TIPI#)");
-                    srgl = srgl.Replace("#IADE_KRITERI#", "(sth_tip=0) AND (sth_cins IN (0,1)) AND (sth_normal_iade=1) AND (#IADE_EVRAK_TIPI#)");
+                    sorgu = sorgu.Replace("#SATIS_KRITERI#", "(sth_tip=1) AND (sth_cins IN (0,1)) AND (sth_normal_iade=0) AND (#SATIS_EVRAK_TIPI#)");
+                    sorgu = sorgu.Replace("#IADE_KRITERI#", "(sth_tip=0) AND (sth_cins IN (0,1)) AND (sth_normal_iade=1) AND (#IADE_EVRAK_TIPI#)");
                 }
 
                 // With receipt-based calculation (index 0), only movements linked to an invoice
@@ -356,19 +356,19 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
                     if (Ayarlar.MikroSysVeritabaniAdi.Contains("V16") ||
                         Ayarlar.MikroSysConnStr.Contains("MikroDesktop"))//V16 Sürümü veya 16.000.000 Sürümü İçin farklı Kontrol Uygulanır.
                     {
-                        srgl = srgl.Replace("#SATIS_EVRAK_TIPI#", "sth_evraktip IN (1,4) AND sth_fat_uid<>'00000000-0000-0000-0000-000000000000'");
-                        srgl = srgl.Replace("#IADE_EVRAK_TIPI#", "sth_evraktip IN (3,13) AND sth_fat_uid<>'00000000-0000-0000-0000-000000000000'");
+                        sorgu = sorgu.Replace("#SATIS_EVRAK_TIPI#", "sth_evraktip IN (1,4) AND sth_fat_uid<>'00000000-0000-0000-0000-000000000000'");
+                        sorgu = sorgu.Replace("#IADE_EVRAK_TIPI#", "sth_evraktip IN (3,13) AND sth_fat_uid<>'00000000-0000-0000-0000-000000000000'");
                     }
                     else
                     {
-                        srgl = srgl.Replace("#SATIS_EVRAK_TIPI#", "sth_evraktip IN (1,4) AND sth_fat_recid_recno>0");
-                        srgl = srgl.Replace("#IADE_EVRAK_TIPI#", "sth_evraktip IN (3,13) AND sth_fat_recid_recno>0");
+                        sorgu = sorgu.Replace("#SATIS_EVRAK_TIPI#", "sth_evraktip IN (1,4) AND sth_fat_recid_recno>0");
+                        sorgu = sorgu.Replace("#IADE_EVRAK_TIPI#", "sth_evraktip IN (3,13) AND sth_fat_recid_recno>0");
                     }
                 }
                 else//satış raporu hesaplama metodu satır bazında ise 
                 {
-                    srgl = srgl.Replace("#SATIS_EVRAK_TIPI#", "sth_evraktip IN (1,4)");
-                    srgl = srgl.Replace("#IADE_EVRAK_TIPI#", "sth_evraktip IN (3,13)");
+                    sorgu = sorgu.Replace("#SATIS_EVRAK_TIPI#", "sth_evraktip IN (1,4)");
+                    sorgu = sorgu.Replace("#IADE_EVRAK_TIPI#", "sth_evraktip IN (3,13)");
                 }
 
                 // The editor disallows free text, so the text is always one of the numeric items
@@ -380,7 +380,7 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
 
                 // Only the date part is passed, so any time of day chosen in the editors is
                 // dropped.
-                FrmSatisIadeKarsilastirmaGrafik grafik = new FrmSatisIadeKarsilastirmaGrafik(srgl, dtBaslangicTarihi.DateTime.Date, dtBitisTarihi.DateTime.Date, CheckedListBoxCommaSeperatedValues(clbDepo), aramaMetni, chbVergiDahilRaporlama.Checked)
+                FrmSatisIadeKarsilastirmaGrafik grafik = new FrmSatisIadeKarsilastirmaGrafik(sorgu, dtBaslangicTarihi.DateTime.Date, dtBitisTarihi.DateTime.Date, CheckedListBoxCommaSeperatedValues(clbDepo), aramaMetni, chbVergiDahilRaporlama.Checked)
                 {
                     MdiParent = MdiParent,
                     WindowState = FormWindowState.Maximized

@@ -185,13 +185,13 @@ ELSE ISNULL(SUM(sth_tutar-sth_iskonto1-sth_iskonto2-sth_iskonto3-sth_iskonto4-st
 
         private string CheckedListBoxCommaSeperatedValues(CheckedListBoxControlExt checkedListBoxControl)
         {
-            string str = string.Empty;
+            string degerler = string.Empty;
 
             foreach (ListBoxItem item in checkedListBoxControl.CheckedItems)
                 if (item.Value != null && item.Value.ToString() != "Tümünü Seç")
-                    str += item.Value.ToString() + ",";
+                    degerler += item.Value.ToString() + ",";
 
-            return str;
+            return degerler;
         }
 
         private void txtDepoFiltresi_TextChanged(object sender, EventArgs e)
