@@ -79,7 +79,7 @@ namespace FenleTro.Forms
                         SqlHelper.BraneRioConn.CreateParameters(3);
                         SqlHelper.BraneRioConn.AddParameters(0, "@AyarID", ayarID);
                         SqlHelper.BraneRioConn.AddParameters(1, "@Deger", Deger(ayarID));
-                        SqlHelper.BraneRioConn.AddParameters(2, "@Aciklama", lblBasliklar[ayarID]);
+                        SqlHelper.BraneRioConn.AddParameters(2, "@Aciklama", ayarBasliklari[ayarID]);
                         // Satırı olmayan ayar eklenir.
                         if (SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, "UPDATE AYARLAR SET Deger=@Deger WHERE AyarID=@AyarID") == 0)
                             SqlHelper.BraneRioConn.ExecuteNonQuery(CommandType.Text, "INSERT INTO AYARLAR (AyarID, Aciklama, Deger) VALUES (@AyarID, @Aciklama, @Deger)");
@@ -105,7 +105,7 @@ namespace FenleTro.Forms
         #region Tasarım
 
         private IContainer components;
-        private readonly Dictionary<int, string> lblBasliklar = new Dictionary<int, string>();
+        private readonly Dictionary<int, string> ayarBasliklari = new Dictionary<int, string>();
         private SimpleButton btnKaydet;
 
         protected override void Dispose(bool disposing)
@@ -125,7 +125,7 @@ namespace FenleTro.Forms
             kontrol.Name = "ayar" + ayarID;
             Controls.Add(kontrol);
             ayarlar.Add(ayarID, kontrol);
-            lblBasliklar.Add(ayarID, baslik);
+            ayarBasliklari.Add(ayarID, baslik);
         }
 
         private void InitializeComponent()

@@ -27,9 +27,9 @@ namespace FenleTro.Forms
         private Button btnRaporla;
         private DataGridViewTextBoxColumn clmSubeAdi;
         private DataGridViewTextBoxColumn clmKullaniciAdSoyad;
-        private DataGridViewTextBoxColumn clmVeritabaniKodu;
+        private DataGridViewTextBoxColumn clmIslemAciklamasi;
         private DataGridViewTextBoxColumn clmIslemDetayi;
-        private DataGridViewTextBoxColumn clmGirisTarihi;
+        private DataGridViewTextBoxColumn clmIslemTarihi;
 
         public FrmIslemLoglari()
         {
@@ -103,9 +103,9 @@ namespace FenleTro.Forms
             this.dtpBitisTarihi              = new DateTimePicker();
             this.clmSubeAdi                  = new DataGridViewTextBoxColumn();
             this.clmKullaniciAdSoyad         = new DataGridViewTextBoxColumn();
-            this.clmVeritabaniKodu           = new DataGridViewTextBoxColumn();
+            this.clmIslemAciklamasi          = new DataGridViewTextBoxColumn();
             this.clmIslemDetayi              = new DataGridViewTextBoxColumn();
-            this.clmGirisTarihi              = new DataGridViewTextBoxColumn();
+            this.clmIslemTarihi              = new DataGridViewTextBoxColumn();
             ((ISupportInitialize)this.dgvIslemLoglari).BeginInit();
             this.pnlKriterler.SuspendLayout();
             this.SuspendLayout();
@@ -119,9 +119,9 @@ namespace FenleTro.Forms
             this.dgvIslemLoglari.Columns.AddRange(new DataGridViewColumn[] {
                 this.clmSubeAdi,
                 this.clmKullaniciAdSoyad,
-                this.clmVeritabaniKodu,
+                this.clmIslemAciklamasi,
                 this.clmIslemDetayi,
-                this.clmGirisTarihi});
+                this.clmIslemTarihi});
             this.dgvIslemLoglari.Dock = DockStyle.Fill;
             this.dgvIslemLoglari.Location = new Point(0, 48);
             this.dgvIslemLoglari.Name = "dgvIslemLoglari";
@@ -213,12 +213,12 @@ namespace FenleTro.Forms
             this.clmKullaniciAdSoyad.Name = "clmKullaniciAdSoyad";
             this.clmKullaniciAdSoyad.ReadOnly = true;
             // 
-            // clmVeritabaniKodu
+            // clmIslemAciklamasi
             // 
-            this.clmVeritabaniKodu.DataPropertyName = "IslemAciklamasi";
-            this.clmVeritabaniKodu.HeaderText = "İŞLEM AÇIKLAMASI";
-            this.clmVeritabaniKodu.Name = "clmVeritabaniKodu";
-            this.clmVeritabaniKodu.ReadOnly = true;
+            this.clmIslemAciklamasi.DataPropertyName = "IslemAciklamasi";
+            this.clmIslemAciklamasi.HeaderText = "İŞLEM AÇIKLAMASI";
+            this.clmIslemAciklamasi.Name = "clmIslemAciklamasi";
+            this.clmIslemAciklamasi.ReadOnly = true;
             // 
             // clmIslemDetayi
             // 
@@ -227,15 +227,15 @@ namespace FenleTro.Forms
             this.clmIslemDetayi.Name = "clmIslemDetayi";
             this.clmIslemDetayi.ReadOnly = true;
             // 
-            // clmGirisTarihi
+            // clmIslemTarihi
             // 
-            this.clmGirisTarihi.DataPropertyName = "IslemTarihi";
+            this.clmIslemTarihi.DataPropertyName = "IslemTarihi";
             tarihHucreStili.Format = "G";
             tarihHucreStili.NullValue = null;
-            this.clmGirisTarihi.DefaultCellStyle = tarihHucreStili;
-            this.clmGirisTarihi.HeaderText = "İŞLEM TARİHİ";
-            this.clmGirisTarihi.Name = "clmGirisTarihi";
-            this.clmGirisTarihi.ReadOnly = true;
+            this.clmIslemTarihi.DefaultCellStyle = tarihHucreStili;
+            this.clmIslemTarihi.HeaderText = "İŞLEM TARİHİ";
+            this.clmIslemTarihi.Name = "clmIslemTarihi";
+            this.clmIslemTarihi.ReadOnly = true;
             // 
             // FrmIslemLoglari
             // 

@@ -26,8 +26,8 @@ namespace FenleTro.Forms
             kullaniciYetkiDegisimi = true;
             // These flags are true once an unticked row of that side is found. Each header box
             // ends up checked only when no such row exists.
-            bool TumMerkezYetkili = false;
-            bool TumSubeYetkili = false;
+            bool merkezYetkisizVar = false;
+            bool subeYetkisizVar = false;
             foreach (DataGridViewRow row in dgvKullaniciYetkileri.Rows)
             {
                 // Row 31 holds no checkbox, so it never counts toward the header boxes. It is
@@ -45,28 +45,28 @@ namespace FenleTro.Forms
                     {
                         // An unticked row used by both sides clears both header boxes, so the scan
                         // can stop.
-                        TumMerkezYetkili = true;
-                        TumSubeYetkili = true;
+                        merkezYetkisizVar = true;
+                        subeYetkisizVar = true;
                         break;
                     }
                     else if (yetkiCinsi == 1)
                     {
-                        TumMerkezYetkili = true;
-                        if (TumSubeYetkili)
+                        merkezYetkisizVar = true;
+                        if (subeYetkisizVar)
                             break;
                         else
                             continue;
                     }
                     else if (yetkiCinsi == 2)
                     {
-                        TumSubeYetkili = true;
-                        if (TumMerkezYetkili)
+                        subeYetkisizVar = true;
+                        if (merkezYetkisizVar)
                             break;
                     }
                 }
             }
-            chbTumMerkezIslemleri.Checked = !TumMerkezYetkili;
-            chbTumSubeIslemleri.Checked = !TumSubeYetkili;
+            chbTumMerkezIslemleri.Checked = !merkezYetkisizVar;
+            chbTumSubeIslemleri.Checked = !subeYetkisizVar;
             kullaniciYetkiDegisimi = false;
         }
 
@@ -88,7 +88,7 @@ namespace FenleTro.Forms
             cmbKullaniciGrubu.Items.Clear();
             // Group 0 is added by hand ahead of the database groups. Selecting index 0 loads its
             // grid through SelectedIndexChanged.
-            cmbKullaniciGrubu.Items.Add(new Classes.ListItem("Şifresiz Şube Girişi", Convert.ToInt32(0)));
+            cmbKullaniciGrubu.Items.Add(new Classes.ListItem("Şifresiz Şube Girişi", 0));
 
             var kullaniciGruplari = SqlHelper.YetkiGruplariniAl();
             foreach (DataRow dr in kullaniciGruplari.Rows)

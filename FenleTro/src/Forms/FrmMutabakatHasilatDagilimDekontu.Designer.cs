@@ -32,7 +32,7 @@ namespace FenleTro.Forms
             this.dtpBaslangicTarihi = new System.Windows.Forms.DateTimePicker();
             this.cmbSube = new System.Windows.Forms.ComboBox();
             this.lblSube = new System.Windows.Forms.Label();
-            this.lblYil = new System.Windows.Forms.Label();
+            this.lblTarihAraligi = new System.Windows.Forms.Label();
             this.dgvAktarilmayanOdemeler = new System.Windows.Forms.DataGridView();
             this.mnSecenekler = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnExcelAktar = new System.Windows.Forms.ToolStripMenuItem();
@@ -58,7 +58,7 @@ namespace FenleTro.Forms
             this.pnlSecim.Controls.Add(this.dtpBaslangicTarihi);
             this.pnlSecim.Controls.Add(this.cmbSube);
             this.pnlSecim.Controls.Add(this.lblSube);
-            this.pnlSecim.Controls.Add(this.lblYil);
+            this.pnlSecim.Controls.Add(this.lblTarihAraligi);
             this.pnlSecim.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlSecim.Location = new System.Drawing.Point(0, 0);
             this.pnlSecim.Name = "pnlSecim";
@@ -129,15 +129,15 @@ namespace FenleTro.Forms
             this.lblSube.TabIndex = 4;
             this.lblSube.Text = "Şube";
             // 
-            // lblYil
+            // lblTarihAraligi
             // 
-            this.lblYil.AutoSize = true;
-            this.lblYil.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.lblYil.Location = new System.Drawing.Point(12, 15);
-            this.lblYil.Name = "lblYil";
-            this.lblYil.Size = new System.Drawing.Size(79, 14);
-            this.lblYil.TabIndex = 0;
-            this.lblYil.Text = "Tarih Aralığı";
+            this.lblTarihAraligi.AutoSize = true;
+            this.lblTarihAraligi.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.lblTarihAraligi.Location = new System.Drawing.Point(12, 15);
+            this.lblTarihAraligi.Name = "lblTarihAraligi";
+            this.lblTarihAraligi.Size = new System.Drawing.Size(79, 14);
+            this.lblTarihAraligi.TabIndex = 0;
+            this.lblTarihAraligi.Text = "Tarih Aralığı";
             // 
             // dgvAktarilmayanOdemeler
             // 
@@ -287,7 +287,7 @@ namespace FenleTro.Forms
         #endregion
 
         private System.Windows.Forms.Panel pnlSecim;
-        private System.Windows.Forms.Label lblYil;
+        private System.Windows.Forms.Label lblTarihAraligi;
         private System.Windows.Forms.ComboBox cmbSube;
         private System.Windows.Forms.Label lblSube;
         private System.Windows.Forms.DataGridView dgvAktarilmayanOdemeler;

@@ -127,11 +127,11 @@ namespace FenleTro.Forms
                     SqlHelper.BraneRioConn.AddParameters(1, "@Tarih", Tarih);
                     DataSet ds = SqlHelper.BraneRioConn.ExecuteDataSet(CommandType.Text, strSQL);
 
-                    foreach (DataRow dr2 in ds.Tables[0].Rows)
+                    foreach (DataRow drOdeme in ds.Tables[0].Rows)
                     {
-                        byte KasaHesapCinsi = Convert.ToByte(dr2["KasaHesapCinsi"]);
-                        string KasaHesapKodu = dr2["KasaHesapKodu"].ToString();
-                        double Meblag = Convert.ToDouble(dr2["Meblag"]);
+                        byte KasaHesapCinsi = Convert.ToByte(drOdeme["KasaHesapCinsi"]);
+                        string KasaHesapKodu = drOdeme["KasaHesapKodu"].ToString();
+                        double Meblag = Convert.ToDouble(drOdeme["Meblag"]);
 
                         // Lines with a blank account code, or with a sum of zero or less, are not
                         // written to the voucher.
