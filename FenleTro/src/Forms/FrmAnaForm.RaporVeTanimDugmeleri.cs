@@ -34,11 +34,11 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmStokSatislariRaporu();
-            formName.MdiParent = this;
-            formName.Show();
+            Form frm = new FrmStokSatislariRaporu();
+            frm.MdiParent = this;
+            frm.Show();
             // The window is maximized after Show, once it is already attached to this MDI parent.
-            formName.WindowState = FormWindowState.Maximized;
+            frm.WindowState = FormWindowState.Maximized;
 
         }
 
@@ -53,10 +53,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmHaftalikGunlukSatislar();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmHaftalikGunlukSatislar();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
 
         }
 
@@ -71,10 +71,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGrupPosSatislariRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGrupPosSatislariRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
 
         }
 
@@ -89,10 +89,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmStokPosSatislariRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmStokPosSatislariRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnGunlukPosSatisToplamlari_ItemClick(object sender, ItemClickEventArgs e)
@@ -106,10 +106,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGunlukPosSatisToplamlari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGunlukPosSatisToplamlari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnGunlukPosVergiToplamlari_ItemClick(object sender, ItemClickEventArgs e)
@@ -123,10 +123,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGunlukPosVergiToplamlari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGunlukPosVergiToplamlari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnSatisHizmetMasrafKarlilikRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -140,10 +140,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGunlukSatisKarlilikRaporu3();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGunlukSatisKarlilikRaporu3();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnGunlukSatisKarlilikRaporu1_ItemClick(object sender, ItemClickEventArgs e)
@@ -157,10 +157,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGunlukSatisKarlilikRaporu1();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGunlukSatisKarlilikRaporu1();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnGunlukSatisKarlilikRaporu2_ItemClick(object sender, ItemClickEventArgs e)
@@ -174,10 +174,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGunlukSatisKarlilikRaporu2();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGunlukSatisKarlilikRaporu2();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnReyonSatisKarlilikRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -191,10 +191,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmReyonSatisKarlilikRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmReyonSatisKarlilikRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnMusteriSatisKarlilikRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -208,10 +208,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmMusteriSatisKarlilikRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmMusteriSatisKarlilikRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnSaticiSatisKarlilikRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -225,10 +225,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmSaticiSatisKarlilikRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmSaticiSatisKarlilikRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnStokSatisKarlilikRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -242,10 +242,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmStokSatisKarlilikRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmStokSatisKarlilikRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnReyonSatisKarlilikRaporu2_ItemClick(object sender, ItemClickEventArgs e)
@@ -259,10 +259,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmReyonSatisKarlilikRaporu2();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmReyonSatisKarlilikRaporu2();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnEvrakKarAnalizi_ItemClick(object sender, ItemClickEventArgs e)
@@ -276,10 +276,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmEvrakKarAnalizi();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmEvrakKarAnalizi();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
         #endregion
 
@@ -296,10 +296,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmKasiyerMutabakatlari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmKasiyerMutabakatlari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnMutabakatHasilatDagilimDekontu_ItemClick(object sender, ItemClickEventArgs e)
@@ -313,10 +313,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmMutabakatHasilatDagilimDekontu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmMutabakatHasilatDagilimDekontu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnKasiyerAciklariRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -332,10 +332,10 @@ namespace FenleTro.Forms
 
             // This report, and the general sales totals below, receive this main form in their
             // constructor. Every other report here is created without it.
-            Form formName = new FrmKasiyerAciklariRaporu(this);
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmKasiyerAciklariRaporu(this);
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         #endregion
@@ -353,10 +353,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmNakitToplamlariRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmNakitToplamlariRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnKasaGirisCikisRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -370,10 +370,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmKasaGirisCikisRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmKasaGirisCikisRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         #endregion
@@ -391,10 +391,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmAylikMutabakatRaporu();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmAylikMutabakatRaporu();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         #endregion
@@ -412,10 +412,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGenelSatisToplamlari(this);
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGenelSatisToplamlari(this);
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnGrupPrimTutarlari_ItemClick(object sender, ItemClickEventArgs e)
@@ -429,10 +429,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGrupPrimTutarlari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGrupPrimTutarlari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnDepoPrimTutarlari_ItemClick(object sender, ItemClickEventArgs e)
@@ -446,10 +446,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmDepoPrimTutarlari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmDepoPrimTutarlari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         #endregion
@@ -468,9 +468,9 @@ namespace FenleTro.Forms
             }
 
             // Unlike most children, this form is not maximized and keeps its own size.
-            Form formName = new FrmSifreDegistirme();
-            formName.MdiParent = this;
-            formName.Show();
+            Form frm = new FrmSifreDegistirme();
+            frm.MdiParent = this;
+            frm.Show();
 
         }
 
@@ -485,10 +485,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmSube();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmSube();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnKullanicilar_ItemClick(object sender, ItemClickEventArgs e)
@@ -502,10 +502,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmKullanicilar();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmKullanicilar();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnKullaniciYetkiGruplari_ItemClick(object sender, ItemClickEventArgs e)
@@ -519,10 +519,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmKullaniciYetkiGruplari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmKullaniciYetkiGruplari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnKullaniciYetkileri_ItemClick(object sender, ItemClickEventArgs e)
@@ -536,10 +536,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmKullaniciYetkileri();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmKullaniciYetkileri();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         #endregion
@@ -557,10 +557,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmSiparisGruplari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmSiparisGruplari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnSiparisStoklari_ItemClick(object sender, ItemClickEventArgs e)
@@ -574,10 +574,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmSiparisStoklari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmSiparisStoklari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         #endregion
@@ -595,10 +595,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmKasaTanimlari();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmKasaTanimlari();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnOdemeTipleri_ItemClick(object sender, ItemClickEventArgs e)
@@ -612,10 +612,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmOdemeTipleri();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmOdemeTipleri();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
         
         private void btnGrupPrimTanimlari_ItemClick(object sender, ItemClickEventArgs e)
@@ -629,10 +629,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGrupPrimEslestirmeleri();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmGrupPrimEslestirmeleri();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnDepoPrimTanimlari_ItemClick(object sender, ItemClickEventArgs e)
@@ -646,10 +646,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmDepoPrimEslestirmeleri();
-            formName.MdiParent = this;
-            formName.Show();
-            formName.WindowState = FormWindowState.Maximized;
+            Form frm = new FrmDepoPrimEslestirmeleri();
+            frm.MdiParent = this;
+            frm.Show();
+            frm.WindowState = FormWindowState.Maximized;
         }
 
         private void btnBakim_ItemClick(object sender, ItemClickEventArgs e)
@@ -663,10 +663,10 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmBakim();
-            formName.MdiParent = this;
+            Form frm = new FrmBakim();
+            frm.MdiParent = this;
             // Also left at its own size, not maximized.
-            formName.Show();
+            frm.Show();
         }
 
         private void btnYazdirmaParametreleri_ItemClick(object sender, ItemClickEventArgs e)
@@ -674,9 +674,9 @@ namespace FenleTro.Forms
 
             // No open-instance check is made here, so each click opens another window of this
             // type.
-            Form formName = new FrmYazdirmaParametreleri();
-            formName.MdiParent = this;
-            formName.Show();
+            Form frm = new FrmYazdirmaParametreleri();
+            frm.MdiParent = this;
+            frm.Show();
 
 
         }
@@ -685,9 +685,9 @@ namespace FenleTro.Forms
         {
 
             // As above, repeated clicks open separate windows.
-            Form formName = new FrmEvrakYazdirmaParametreleri();
-            formName.MdiParent = this;
-            formName.Show();
+            Form frm = new FrmEvrakYazdirmaParametreleri();
+            frm.MdiParent = this;
+            frm.Show();
 
 
         }
@@ -696,9 +696,9 @@ namespace FenleTro.Forms
         {
             // Opened modally and not as an MDI child, so the main window is blocked until it
             // closes. A second copy cannot open meanwhile.
-            FrmSubeYazdirmaParametreleri formName = new FrmSubeYazdirmaParametreleri();
-            formName.ShowDialog();
-            formName.Dispose();
+            FrmSubeYazdirmaParametreleri frm = new FrmSubeYazdirmaParametreleri();
+            frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
@@ -812,8 +812,8 @@ namespace FenleTro.Forms
 
             // Setting MdiParent and WindowState in the initializer applies them before Show. The
             // other handlers here do the same.
-            Form formName = new FrmFireAnalizSecimi() { MdiParent = this, WindowState = FormWindowState.Maximized };
-            formName.Show();
+            Form frm = new FrmFireAnalizSecimi() { MdiParent = this, WindowState = FormWindowState.Maximized };
+            frm.Show();
         }
 
         private void btnSatisKarsilastirmaGrafik_ItemClick(object sender, ItemClickEventArgs e)
@@ -827,8 +827,8 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmSatisIadeKarsilastirmaGrafikSecim() { MdiParent = this, WindowState = FormWindowState.Maximized };
-            formName.Show();
+            Form frm = new FrmSatisIadeKarsilastirmaGrafikSecim() { MdiParent = this, WindowState = FormWindowState.Maximized };
+            frm.Show();
         }
 
         private void btnGirisCikisKarsilastirmaGrafik_ItemClick(object sender, ItemClickEventArgs e)
@@ -842,8 +842,8 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmGirisCikisKarsilastirmaGrafikSecim() { MdiParent = this, WindowState = FormWindowState.Maximized };
-            formName.Show();
+            Form frm = new FrmGirisCikisKarsilastirmaGrafikSecim() { MdiParent = this, WindowState = FormWindowState.Maximized };
+            frm.Show();
         }
 
         private void btnNetSatisKarsilastirma_ItemClick(object sender, ItemClickEventArgs e)
@@ -857,8 +857,8 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmNetSatisMiktariveTutariKarsilastirmaSecim() { MdiParent = this, WindowState = FormWindowState.Maximized };
-            formName.Show();
+            Form frm = new FrmNetSatisMiktariveTutariKarsilastirmaSecim() { MdiParent = this, WindowState = FormWindowState.Maximized };
+            frm.Show();
         }
 
         private void btnSubeKarsilastirma_ItemClick(object sender, ItemClickEventArgs e)
@@ -872,8 +872,8 @@ namespace FenleTro.Forms
                 }
             }
 
-            Form formName = new FrmSubeKarsilastirmaSecim() { MdiParent = this, WindowState = FormWindowState.Maximized };
-            formName.Show();
+            Form frm = new FrmSubeKarsilastirmaSecim() { MdiParent = this, WindowState = FormWindowState.Maximized };
+            frm.Show();
         }
 
         private void btnFireRaporuCariBazli_ItemClick(object sender, ItemClickEventArgs e)
@@ -892,8 +892,8 @@ namespace FenleTro.Forms
 
             // The Tag set here must match the string checked in the loop above. If the two differ,
             // every click opens a new window.
-            Form formName = new FrmSaticiBazliFireRaporu(Classes.FireSayimFarki.Fire) { MdiParent = this, Tag = "FIRE", WindowState = FormWindowState.Maximized };
-            formName.Show();
+            Form frm = new FrmSaticiBazliFireRaporu(Classes.FireSayimFarki.Fire) { MdiParent = this, Tag = "FIRE", WindowState = FormWindowState.Maximized };
+            frm.Show();
         }
 
         private void btnSayimFarkiRaporuCariBazli_ItemClick(object sender, ItemClickEventArgs e)
@@ -909,8 +909,8 @@ namespace FenleTro.Forms
 
             // The Tag must stay "SAYIM_FARKI" to match the loop above. A window opened with the
             // fire Tag is never reused for this report.
-            Form formName = new FrmSaticiBazliFireRaporu(Classes.FireSayimFarki.SayimFarki) { MdiParent = this, Tag = "SAYIM_FARKI", WindowState = FormWindowState.Maximized };
-            formName.Show();
+            Form frm = new FrmSaticiBazliFireRaporu(Classes.FireSayimFarki.SayimFarki) { MdiParent = this, Tag = "SAYIM_FARKI", WindowState = FormWindowState.Maximized };
+            frm.Show();
         }
 
         private void btnGenelAyarlar_ItemClick(object sender, ItemClickEventArgs e)
@@ -925,8 +925,8 @@ namespace FenleTro.Forms
             }
 
             // Only MdiParent is set, so the settings window opens at its own size.
-            Form formName = new FrmGeneralSettings() { MdiParent = this };
-            formName.Show();
+            Form frm = new FrmGeneralSettings() { MdiParent = this };
+            frm.Show();
         }
 
         #endregion
