@@ -131,7 +131,7 @@ namespace FenleTro.Forms
                         string TaslakDosyaYolu = string.Empty;
 
                         // Per-row try so one missing file does not stop the remaining templates
-                        // from loading; only FileNotFoundException is handled here, any other
+                        // from loading; only a missing file or folder is handled here, any other
                         // error leaves the loop and reaches the outer catch, leaving earlier rows
                         // already updated.
                         try
